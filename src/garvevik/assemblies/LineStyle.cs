@@ -1,0 +1,10 @@
+namespace garvevik.assemblies
+{
+    public enum LineStyle
+    {
+        None,
+        Vertical,
+        Horizontal,
+        Box
+    }
+}

@@ -1,0 +1,8 @@
+namespace kyuyo
+{
+    public enum NenmatsuTyoushuu
+    {
+        December,
+        January
+    }
+}

@@ -1,0 +1,8 @@
+namespace kyuyo
+{
+    public enum SumTimeTimeFormat
+    {
+        Minutes,
+        Float
+    }
+}

@@ -1,0 +1,9 @@
+namespace kyuyo
+{
+    public enum TableLoaderFieldType
+    {
+        Double,
+        Long,
+        String
+    }
+}
