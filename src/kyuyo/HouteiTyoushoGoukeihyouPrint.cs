@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Brivano;
-using Brivano.SQLite;
 using System.Diagnostics;
 
 namespace kyuyo

@@ -34,6 +34,10 @@ namespace kyuyo
             printMeisaiData = KyuyoMeisaiData.FindByMonth(month, 0);
         }
 
+        public override void Print()
+        {
+        }
+
         public override void Preview()
         {
             this.xlsReportCtrl1.FileName = App.FormatFilePath;

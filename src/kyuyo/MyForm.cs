@@ -74,6 +74,9 @@ namespace kyuyo
 
             base.OnClosing(e);
         }
+
+        // placeholder until: Input controls and resources that the screens use
+        public virtual bool ConfirmClose() { return true; }
         #endregion
 
         #region BackColor設定機能

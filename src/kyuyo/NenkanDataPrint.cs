@@ -69,7 +69,7 @@ namespace kyuyo
 
                         xlsReportCtrl1.Cell(string.Format("**Gensen{0}_{1}", j, k + 1)).Value = emp.modifyData.GetGensen(k);
 
-                        xlsReportCtrl1.Cell(string.Format("**Kubun{0}_{1}", j, k + 1)).Value = Enums.ToString(emp.modifyData.GetShainKubun(k));
+                        xlsReportCtrl1.Cell(string.Format("**Kubun{0}_{1}", j, k + 1)).Value = Enums.ToString((ShainKubun)emp.modifyData.GetShainKubun(k));
 
                         xlsReportCtrl1.Cell(string.Format("**Koho{0}_{1}", j, k + 1)).Value = emp.modifyData.GetKoyouHoken(k) ? "加入" : "";
 

@@ -100,6 +100,10 @@ namespace kyuyo
             }
         }
 
+        public override void Print()
+        {
+        }
+
         /// <summary>
         /// Previewメソッド
         /// </summary>

@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Data;
-using kyuyo.My;
 
 using RegistryKey = Microsoft.Win32.RegistryKey;
 using Registry = Microsoft.Win32.Registry;

@@ -4,6 +4,7 @@ namespace kyuyo
     {
         Double,
         Long,
-        String
+        String,
+        Invalid
     }
 }

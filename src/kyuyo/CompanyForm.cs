@@ -1,0 +1,7 @@
+// placeholder until: Company settings, departments and pay dates
+namespace kyuyo
+{
+	class CompanyForm : MyForm
+	{
+	}
+}

@@ -1,0 +1,7 @@
+// placeholder until: Employees: register, edit, delete, dependants, import and export
+namespace kyuyo
+{
+	class ImportEmployeeForm : System.Windows.Forms.Form
+	{
+	}
+}

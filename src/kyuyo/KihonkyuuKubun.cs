@@ -1,0 +1,9 @@
+namespace kyuyo
+{
+    public enum KihonkyuuKubun
+    {
+        Getsugaku,
+        Nikkyuu,
+        Jikyuu
+    }
+}

@@ -1,0 +1,7 @@
+// placeholder until: Yearly data and the management reports
+namespace kyuyo
+{
+	class RouhoShinkokushoForm_B : MyForm
+	{
+	}
+}

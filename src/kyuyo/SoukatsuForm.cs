@@ -1,0 +1,7 @@
+// placeholder until: Year-end adjustment and its reports
+namespace kyuyo
+{
+	class SoukatsuForm : MyForm
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace kyuyo
+{
+    public enum ZaishokuKubun
+    {
+        Zaishoku,
+        Taishoku,
+        SibouTaishoku
+    }
+}
