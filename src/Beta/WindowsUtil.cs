@@ -66,10 +66,10 @@ namespace Beta
                 System.Diagnostics.Trace.WriteLine("create shortcut");
 
                 string desktopShortcutFilePath = String.Empty;
-                desktopShortcutFilePath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\" + description + ".appref-ms";
+                desktopShortcutFilePath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/" + description + ".appref-ms";
 
                 string appListShortcutFilePath = String.Empty;
-                appListShortcutFilePath = Environment.GetFolderPath(Environment.SpecialFolder.Programs) + "\\" + company + "\\" + description + ".appref-ms";
+                appListShortcutFilePath = Environment.GetFolderPath(Environment.SpecialFolder.Programs) + "/" + company + "/" + description + ".appref-ms";
 
                 try
                 {

@@ -74,7 +74,7 @@ namespace kyuyo
 			get {
 				// Rebuilt from ApplicationDataDirectory on every read, and the folder is created
 				// if absent, so callers always get an existing directory.
-				string custom_format_dir = ApplicationDataDirectory + @"\CustonFormat";
+				string custom_format_dir = ApplicationDataDirectory + "/CustonFormat";
 				Util.EnsureDirectory(custom_format_dir);
 				return custom_format_dir;
 			}
@@ -88,11 +88,11 @@ namespace kyuyo
 				// file; otherwise this one falls back to format.xls in the runtime folder.
 				if (systemData.use_custom_format)
 				{
-					return custom_format_dir + @"\" + systemData.custom_format_filename;
+					return custom_format_dir + "/" + systemData.custom_format_filename;
 				}
 				else
 				{
-					return RuntimePath + @"\format.xls";
+					return RuntimePath + "/format.xls";
 				}
 			}
 		}
@@ -103,13 +103,13 @@ namespace kyuyo
 				Util.EnsureDirectory(custom_format_dir);
 				if (systemData.use_custom_format)
 				{
-					return custom_format_dir + @"\" + systemData.custom_format_filename;
+					return custom_format_dir + "/" + systemData.custom_format_filename;
 				}
 				else
 				{
 					// Unlike FormatFilePath, the default here is the set form, format2.xls in the
 					// runtime folder.
-					return RuntimePath + @"\format2.xls";
+					return RuntimePath + "/format2.xls";
 				}
 			}
 		}
@@ -122,7 +122,7 @@ namespace kyuyo
 			// and provides the folder location as a return value
 
 			string path = string.Format(
-				"{0}\\{1}\\{2}",
+				"{0}/{1}/{2}",
 				System.Environment.GetFolderPath(folder),
 				Application.CompanyName,
 				"給与マイスター"
@@ -144,7 +144,7 @@ namespace kyuyo
 		/// <summary>
 		/// Placed under the executable's working directory, not under the shared data folder.
 		/// </summary>
-		public static string BackupDirectory { get { return s_exeDirectory + @"\backup"; } }
+		public static string BackupDirectory { get { return s_exeDirectory + "/backup"; } }
 		public static string ProcessYearGengou	{ get { return Util.WarekiGengou((int)ProcessYear); } }
 		public static long ProcessYearWareki	{ get { return Util.WarekiYear((int)ProcessYear); } }
 		public static string CurrentKyuyoFilePath { get; set; }
@@ -159,7 +159,7 @@ namespace kyuyo
 		{
 			try
 			{
-				string log_path = ApplicationDataDirectory + @"\kyuyo.log";
+				string log_path = ApplicationDataDirectory + "/kyuyo.log";
 				// Opens with append false, so each run overwrites the previous log, and writes it
 				// in code page 932.
 				logger = new StreamWriter(log_path, false, Encoding.GetEncoding(932));
@@ -187,8 +187,8 @@ namespace kyuyo
 			// and backup paths follow wherever the process was started.
 			string currentDir = Directory.GetCurrentDirectory();
 			s_exeDirectory = currentDir;
-			s_runtimePath = currentDir + @"\runtime";
-			s_dataDirectory = GetFileSystemPath(Environment.SpecialFolder.CommonApplicationData) + @"\Data";
+			s_runtimePath = currentDir + "/runtime";
+			s_dataDirectory = GetFileSystemPath(Environment.SpecialFolder.CommonApplicationData) + "/Data";
 			// Must be set before InitLog, which builds the log path from it.
 			ApplicationDataDirectory = GetFileSystemPath(Environment.SpecialFolder.CommonApplicationData);
 
@@ -639,7 +639,7 @@ namespace kyuyo
 		public static string GetPreviousFilePath()
 		{
 			// With ProcessYear 2020 this is the DataDirectory file named for 2019.
-			return DataDirectory + @"\" + GetKyuyoFileName(ProcessYear - 1);
+			return DataDirectory + "/" + GetKyuyoFileName(ProcessYear - 1);
 		}
 
 		public static void SetStatusLabel(string text)

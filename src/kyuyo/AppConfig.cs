@@ -1,8 +1,10 @@
-// placeholder until: The payroll file: create, open and carry over a company's year
 namespace kyuyo
 {
-	static class AppConfig
-	{
-		public static bool gDevelopMode;
-	}
+    /// <summary>
+    /// 開発時の設定。gDevelopModeがtrueなら帳票コントロールを開発モードで動かす。
+    /// </summary>
+    static class AppConfig
+    {
+        public static bool gDevelopMode = false;
+    }
 }

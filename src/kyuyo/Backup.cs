@@ -15,7 +15,7 @@ namespace kyuyo
         /// <summary>
         /// バックアップ先のディレクトリのパス
         /// </summary>
-        public static string BackupDirectoryPath { get { return App.DataDirectory + "\\AutoBackup"; } }
+        public static string BackupDirectoryPath { get { return App.DataDirectory + "/AutoBackup"; } }
 
         /// <summary>
         /// バックアップファイルのパスを返します。
@@ -23,7 +23,7 @@ namespace kyuyo
         public static string GetBackupFilePath(string filePath)
         {
             // Only the file name survives, so a\b\k.db and c\k.db map to the same backup path.
-            return BackupDirectoryPath + "\\" + System.IO.Path.GetFileName(filePath);
+            return BackupDirectoryPath + "/" + System.IO.Path.GetFileName(filePath);
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace kyuyo
             string copyTarget = GetBackupFilePath(originalFilePath);
 
             // 保存先のパス
-            string savePath = BackupDirectoryPath + "\\" + System.IO.Path.GetFileName(originalFilePath) + "." + DateTime.Now.ToString("yyyyMMddHHmmss");
+            string savePath = BackupDirectoryPath + "/" + System.IO.Path.GetFileName(originalFilePath) + "." + DateTime.Now.ToString("yyyyMMddHHmmss");
 
             // コピー
             System.IO.File.Copy(copyTarget, savePath);

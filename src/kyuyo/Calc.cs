@@ -103,8 +103,8 @@ namespace kyuyo
         {
             zeigakuTable = new ZeigakuTable();
             TodouhukenList = new ArrayList();
-            LoadTodouhukenList(App.RuntimePath + @"\zeigaku.db");
-            zeigakuTable.Load(App.RuntimePath + @"\zeigaku.db", (int)App.ProcessYear, 1);
+            LoadTodouhukenList(App.RuntimePath + "/zeigaku.db");
+            zeigakuTable.Load(App.RuntimePath + "/zeigaku.db", (int)App.ProcessYear, 1);
             LoadTables();
             LoadShouyoZeigakuTable((int)App.ProcessYear, 1);
         }
@@ -144,7 +144,7 @@ namespace kyuyo
 
         static void LoadKenkouHokenryouTable()
         {
-            string fileName = App.RuntimePath + @"\hokenryou.tsv";
+            string fileName = App.RuntimePath + "/hokenryou.tsv";
             kenkouHokenryuoTable = new ArrayList();
 
             if (!File.Exists(fileName))
@@ -190,7 +190,7 @@ namespace kyuyo
                 currentKenpoVersion = -1;
                 currentKenpoVersionString = "";
 
-                db = new DB(App.RuntimePath + @"\zeigaku.db");
+                db = new DB(App.RuntimePath + "/zeigaku.db");
                 kenpoVersionRows = db.GetAll("select * from tb_kenkouhokenryou_version");
                 SetKenpoVersion(DateTime.Now);
 
@@ -260,7 +260,7 @@ namespace kyuyo
             {
                 currentKenpoVersion = -1;
 
-                db = new DB(App.RuntimePath + @"\zeigaku.db");
+                db = new DB(App.RuntimePath + "/zeigaku.db");
                 DataRowCollection rows = db.GetAll("select * from tb_koyouhokenryou");
 
                 koyouhokenryouTable = new ArrayList();
@@ -398,7 +398,7 @@ namespace kyuyo
 
         public static void LoadShouyoZeigakuTable(int processYear, int processMonth)
         {
-            string filename = App.RuntimePath + @"\zeigaku.db";
+            string filename = App.RuntimePath + "/zeigaku.db";
 
             DB db = null;
 
@@ -416,7 +416,7 @@ namespace kyuyo
                 TableLoaderFieldType.Long,
                 TableLoaderFieldType.Long);
 
-            shouyoZeigakuTable.Load(App.RuntimePath + @"\"+ fileName);
+            shouyoZeigakuTable.Load(App.RuntimePath + "/"+ fileName);
         }
 
         public static bool IsKaigohokenDai2Gou(DateTime birthDate, int year, int month)

@@ -53,12 +53,12 @@ namespace kyuyo
 		/// </summary>
 		public static KyuyoFile Create(string companyName, long processYear) {
 			if (1989 <= processYear && processYear <= 2089) {
-				string cfile = App.DataDirectory + "\\" + App.MakeKyuyoFileName(companyName, processYear);
+				string cfile = App.DataDirectory + "/" + App.MakeKyuyoFileName(companyName, processYear);
 				try {
 					// Copying without overwrite fails if the target already exists, so an existing
 					// file for the same company and year is never replaced; any copy error is
 					// reported with the target path.
-					System.IO.File.Copy(App.RuntimePath + "\\init.kdb", cfile);
+					System.IO.File.Copy(App.RuntimePath + "/init.kdb", cfile);
 				}
 				catch (Exception) {
 					throw new Exception("ファイルをコピーできません：\n" + cfile);

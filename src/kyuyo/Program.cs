@@ -95,7 +95,7 @@ namespace kyuyo
 		private static void MoveDataFiles()
 		{
 			var appdir = App.GetFileSystemPath(Environment.SpecialFolder.CommonApplicationData);
-			var datadir = appdir + @"\Data";
+			var datadir = appdir + "/Data";
 			if(!System.IO.Directory.Exists(datadir)){
 				System.IO.Directory.CreateDirectory(datadir);
 			}
@@ -103,7 +103,7 @@ namespace kyuyo
 			try {
 				foreach(var fn in src){
 					//移動
-					System.IO.File.Move(fn,datadir + @"\" + System.IO.Path.GetFileName(fn));
+					System.IO.File.Move(fn,datadir + "/" + System.IO.Path.GetFileName(fn));
 				}
 			}
 			catch{

@@ -388,7 +388,7 @@ namespace kyuyo
 		{
 			string ret;
 			try {
-				ret =  Beta.FindAddressByZipcode.Find(App.RuntimePath+"\\zip.db",postno);
+				ret =  Beta.FindAddressByZipcode.Find(App.RuntimePath+"/zip.db",postno);
 			}
 			catch(Exception err){
 				App.DumpException("zip.db 読み込みエラー",err);
@@ -748,18 +748,18 @@ namespace kyuyo
 			try{
 				string desktop = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
 				string startup = System.Environment.GetFolderPath(System.Environment.SpecialFolder.StartMenu);
-				string shortcutName = System.IO.Path.GetFullPath(desktop+"\\"+App.ApplicationTitle+".lnk");
+				string shortcutName = System.IO.Path.GetFullPath(desktop+"/"+App.ApplicationTitle+".lnk");
 				string exe = Assembly.GetEntryAssembly().Location;
 				string dir = Path.GetDirectoryName(exe);
-				string ClickOnceDir = startup+"\\プログラム\\Example Software";
+				string ClickOnceDir = startup+"/プログラム/Example Software";
 				string ClickOnceFile = "";
-					ClickOnceFile = ClickOnceDir+"\\"+App.ApplicationTitle+".appref-ms";
+					ClickOnceFile = ClickOnceDir+"/"+App.ApplicationTitle+".appref-ms";
 				string description = App.ApplicationTitle;
 				string icon = Assembly.GetEntryAssembly().Location + ",0";
 
 				CreateShortCut(ClickOnceFile, shortcutName,description,icon);
 				//マニュアルのショートカットを作成
-				CreateShortCut(dir+"\\runtime"+kyuyo.Properties.Settings.Default.ManualPath,startup+"\\プログラム\\Example Software\\給与マイスターマニュアル.lnk","給与マイスターマニュアル","");
+				CreateShortCut(dir+"/runtime"+kyuyo.Properties.Settings.Default.ManualPath,startup+"/プログラム/Example Software/給与マイスターマニュアル.lnk","給与マイスターマニュアル","");
 
 			}
 			catch{

@@ -26,7 +26,7 @@ namespace kyuyo.Common
 
         public InfoManager()
         {
-            this.logFilePath = App.DataDirectory + @"\InfoManager.log";
+            this.logFilePath = App.DataDirectory + "/InfoManager.log";
         }
 
         public bool Load()

@@ -306,7 +306,7 @@ namespace kyuyo.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCode()]
-        [global::System.Configuration.DefaultSettingValueAttribute("\\manual\\manual.pdf")]
+        [global::System.Configuration.DefaultSettingValueAttribute("/manual/manual.pdf")]
         public string ManualPath {
             get {
                 return ((string)(this["ManualPath"]));

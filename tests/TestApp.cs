@@ -1,0 +1,44 @@
+using System;
+using System.IO;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace kyuyo.Tests
+{
+	/// <summary>
+	/// Starts the program's core as Program.Main does, without its dialogs, and opens payroll files
+	/// made for the tests. Company names carry a unique part, so runs never meet each other's files.
+	/// </summary>
+	static class TestApp
+	{
+		static bool started;
+
+		public static void Start()
+		{
+			if (started) return;
+			Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+			App.InitRegistration();
+			App.Init();
+			// Program.Main makes the data folder before it opens a file.
+			Directory.CreateDirectory(App.DataDirectory);
+			started = true;
+		}
+
+		public static string NewCompanyName(string prefix = "テスト")
+		{
+			return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+		}
+
+		/// <summary>
+		/// Creates a payroll file for a new company and year and opens it.
+		/// </summary>
+		public static KyuyoFile OpenNewFile(long year = 2024, string company = null)
+		{
+			Start();
+			KyuyoFile file = KyuyoFile.Create(company ?? NewCompanyName(), year);
+			App.SwitchKyuyoFile(file.Path);
+			return file;
+		}
+	}
+}
