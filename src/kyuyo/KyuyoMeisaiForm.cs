@@ -177,7 +177,7 @@ namespace kyuyo
         #endregion
 
         /// <summary>
-        /// 社員の明細を表示する。未登録なら社員の既定額から作って計算する
+        /// 社員の明細を表示する。未登録なら社員の既定額から作って計算する（確定済みの月は空のまま）
         /// </summary>
         void ShowEmployee(EmployeeData emp)
         {
@@ -195,16 +195,16 @@ namespace kyuyo
                     meisai.KyuyoData = KyuyoData;
                     meisai.kms_month = ProcessMonth;
                     meisai.kms_empsno = emp.sno;
-                    for (int i = 0; i < meisai.kms_sikyuu.Length; i++)
-                    {
-                        meisai.kms_sikyuu[i] = emp.sdefault[i].ToString();
-                    }
-                    for (int i = 0; i < meisai.kms_koujyo.Length; i++)
-                    {
-                        meisai.kms_koujyo[i] = emp.kdefault[i].ToString();
-                    }
                     if (!KyuyoData.kml_registered)
                     {
+                        for (int i = 0; i < meisai.kms_sikyuu.Length; i++)
+                        {
+                            meisai.kms_sikyuu[i] = emp.sdefault[i].ToString();
+                        }
+                        for (int i = 0; i < meisai.kms_koujyo.Length; i++)
+                        {
+                            meisai.kms_koujyo[i] = emp.kdefault[i].ToString();
+                        }
                         CalcMeisai();
                     }
                 }
