@@ -75,7 +75,9 @@ namespace kyuyo
             base.OnClosing(e);
         }
 
-        // placeholder until: Input controls and resources that the screens use
+        /// <summary>
+        /// 画面を離れてよいか確認する。離れてよければtrue
+        /// </summary>
         public virtual bool ConfirmClose() { return true; }
         #endregion
 
