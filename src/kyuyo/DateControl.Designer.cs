@@ -187,7 +187,8 @@ namespace kyuyo
             "明治",
             "大正",
             "昭和",
-            "平成"});
+            "平成",
+            "令和"});
             this.cmbGengou.Location = new System.Drawing.Point(0, 0);
             this.cmbGengou.Name = "cmbGengou";
             this.cmbGengou.Size = new System.Drawing.Size(57, 24);

@@ -194,8 +194,8 @@ namespace kyuyo
             txtYear.Text = "";
             txtDay.Text = "";
             txtMonth.Text = "";
-            // Index 3 is 平成, the last item in the combo's list.
-            cmbGengou.SelectedIndex = 3;
+            // Index 4 is 令和, the last item in the combo's list.
+            cmbGengou.SelectedIndex = 4;
         }
 
         private void DateControl_Validating(object sender, CancelEventArgs e)
@@ -305,8 +305,8 @@ namespace kyuyo
 
         private void comboBox1_KeyDown(object sender, KeyEventArgs e)
         {
-            // M, T, S and H select items 0 to 3 (明治, 大正, 昭和, 平成), clear the other boxes and move
-            // to the year box. The H branch selects the box without calling Focus.
+            // M, T, S, H and R select items 0 to 4 (明治, 大正, 昭和, 平成, 令和), clear the other boxes
+            // and move to the year box. The H and R branches select the box without calling Focus.
             if (e.KeyCode == Keys.M)
             {
                 cmbGengou.SelectedIndex = 0;
@@ -337,6 +337,14 @@ namespace kyuyo
             else if (e.KeyCode == Keys.H)
             {
                 cmbGengou.SelectedIndex = 3;
+                txtYear.Clear();
+                txtMonth.Clear();
+                txtDay.Clear();
+                txtYear.Select();
+            }
+            else if (e.KeyCode == Keys.R)
+            {
+                cmbGengou.SelectedIndex = 4;
                 txtYear.Clear();
                 txtMonth.Clear();
                 txtDay.Clear();
@@ -401,7 +409,7 @@ namespace kyuyo
         {
             // Shows the shortcut keys for the eras in the status label while the combo has focus;
             // cmbGengou_Leave clears it.
-            App.SetStatusLabel("M:明治 T:大正 S:昭和 H:平成");
+            App.SetStatusLabel("M:明治 T:大正 S:昭和 H:平成 R:令和");
         }
 
         private void cmbGengou_Leave(object sender, EventArgs e)
