@@ -771,11 +771,10 @@ namespace kyuyo
 				koyouhoken = 0;
 			}
 
-			shotokuzei = Calc.CalcShotokuzei (this.KoujyogoKyuyo, CurrentEmpData.Kouran, CurrentEmpData.HuyouShinzokuCountForShotokuzei);
-			
 			this.kms_koujyo[0] = kenkouhoken.ToString ();
 			this.kms_koujyo[1] = kouseinenkin.ToString ();
 			this.kms_koujyo[2] = koyouhoken.ToString ();
+			shotokuzei = Calc.CalcShotokuzei (this.KoujyogoKyuyo, CurrentEmpData.Kouran, CurrentEmpData.HuyouShinzokuCountForShotokuzei);
 			this.kms_koujyo[3] = shotokuzei.ToString ();
 
 			this.kms_syuukei[0] = this.KazeiHikazeiSum.ToString ();
