@@ -755,7 +755,7 @@ namespace kyuyo
 				db.Execute("alter table tb_nenmatsu add nmt_kaigo_iryou integer not null default 0");
 			}
 			if (!dbi.IsColumnExist("tb_shouyomeisai", "sms_zeiritsu2")) {
-				db.Execute("alter table tb_shouyomeisai add sms_zeiritsu2 real not null default 0");
+				db.Execute("alter table tb_shouyomeisai add sms_zeiritsu2 single not null default 0");
 				// The new column starts as a copy of sms_zeiritsu so that existing rows keep their
 				// rate.
 				db.Execute("update tb_shouyomeisai set sms_zeiritsu2 = sms_zeiritsu");
