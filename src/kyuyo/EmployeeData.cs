@@ -1135,8 +1135,8 @@ namespace kyuyo
             }
             else
             {
-                nen = yuukyuu;
-                for (i = 3; i < month; i++)
+                nen = zennenyuukyuu + yuukyuu;
+                for (i = 0; i < month; i++)
                 {
                     nen -= yuukyuuShutokuNisuuList[i];
                 }
