@@ -38,6 +38,7 @@ namespace kyuyo.Tests
 			Start();
 			KyuyoFile file = KyuyoFile.Create(company ?? NewCompanyName(), year);
 			App.SwitchKyuyoFile(file.Path);
+			Calc.Init();
 			return file;
 		}
 	}
