@@ -16,6 +16,12 @@ namespace kyuyo
 
         DataRowCollection rows;
 
+        // 税額表表示用（読み込んだ版の行）
+        public DataRowCollection Rows
+        {
+            get { return rows; }
+        }
+
         public void Load(string dbPath, int year, int month)
         {
             DB db = null;
