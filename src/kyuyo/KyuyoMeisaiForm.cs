@@ -276,6 +276,8 @@ namespace kyuyo
         /// </summary>
         void CalcMeisai()
         {
+            // 支給日の保険料率で計算する
+            Calc.SetProcessDate(KyuyoData.kml_sikyuubi);
             meisai.kms_huyoushinzokusuu = CurrentEmpData.HuyouShinzokuCountForShotokuzei;
             meisai.kms_shainkubun = (long)CurrentEmpData.kubun;
             meisai.kms_koyouhoken = CurrentEmpData.koyouhihokensha;
