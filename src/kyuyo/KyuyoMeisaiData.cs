@@ -143,7 +143,7 @@ namespace kyuyo
 		public KyuyoMeisaiData ()
 		{
 			for (int i = 0; i < this.kms_kintai.Length; i++) {
-				if (i == 2) this.kms_kintai[i] = "0";
+				if (i == 0 || i == 2) this.kms_kintai[i] = "0";
 				else this.kms_kintai[i] = "0:0";
 			}
 

@@ -520,6 +520,7 @@ namespace kyuyo
             // 
             // gridKintai
             // 
+            this.gridKintai.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.gridKintai.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colKintaiName,
             this.colKintai});
@@ -537,17 +538,18 @@ namespace kyuyo
             this.colKintaiName.Name = "colKintaiName";
             this.colKintaiName.ReadOnly = true;
             this.colKintaiName.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.colKintaiName.Width = 110;
+            this.colKintaiName.FillWeight = 110F;
             // 
             // colKintai
             // 
             this.colKintai.HeaderText = "日数・時間";
             this.colKintai.Name = "colKintai";
             this.colKintai.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.colKintai.Width = 85;
+            this.colKintai.FillWeight = 85F;
             // 
             // gridSikyuu
             // 
+            this.gridSikyuu.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.gridSikyuu.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colSikyuuName,
             this.colSikyuu});
@@ -565,17 +567,18 @@ namespace kyuyo
             this.colSikyuuName.Name = "colSikyuuName";
             this.colSikyuuName.ReadOnly = true;
             this.colSikyuuName.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.colSikyuuName.Width = 120;
+            this.colSikyuuName.FillWeight = 120F;
             // 
             // colSikyuu
             // 
             this.colSikyuu.HeaderText = "金額";
             this.colSikyuu.Name = "colSikyuu";
             this.colSikyuu.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.colSikyuu.Width = 95;
+            this.colSikyuu.FillWeight = 95F;
             // 
             // gridKoujyo
             // 
+            this.gridKoujyo.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.gridKoujyo.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colKoujyoName,
             this.colKoujyo});
@@ -593,17 +596,18 @@ namespace kyuyo
             this.colKoujyoName.Name = "colKoujyoName";
             this.colKoujyoName.ReadOnly = true;
             this.colKoujyoName.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.colKoujyoName.Width = 110;
+            this.colKoujyoName.FillWeight = 110F;
             // 
             // colKoujyo
             // 
             this.colKoujyo.HeaderText = "金額";
             this.colKoujyo.Name = "colKoujyo";
             this.colKoujyo.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.colKoujyo.Width = 85;
+            this.colKoujyo.FillWeight = 85F;
             // 
             // gridSyuukei
             // 
+            this.gridSyuukei.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.gridSyuukei.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colSyuukeiName,
             this.colSyuukei});
@@ -621,14 +625,14 @@ namespace kyuyo
             this.colSyuukeiName.HeaderText = "集計";
             this.colSyuukeiName.Name = "colSyuukeiName";
             this.colSyuukeiName.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.colSyuukeiName.Width = 110;
+            this.colSyuukeiName.FillWeight = 110F;
             // 
             // colSyuukei
             // 
             this.colSyuukei.HeaderText = "金額";
             this.colSyuukei.Name = "colSyuukei";
             this.colSyuukei.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.colSyuukei.Width = 85;
+            this.colSyuukei.FillWeight = 85F;
             // 
             // btnPrev
             // 
