@@ -247,6 +247,7 @@ namespace kyuyo
 			ReadGrid();
 			long shouyogaku = meisai.SikyuuSum;
 			long hyoujyun = shouyogaku / 1000 * 1000;	// 標準賞与額（千円未満切捨て）
+			Calc.SetProcessDate(shouyoData.Sikyuubi);	// 支給日の保険料率で計算する
 
 			bool isKaigoDai2Gou = Calc.IsKaigohokenDai2Gou(currentEmp.birthdate, (int)App.ProcessYear, shouyoData.Sikyuubi.Month);
 			long kenkouhoken = currentEmp.kenkouhoken ? Calc.CalcKenkouHoken(hyoujyun, isKaigoDai2Gou) : 0;
