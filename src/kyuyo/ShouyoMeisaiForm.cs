@@ -138,7 +138,7 @@ namespace kyuyo
 			lblTitle.Text = string.Format("第{0}回賞与", Kaisuu);
 			if (d.Year == App.ProcessYear)
 			{
-				lblTitle.Text += string.Format("（{0}年{1}月{2}日支給）", Util.WarekiGengouYear(d.Year), d.Month, d.Day);
+				lblTitle.Text += string.Format("（{0}{1}年{2}月{3}日支給）", App.ProcessYearGengou, App.ProcessYearWareki, d.Month, d.Day);
 			}
 		}
 
@@ -461,6 +461,7 @@ namespace kyuyo
 			// 
 			// gridSikyuu
 			// 
+			this.gridSikyuu.BackgroundColor = System.Drawing.SystemColors.Control;
 			this.gridSikyuu.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
 			this.gridSikyuu.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
 			this.colSikyuuName,
@@ -489,6 +490,7 @@ namespace kyuyo
 			// 
 			// gridKoujyo
 			// 
+			this.gridKoujyo.BackgroundColor = System.Drawing.SystemColors.Control;
 			this.gridKoujyo.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
 			this.gridKoujyo.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
 			this.colKoujyoName,
@@ -517,6 +519,7 @@ namespace kyuyo
 			// 
 			// gridSyuukei
 			// 
+			this.gridSyuukei.BackgroundColor = System.Drawing.SystemColors.Control;
 			this.gridSyuukei.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
 			this.gridSyuukei.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
 			this.colSyuukeiName,
