@@ -73,7 +73,7 @@ namespace kyuyo
 
                         xlsReportCtrl1.Cell(string.Format("**Koho{0}_{1}", j, k + 1)).Value = emp.modifyData.GetKoyouHoken(k) ? "加入" : "";
 
-                        xlsReportCtrl1.Cell(string.Format("**Shukkin{0}_{1}", j, k + 1)).Value = (4 <= k && k <= 6) ? emp.modifyData.GetShukkin(k).ToString() : "";
+                        xlsReportCtrl1.Cell(string.Format("**Shukkin{0}_{1}", j, k + 1)).Value = (3 <= k && k <= 5) ? emp.modifyData.GetShukkin(k).ToString() : "";
 
                     }
 
@@ -81,9 +81,9 @@ namespace kyuyo
                     xlsReportCtrl1.Cell(string.Format("**KazeiKei{0}_2", j)).Value = emp.modifyData.年間賞与課税計;
                     xlsReportCtrl1.Cell(string.Format("**KazeiKei{0}_3", j)).Value = emp.modifyData.年間給与課税計 + emp.modifyData.年間賞与課税計;
 
-                    xlsReportCtrl1.Cell(string.Format("**HikazeiKei{0}_1", j)).Value = emp.modifyData.年間給与課税計;
-                    xlsReportCtrl1.Cell(string.Format("**HikazeiKei{0}_2", j)).Value = emp.modifyData.年間賞与課税計;
-                    xlsReportCtrl1.Cell(string.Format("**HikazeiKei{0}_3", j)).Value = emp.modifyData.年間給与課税計 + emp.modifyData.年間賞与課税計;
+                    xlsReportCtrl1.Cell(string.Format("**HikazeiKei{0}_1", j)).Value = emp.modifyData.年間給与非課税計;
+                    xlsReportCtrl1.Cell(string.Format("**HikazeiKei{0}_2", j)).Value = emp.modifyData.年間賞与非課税計;
+                    xlsReportCtrl1.Cell(string.Format("**HikazeiKei{0}_3", j)).Value = emp.modifyData.年間給与非課税計 + emp.modifyData.年間賞与非課税計;
 
                     xlsReportCtrl1.Cell(string.Format("**ShahoKei{0}_1", j)).Value = emp.modifyData.年間給与社保計;
                     xlsReportCtrl1.Cell(string.Format("**ShahoKei{0}_2", j)).Value = emp.modifyData.年間賞与社保計;
