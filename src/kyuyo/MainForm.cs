@@ -1079,7 +1079,8 @@ namespace kyuyo
 
         private void btnPrintNenkanData_Click(object sender, EventArgs e)
         {
-            this.ShowModifyForm(-1);
+            if (!(currentForm is ModifyForm))
+                this.ShowModifyForm(-1);
             if (currentForm is ModifyForm)
             {
                 ((ModifyForm)currentForm).PrintNenkanData();
