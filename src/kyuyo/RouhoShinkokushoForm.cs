@@ -1,8 +1,18 @@
-// placeholder until: Yearly data and the management reports
+/*
+ * The wizard entry to the labour-insurance return (its main-menu button is hidden): the same
+ * screen as RouhoShinkokushoForm_B, started from summing the wages again.
+ */
 namespace kyuyo
 {
-	class RouhoShinkokushoForm : MyForm
-	{
-		public void ShowWizard() { }
-	}
+    /// <summary>
+    /// 労保申告書（ウィザード方式）
+    /// </summary>
+    class RouhoShinkokushoForm : RouhoShinkokushoForm_B
+    {
+        public void ShowWizard()
+        {
+            // 1. 賃金の集計から始める
+            Shuukei();
+        }
+    }
 }
