@@ -72,6 +72,9 @@ namespace kyuyo
             this.treeEmployee.DrawNode += new System.Windows.Forms.DrawTreeNodeEventHandler(this.treeEmployee_DrawNode);
             this.treeEmployee.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeEmployee_AfterSelect);
             this.treeEmployee.BeforeSelect += new System.Windows.Forms.TreeViewCancelEventHandler(this.treeEmployee_BeforeSelect);
+            this.treeEmployee.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.treeView_ItemDrag);
+            this.treeEmployee.DragEnter += new System.Windows.Forms.DragEventHandler(this.treeView_DragEnter);
+            this.treeEmployee.DragDrop += new System.Windows.Forms.DragEventHandler(this.treeView_DragDrop);
             //
             //groupBox2
             //
@@ -211,6 +214,7 @@ namespace kyuyo
                 //マウスカーソルのあるTreeNodeを取得
                 Point pt = ((TreeView)sender).PointToClient(new Point(e.X, e.Y));
                 EmployeeTreeNode destinationNode = (EmployeeTreeNode)((TreeView)sender).GetNodeAt(pt);
+                if (destinationNode == null) return;
 
                 //移動先が、移動するノードの子ノードでないことを確認する
                 //親ノードの中に入ることはできない

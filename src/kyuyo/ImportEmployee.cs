@@ -352,7 +352,7 @@ namespace kyuyo
 				{
 					if (ed.sno == 0)
 						ed.Insert();
-					else
+					else if (this.Overwrite)
 					{
 
 						ed.Save();
