@@ -122,6 +122,8 @@ namespace kyuyo
             EmployeeTreeNode node = employeeTree.GetSelectedNode();
             if (node != null && node.Type == EmployeeNodeType.DEPARTMENT)
                 empData.deptsno = node.Sno;
+            // 表示中でない社員をもう一度選べるように選択を外す
+            employeeTree.SetSelectedNode(null);
             if (Properties.Settings.Default.EmployeeCodeAutoNumbering)
                 empData.code = NextCode();
             ShowData();
