@@ -214,7 +214,6 @@ namespace kyuyo
                 //マウスカーソルのあるTreeNodeを取得
                 Point pt = ((TreeView)sender).PointToClient(new Point(e.X, e.Y));
                 EmployeeTreeNode destinationNode = (EmployeeTreeNode)((TreeView)sender).GetNodeAt(pt);
-                if (destinationNode == null) return;
 
                 //移動先が、移動するノードの子ノードでないことを確認する
                 //親ノードの中に入ることはできない
