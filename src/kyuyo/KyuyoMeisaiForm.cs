@@ -323,6 +323,7 @@ namespace kyuyo
             md.Save();
 
             SetEditingStatus(true, false);
+            App.SetStatusLabel("給与明細を保存しました。");
         }
 
         #region イベント
