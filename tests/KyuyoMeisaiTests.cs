@@ -33,16 +33,16 @@ namespace kyuyo.Tests
 		}
 
 		/// <summary>
-		/// Opens a new 2024 file with one employee on 250,000 a month and shows the pay slip screen
-		/// for April with that employee selected. Rates: the shipped tables (health 9.98%,
-		/// employment 6/1000) and pension 18.3%.
+		/// Opens a new 2024 file with one employee and shows the pay slip screen for April with
+		/// that employee selected. Rates: the shipped tables (health 9.98%, employment 6/1000) and
+		/// pension 18.3%.
 		/// </summary>
-		static KyuyoMeisaiForm OpenSlip(out EmployeeData emp)
+		static KyuyoMeisaiForm OpenSlip(out EmployeeData emp, long kihonkyuu = 250000, long kihonkyukubun = 0)
 		{
 			TestApp.OpenNewFile(2024);
 			App.systemData.shahoritsu_auto = App.systemData.koyouritsu_auto = true;
 			App.systemData.kousei_ritsu = 18.3;
-			emp = NewEmployee("    0001", 250000);
+			emp = NewEmployee("    0001", kihonkyuu, kihonkyukubun);
 			KyuyoMeisaiForm f = new KyuyoMeisaiForm();
 			f.ProcessMonth = Month;
 			f.Show();
@@ -51,12 +51,11 @@ namespace kyuyo.Tests
 		}
 
 		/// <summary>
-		/// Enters a 30,000 taxable commuting allowance (item 12), computes and saves.
+		/// Enters a 30,000 taxable commuting allowance (item 12) and saves.
 		/// </summary>
 		static void EnterAndSave(KyuyoMeisaiForm f)
 		{
 			Find<DataGridView>(f, "gridSikyuu")[1, 11].Value = "30000";
-			Find<Button>(f, "btnCalc").PerformClick();
 			Find<Button>(f, "btnSave").PerformClick();
 		}
 
@@ -95,17 +94,11 @@ namespace kyuyo.Tests
 		[Fact]
 		public void HourlyPayComesFromTheHoursWorked()
 		{
-			TestApp.OpenNewFile(2024);
-			EmployeeData emp = NewEmployee("    0002", 1200, (long)KihonkyuuKubun.Jikyuu);
-			using (KyuyoMeisaiForm f = new KyuyoMeisaiForm())
+			EmployeeData emp;
+			using (KyuyoMeisaiForm f = OpenSlip(out emp, 1200, (long)KihonkyuuKubun.Jikyuu))
 			{
-				f.ProcessMonth = Month;
-				f.Show();
-				f.ShowDataBySno(emp.sno);
 				Find<DataGridView>(f, "gridKintai")[1, 1].Value = "100:30";
-				Find<Button>(f, "btnCalc").PerformClick();
 				Assert.Equal("120600", Find<DataGridView>(f, "gridSikyuu")[1, 0].Value);
-				Find<Button>(f, "btnSave").PerformClick();
 			}
 		}
 

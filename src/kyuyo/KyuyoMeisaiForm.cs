@@ -276,8 +276,6 @@ namespace kyuyo
         /// </summary>
         void CalcMeisai()
         {
-            // 支給日の保険料率で計算する
-            Calc.SetProcessDate(KyuyoData.kml_sikyuubi);
             meisai.kms_huyoushinzokusuu = CurrentEmpData.HuyouShinzokuCountForShotokuzei;
             meisai.kms_shainkubun = (long)CurrentEmpData.kubun;
             meisai.kms_koyouhoken = CurrentEmpData.koyouhihokensha;
@@ -292,7 +290,17 @@ namespace kyuyo
                 meisai.Nenmatsu = CurrentEmpData.NenmatsuData.GetGakuToShowKyuyoMeisaiForm(ProcessMonth);
             }
 
-            meisai.CalcKyuyoKoujyo(CurrentEmpData, KyuyoData);
+            try
+            {
+                // 支給日の保険料率で計算する
+                Calc.SetProcessDate(KyuyoData.kml_sikyuubi);
+                meisai.CalcKyuyoKoujyo(CurrentEmpData, KyuyoData);
+            }
+            catch (Exception ex)
+            {
+                // 税額表にない金額、生年月日の未入力など
+                Util.MsgBox("給与を計算できません。\n" + ex.Message);
+            }
         }
 
         /// <summary>
@@ -365,6 +373,18 @@ namespace kyuyo
             meisai.kms_syuukei[1] = meisai.KoujyoSum.ToString();
             meisai.Syuukei();
 
+            if (sender != gridKoujyo)
+            {
+                // 勤怠・支給が変われば保険料と税額を計算し直す（時給の基本給も）
+                CalcMeisai();
+                showing = true;
+                gridSikyuu[1, 0].Value = meisai.kms_sikyuu[0];
+                for (int i = 0; i < 4; i++)
+                {
+                    gridKoujyo[1, i].Value = meisai.kms_koujyo[i];
+                }
+                showing = false;
+            }
             ShowSyuukei();
             SetEditingStatus(meisai.kms_sno != 0, true);
         }
@@ -407,11 +427,20 @@ namespace kyuyo
             MainForm.ShowEmployeeForm(gb);
         }
 
-        private void KyuyoMeisaiForm_KeyDown(object sender, KeyEventArgs e)
+        /// <summary>
+        /// Ctrl+S・F2・F3 はグリッドの編集中でも受け取る
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (IsShortcutRegister(e)) btnSave.PerformClick();
-            else if (IsShortcutPrev(e)) btnPrev.PerformClick();
-            else if (IsShortcutNext(e)) btnNext.PerformClick();
+            KeyEventArgs e = new KeyEventArgs(keyData);
+            Button b = IsShortcutRegister(e) ? btnSave : IsShortcutPrev(e) ? btnPrev : IsShortcutNext(e) ? btnNext : null;
+            if (b == null)
+                return base.ProcessCmdKey(ref msg, keyData);
+
+            // ボタンにフォーカスを移して入力中のセルを確定させる
+            b.Select();
+            b.PerformClick();
+            return true;
         }
 
         #endregion
@@ -717,7 +746,6 @@ namespace kyuyo
             this.KeyPreview = true;
             this.Name = "KyuyoMeisaiForm";
             this.Text = "給与明細";
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.KyuyoMeisaiForm_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.gridKintai)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridSikyuu)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridKoujyo)).EndInit();
