@@ -204,7 +204,6 @@ namespace kyuyo
             this.tabCompany.Size = new System.Drawing.Size(976, 504);
             this.tabCompany.TabIndex = 0;
             this.tabCompany.Text = "事業所";
-            this.tabCompany.UseVisualStyleBackColor = true;
             // 
             // tabHoken
             // 
@@ -244,7 +243,6 @@ namespace kyuyo
             this.tabHoken.Size = new System.Drawing.Size(976, 504);
             this.tabHoken.TabIndex = 1;
             this.tabHoken.Text = "保険・税・ファイル";
-            this.tabHoken.UseVisualStyleBackColor = true;
             // 
             // tabDepartment
             // 
@@ -257,7 +255,6 @@ namespace kyuyo
             this.tabDepartment.Size = new System.Drawing.Size(976, 504);
             this.tabDepartment.TabIndex = 2;
             this.tabDepartment.Text = "部門";
-            this.tabDepartment.UseVisualStyleBackColor = true;
             // 
             // tabKoumoku
             // 
@@ -270,7 +267,6 @@ namespace kyuyo
             this.tabKoumoku.Size = new System.Drawing.Size(976, 504);
             this.tabKoumoku.TabIndex = 3;
             this.tabKoumoku.Text = "項目名";
-            this.tabKoumoku.UseVisualStyleBackColor = true;
             // 
             // btnSave
             // 
@@ -279,7 +275,6 @@ namespace kyuyo
             this.btnSave.Size = new System.Drawing.Size(100, 32);
             this.btnSave.TabIndex = 1;
             this.btnSave.Text = "保存";
-            this.btnSave.UseVisualStyleBackColor = true;
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // lblName
@@ -298,7 +293,6 @@ namespace kyuyo
             this.txtName.Name = "txtName";
             this.txtName.Size = new System.Drawing.Size(330, 23);
             this.txtName.TabIndex = 0;
-            this.txtName.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // lblKanaName
             // 
@@ -316,7 +310,6 @@ namespace kyuyo
             this.txtKanaName.Name = "txtKanaName";
             this.txtKanaName.Size = new System.Drawing.Size(330, 23);
             this.txtKanaName.TabIndex = 1;
-            this.txtKanaName.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // lblPostno
             // 
@@ -336,7 +329,6 @@ namespace kyuyo
             this.txtPostno.Name = "txtPostno";
             this.txtPostno.Size = new System.Drawing.Size(100, 23);
             this.txtPostno.TabIndex = 2;
-            this.txtPostno.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // btnFindAddress
             // 
@@ -345,7 +337,6 @@ namespace kyuyo
             this.btnFindAddress.Size = new System.Drawing.Size(90, 26);
             this.btnFindAddress.TabIndex = 3;
             this.btnFindAddress.Text = "住所検索";
-            this.btnFindAddress.UseVisualStyleBackColor = true;
             this.btnFindAddress.Click += new System.EventHandler(this.btnFindAddress_Click);
             // 
             // lblAddress
@@ -364,7 +355,6 @@ namespace kyuyo
             this.txtAddress.Name = "txtAddress";
             this.txtAddress.Size = new System.Drawing.Size(330, 23);
             this.txtAddress.TabIndex = 4;
-            this.txtAddress.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // lblTelno
             // 
@@ -383,7 +373,6 @@ namespace kyuyo
             this.txtTelno.Name = "txtTelno";
             this.txtTelno.Size = new System.Drawing.Size(160, 23);
             this.txtTelno.TabIndex = 5;
-            this.txtTelno.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // lblDelegateName
             // 
@@ -401,7 +390,6 @@ namespace kyuyo
             this.txtDelegateName.Name = "txtDelegateName";
             this.txtDelegateName.Size = new System.Drawing.Size(200, 23);
             this.txtDelegateName.TabIndex = 6;
-            this.txtDelegateName.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // lblRoudouHoken
             // 
@@ -421,7 +409,6 @@ namespace kyuyo
             this.txtRoudouHoken0.Name = "txtRoudouHoken0";
             this.txtRoudouHoken0.Size = new System.Drawing.Size(30, 23);
             this.txtRoudouHoken0.TabIndex = 7;
-            this.txtRoudouHoken0.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // lblRoudouHokenHyphen0
             // 
@@ -438,7 +425,6 @@ namespace kyuyo
             this.txtRoudouHoken1.Name = "txtRoudouHoken1";
             this.txtRoudouHoken1.Size = new System.Drawing.Size(22, 23);
             this.txtRoudouHoken1.TabIndex = 8;
-            this.txtRoudouHoken1.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // lblRoudouHokenHyphen1
             // 
@@ -455,7 +441,6 @@ namespace kyuyo
             this.txtRoudouHoken2.Name = "txtRoudouHoken2";
             this.txtRoudouHoken2.Size = new System.Drawing.Size(30, 23);
             this.txtRoudouHoken2.TabIndex = 9;
-            this.txtRoudouHoken2.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // lblRoudouHokenHyphen2
             // 
@@ -472,7 +457,6 @@ namespace kyuyo
             this.txtRoudouHoken3.Name = "txtRoudouHoken3";
             this.txtRoudouHoken3.Size = new System.Drawing.Size(70, 23);
             this.txtRoudouHoken3.TabIndex = 10;
-            this.txtRoudouHoken3.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // lblRoudouHokenHyphen3
             // 
@@ -489,7 +473,6 @@ namespace kyuyo
             this.txtRoudouHoken4.Name = "txtRoudouHoken4";
             this.txtRoudouHoken4.Size = new System.Drawing.Size(40, 23);
             this.txtRoudouHoken4.TabIndex = 11;
-            this.txtRoudouHoken4.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // lblNenmatsuKanpu
             // 
@@ -504,7 +487,6 @@ namespace kyuyo
             // cmbNenmatsuKanpu
             // 
             this.cmbNenmatsuKanpu.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbNenmatsuKanpu.FormattingEnabled = true;
             this.cmbNenmatsuKanpu.Location = new System.Drawing.Point(146, 256);
             this.cmbNenmatsuKanpu.Name = "cmbNenmatsuKanpu";
             this.cmbNenmatsuKanpu.Size = new System.Drawing.Size(200, 24);
@@ -523,7 +505,6 @@ namespace kyuyo
             // cmbNenmatsuTyoushuu
             // 
             this.cmbNenmatsuTyoushuu.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbNenmatsuTyoushuu.FormattingEnabled = true;
             this.cmbNenmatsuTyoushuu.Location = new System.Drawing.Point(146, 288);
             this.cmbNenmatsuTyoushuu.Name = "cmbNenmatsuTyoushuu";
             this.cmbNenmatsuTyoushuu.Size = new System.Drawing.Size(200, 24);
@@ -542,7 +523,6 @@ namespace kyuyo
             // cmbKenkouHokenRound
             // 
             this.cmbKenkouHokenRound.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbKenkouHokenRound.FormattingEnabled = true;
             this.cmbKenkouHokenRound.Items.AddRange(new object[] {
             "切上げ",
             "切捨て",
@@ -566,7 +546,6 @@ namespace kyuyo
             // cmbKouseiNenkinRound
             // 
             this.cmbKouseiNenkinRound.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbKouseiNenkinRound.FormattingEnabled = true;
             this.cmbKouseiNenkinRound.Items.AddRange(new object[] {
             "切上げ",
             "切捨て",
@@ -590,7 +569,6 @@ namespace kyuyo
             // cmbJikyuuRound
             // 
             this.cmbJikyuuRound.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbJikyuuRound.FormattingEnabled = true;
             this.cmbJikyuuRound.Items.AddRange(new object[] {
             "切上げ",
             "切捨て",
@@ -619,7 +597,6 @@ namespace kyuyo
             this.txtKtHH.Name = "txtKtHH";
             this.txtKtHH.Size = new System.Drawing.Size(70, 23);
             this.txtKtHH.TabIndex = 17;
-            this.txtKtHH.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // lblKtHS
             // 
@@ -639,7 +616,6 @@ namespace kyuyo
             this.txtKtHS.Name = "txtKtHS";
             this.txtKtHS.Size = new System.Drawing.Size(70, 23);
             this.txtKtHS.TabIndex = 18;
-            this.txtKtHS.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // lblKtKH
             // 
@@ -659,7 +635,6 @@ namespace kyuyo
             this.txtKtKH.Name = "txtKtKH";
             this.txtKtKH.Size = new System.Drawing.Size(70, 23);
             this.txtKtKH.TabIndex = 19;
-            this.txtKtKH.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // lblKtKS
             // 
@@ -679,7 +654,6 @@ namespace kyuyo
             this.txtKtKS.Name = "txtKtKS";
             this.txtKtKS.Size = new System.Drawing.Size(70, 23);
             this.txtKtKS.TabIndex = 20;
-            this.txtKtKS.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // lblKtKekkin
             // 
@@ -699,7 +673,6 @@ namespace kyuyo
             this.txtKtKekkin.Name = "txtKtKekkin";
             this.txtKtKekkin.Size = new System.Drawing.Size(70, 23);
             this.txtKtKekkin.TabIndex = 21;
-            this.txtKtKekkin.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // lblKtHushuurou
             // 
@@ -719,7 +692,6 @@ namespace kyuyo
             this.txtKtHushuurou.Name = "txtKtHushuurou";
             this.txtKtHushuurou.Size = new System.Drawing.Size(70, 23);
             this.txtKtHushuurou.TabIndex = 22;
-            this.txtKtHushuurou.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // lblOver45
             // 
@@ -739,7 +711,6 @@ namespace kyuyo
             this.txtOver45.Name = "txtOver45";
             this.txtOver45.Size = new System.Drawing.Size(70, 23);
             this.txtOver45.TabIndex = 23;
-            this.txtOver45.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // lblOver60
             // 
@@ -759,7 +730,6 @@ namespace kyuyo
             this.txtOver60.Name = "txtOver60";
             this.txtOver60.Size = new System.Drawing.Size(70, 23);
             this.txtOver60.TabIndex = 24;
-            this.txtOver60.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // chkShahoAuto
             // 
@@ -768,7 +738,6 @@ namespace kyuyo
             this.chkShahoAuto.Size = new System.Drawing.Size(440, 24);
             this.chkShahoAuto.TabIndex = 0;
             this.chkShahoAuto.Text = "健康保険料率を都道府県から自動で設定する";
-            this.chkShahoAuto.UseVisualStyleBackColor = true;
             this.chkShahoAuto.CheckedChanged += new System.EventHandler(this.autoRates_Changed);
             // 
             // lblTodouhuken
@@ -784,7 +753,6 @@ namespace kyuyo
             // cmbTodouhuken
             // 
             this.cmbTodouhuken.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbTodouhuken.FormattingEnabled = true;
             this.cmbTodouhuken.Location = new System.Drawing.Point(236, 48);
             this.cmbTodouhuken.Name = "cmbTodouhuken";
             this.cmbTodouhuken.Size = new System.Drawing.Size(120, 24);
@@ -816,7 +784,6 @@ namespace kyuyo
             this.txtKenpo1.Name = "txtKenpo1";
             this.txtKenpo1.Size = new System.Drawing.Size(80, 23);
             this.txtKenpo1.TabIndex = 2;
-            this.txtKenpo1.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // lblKenpo2
             // 
@@ -836,7 +803,6 @@ namespace kyuyo
             this.txtKenpo2.Name = "txtKenpo2";
             this.txtKenpo2.Size = new System.Drawing.Size(80, 23);
             this.txtKenpo2.TabIndex = 3;
-            this.txtKenpo2.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // lblKousei
             // 
@@ -856,7 +822,6 @@ namespace kyuyo
             this.txtKousei.Name = "txtKousei";
             this.txtKousei.Size = new System.Drawing.Size(80, 23);
             this.txtKousei.TabIndex = 4;
-            this.txtKousei.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // chkKoyouAuto
             // 
@@ -865,7 +830,6 @@ namespace kyuyo
             this.chkKoyouAuto.Size = new System.Drawing.Size(440, 24);
             this.chkKoyouAuto.TabIndex = 5;
             this.chkKoyouAuto.Text = "雇用保険料率を自動で設定する";
-            this.chkKoyouAuto.UseVisualStyleBackColor = true;
             this.chkKoyouAuto.CheckedChanged += new System.EventHandler(this.autoRates_Changed);
             // 
             // lblKoyouJigyou
@@ -881,7 +845,6 @@ namespace kyuyo
             // cmbKoyouJigyou
             // 
             this.cmbKoyouJigyou.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbKoyouJigyou.FormattingEnabled = true;
             this.cmbKoyouJigyou.Items.AddRange(new object[] {
             "一般の事業",
             "農林水産の事業",
@@ -931,7 +894,6 @@ namespace kyuyo
             // cmbKyuyoTiming
             // 
             this.cmbKyuyoTiming.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbKyuyoTiming.FormattingEnabled = true;
             this.cmbKyuyoTiming.Items.AddRange(new object[] {
             "当月払い",
             "翌月払い"});
@@ -958,7 +920,6 @@ namespace kyuyo
             this.txtGensenSeiribangou.Name = "txtGensenSeiribangou";
             this.txtGensenSeiribangou.Size = new System.Drawing.Size(120, 23);
             this.txtGensenSeiribangou.TabIndex = 9;
-            this.txtGensenSeiribangou.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // lblGensenNouhu
             // 
@@ -973,7 +934,6 @@ namespace kyuyo
             // cmbGensenNouhu
             // 
             this.cmbGensenNouhu.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbGensenNouhu.FormattingEnabled = true;
             this.cmbGensenNouhu.Items.AddRange(new object[] {
             "毎月納付",
             "納期の特例"});
@@ -1000,7 +960,6 @@ namespace kyuyo
             this.txtPassword.PasswordChar = '*';
             this.txtPassword.Size = new System.Drawing.Size(160, 23);
             this.txtPassword.TabIndex = 11;
-            this.txtPassword.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // lblPassword2
             // 
@@ -1020,7 +979,6 @@ namespace kyuyo
             this.txtPassword2.PasswordChar = '*';
             this.txtPassword2.Size = new System.Drawing.Size(160, 23);
             this.txtPassword2.TabIndex = 12;
-            this.txtPassword2.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // chkCustomFormat
             // 
@@ -1029,7 +987,6 @@ namespace kyuyo
             this.chkCustomFormat.Size = new System.Drawing.Size(400, 24);
             this.chkCustomFormat.TabIndex = 13;
             this.chkCustomFormat.Text = "独自の帳票様式を使う";
-            this.chkCustomFormat.UseVisualStyleBackColor = true;
             // 
             // lblCustomFormat
             // 
@@ -1049,7 +1006,6 @@ namespace kyuyo
             this.txtCustomFormat.Size = new System.Drawing.Size(160, 23);
             this.txtCustomFormat.TabIndex = 14;
             this.txtCustomFormat.TabStop = false;
-            this.txtCustomFormat.Type = kyuyo.KyuyoTextboxType.Any;
             // 
             // btnCustomFormat
             // 
@@ -1058,7 +1014,6 @@ namespace kyuyo
             this.btnCustomFormat.Size = new System.Drawing.Size(70, 26);
             this.btnCustomFormat.TabIndex = 15;
             this.btnCustomFormat.Text = "参照...";
-            this.btnCustomFormat.UseVisualStyleBackColor = true;
             this.btnCustomFormat.Click += new System.EventHandler(this.btnCustomFormat_Click);
             // 
             // treeDepartment
@@ -1076,7 +1031,6 @@ namespace kyuyo
             this.btnAddDepartment.Size = new System.Drawing.Size(130, 30);
             this.btnAddDepartment.TabIndex = 1;
             this.btnAddDepartment.Text = "部門の追加";
-            this.btnAddDepartment.UseVisualStyleBackColor = true;
             this.btnAddDepartment.Click += new System.EventHandler(this.btnAddDepartment_Click);
             // 
             // btnEditDepartment
@@ -1086,7 +1040,6 @@ namespace kyuyo
             this.btnEditDepartment.Size = new System.Drawing.Size(130, 30);
             this.btnEditDepartment.TabIndex = 2;
             this.btnEditDepartment.Text = "部門の変更";
-            this.btnEditDepartment.UseVisualStyleBackColor = true;
             this.btnEditDepartment.Click += new System.EventHandler(this.btnEditDepartment_Click);
             // 
             // gridShikyuu

@@ -71,7 +71,6 @@ namespace kyuyo
             this.rbMonth1.Size = new System.Drawing.Size(64, 24);
             this.rbMonth1.TabIndex = 0;
             this.rbMonth1.Text = "1月";
-            this.rbMonth1.UseVisualStyleBackColor = true;
             // 
             // date1
             // 
@@ -89,7 +88,6 @@ namespace kyuyo
             this.rbMonth2.Size = new System.Drawing.Size(64, 24);
             this.rbMonth2.TabIndex = 2;
             this.rbMonth2.Text = "2月";
-            this.rbMonth2.UseVisualStyleBackColor = true;
             // 
             // date2
             // 
@@ -107,7 +105,6 @@ namespace kyuyo
             this.rbMonth3.Size = new System.Drawing.Size(64, 24);
             this.rbMonth3.TabIndex = 4;
             this.rbMonth3.Text = "3月";
-            this.rbMonth3.UseVisualStyleBackColor = true;
             // 
             // date3
             // 
@@ -125,7 +122,6 @@ namespace kyuyo
             this.rbMonth4.Size = new System.Drawing.Size(64, 24);
             this.rbMonth4.TabIndex = 6;
             this.rbMonth4.Text = "4月";
-            this.rbMonth4.UseVisualStyleBackColor = true;
             // 
             // date4
             // 
@@ -143,7 +139,6 @@ namespace kyuyo
             this.rbMonth5.Size = new System.Drawing.Size(64, 24);
             this.rbMonth5.TabIndex = 8;
             this.rbMonth5.Text = "5月";
-            this.rbMonth5.UseVisualStyleBackColor = true;
             // 
             // date5
             // 
@@ -161,7 +156,6 @@ namespace kyuyo
             this.rbMonth6.Size = new System.Drawing.Size(64, 24);
             this.rbMonth6.TabIndex = 10;
             this.rbMonth6.Text = "6月";
-            this.rbMonth6.UseVisualStyleBackColor = true;
             // 
             // date6
             // 
@@ -179,7 +173,6 @@ namespace kyuyo
             this.rbMonth7.Size = new System.Drawing.Size(64, 24);
             this.rbMonth7.TabIndex = 12;
             this.rbMonth7.Text = "7月";
-            this.rbMonth7.UseVisualStyleBackColor = true;
             // 
             // date7
             // 
@@ -197,7 +190,6 @@ namespace kyuyo
             this.rbMonth8.Size = new System.Drawing.Size(64, 24);
             this.rbMonth8.TabIndex = 14;
             this.rbMonth8.Text = "8月";
-            this.rbMonth8.UseVisualStyleBackColor = true;
             // 
             // date8
             // 
@@ -215,7 +207,6 @@ namespace kyuyo
             this.rbMonth9.Size = new System.Drawing.Size(64, 24);
             this.rbMonth9.TabIndex = 16;
             this.rbMonth9.Text = "9月";
-            this.rbMonth9.UseVisualStyleBackColor = true;
             // 
             // date9
             // 
@@ -233,7 +224,6 @@ namespace kyuyo
             this.rbMonth10.Size = new System.Drawing.Size(64, 24);
             this.rbMonth10.TabIndex = 18;
             this.rbMonth10.Text = "10月";
-            this.rbMonth10.UseVisualStyleBackColor = true;
             // 
             // date10
             // 
@@ -251,7 +241,6 @@ namespace kyuyo
             this.rbMonth11.Size = new System.Drawing.Size(64, 24);
             this.rbMonth11.TabIndex = 20;
             this.rbMonth11.Text = "11月";
-            this.rbMonth11.UseVisualStyleBackColor = true;
             // 
             // date11
             // 
@@ -269,7 +258,6 @@ namespace kyuyo
             this.rbMonth12.Size = new System.Drawing.Size(64, 24);
             this.rbMonth12.TabIndex = 22;
             this.rbMonth12.Text = "12月";
-            this.rbMonth12.UseVisualStyleBackColor = true;
             // 
             // date12
             // 
@@ -287,7 +275,6 @@ namespace kyuyo
             this.btnOK.Size = new System.Drawing.Size(80, 28);
             this.btnOK.TabIndex = 24;
             this.btnOK.Text = "OK";
-            this.btnOK.UseVisualStyleBackColor = true;
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // btnCancel
@@ -298,7 +285,6 @@ namespace kyuyo
             this.btnCancel.Size = new System.Drawing.Size(80, 28);
             this.btnCancel.TabIndex = 25;
             this.btnCancel.Text = "キャンセル";
-            this.btnCancel.UseVisualStyleBackColor = true;
             // 
             // KyuyoForm
             // 

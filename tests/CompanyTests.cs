@@ -1,0 +1,197 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace kyuyo.Tests
+{
+	public class CompanyTests
+	{
+		static T Ctl<T>(Form form, string name) where T : Control
+		{
+			return (T)form.Controls.Find(name, true)[0];
+		}
+
+		static void Click(Form form, string name)
+		{
+			Ctl<Button>(form, name).PerformClick();
+		}
+
+		/// <summary>
+		/// Runs act on the dialog of type T once it is shown (ShowDialog blocks the caller).
+		/// </summary>
+		static void WhenShown<T>(Action<T> act) where T : Form
+		{
+			EventHandler idle = null;
+			idle = (s, e) =>
+			{
+				T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+				if (dialog == null) return;
+				Application.Idle -= idle;
+				act(dialog);
+			};
+			Application.Idle += idle;
+		}
+
+		static CompanyForm OpenCompanyForm()
+		{
+			CompanyForm form = new CompanyForm();
+			form.Show();
+			return form;
+		}
+
+		[Fact]
+		public void SavedSettingsAreThereAfterSwitchingToAnotherFileAndBack()
+		{
+			KyuyoFile file = TestApp.OpenNewFile(2024);
+			App.LastUsedMonth = 7;
+			CompanyForm form = OpenCompanyForm();
+			Ctl<TextBox>(form, "txtName").Text = "株式会社さくら商事";
+			Ctl<TextBox>(form, "txtKanaName").Text = "サクラショウジ";
+			Ctl<TextBox>(form, "txtPostno").Text = "100-0005";
+			Click(form, "btnFindAddress");
+			Assert.Equal("東京都千代田区丸の内", Ctl<TextBox>(form, "txtAddress").Text);
+			Ctl<TextBox>(form, "txtAddress").Text += "1-1-1";
+			Ctl<TextBox>(form, "txtTelno").Text = "03-1234-5678";
+			Ctl<TextBox>(form, "txtDelegateName").Text = "桜 太郎";
+			string[] roudouHoken = { "13", "1", "01", "123456", "000" };
+			for (int i = 0; i < 5; i++)
+				Ctl<TextBox>(form, "txtRoudouHoken" + i).Text = roudouHoken[i];
+			Ctl<ComboBox>(form, "cmbNenmatsuKanpu").SelectedIndex = 1;
+			Ctl<ComboBox>(form, "cmbNenmatsuTyoushuu").SelectedIndex = 1;
+			Ctl<ComboBox>(form, "cmbKenkouHokenRound").SelectedIndex = 1;
+			Ctl<ComboBox>(form, "cmbKouseiNenkinRound").SelectedIndex = 0;
+			Ctl<ComboBox>(form, "cmbJikyuuRound").SelectedIndex = 2;
+			Ctl<TextBox>(form, "txtKtHH").Text = "1.3";
+			Ctl<TextBox>(form, "txtKtKekkin").Text = "7.5";
+			Ctl<TextBox>(form, "txtOver60").Text = "1.6";
+			Ctl<TextBox>(form, "txtKenpo1").Text = "10.01";
+			Ctl<TextBox>(form, "txtKenpo2").Text = "11.61";
+			Ctl<TextBox>(form, "txtKousei").Text = "18.3";
+			Ctl<CheckBox>(form, "chkKoyouAuto").Checked = true;
+			Assert.Equal(6, Calc.雇用保険料率);
+			Ctl<ComboBox>(form, "cmbKoyouJigyou").SelectedIndex = 2;
+			Ctl<TextBox>(form, "txtKoyou").Text = "9";
+			Ctl<ComboBox>(form, "cmbKyuyoTiming").SelectedIndex = 0;
+			Ctl<TextBox>(form, "txtGensenSeiribangou").Text = "12345678";
+			Ctl<ComboBox>(form, "cmbGensenNouhu").SelectedIndex = 1;
+			Ctl<TextBox>(form, "txtPassword").Text = "himitsu";
+			Ctl<TextBox>(form, "txtPassword2").Text = "himitsu";
+			Click(form, "btnSave");
+			form.Dispose();
+
+			// What the other screens read is loaded again, and the month in use is kept.
+			Assert.Equal("株式会社さくら商事", App.Company.cmp_name);
+			Assert.Equal(3, App.systemData.koyou_jigyou);
+			Assert.Equal(7, Calc.雇用保険料率);	// 建設の事業: 7/1000 in the shipped table
+			Assert.Equal(7, App.LastUsedMonth);
+
+			TestApp.OpenNewFile(2024);
+			App.SwitchKyuyoFile(file.Path);
+			CompanyData c = App.Company;
+			Assert.Equal("株式会社さくら商事", c.cmp_name);
+			Assert.Equal("サクラショウジ", c.cmp_kananame);
+			Assert.Equal("100-0005", c.cmp_postno);
+			Assert.Equal("東京都千代田区丸の内1-1-1", c.cmp_address);
+			Assert.Equal("03-1234-5678", c.cmp_telno);
+			Assert.Equal("桜 太郎", c.cmp_delegatename);
+			Assert.Equal("13-1-01-123456-000", c.cmp_roudouhokenbangou);
+			Assert.Equal("123456", c.GetRoudouHokenBangouPart(3));
+			Assert.Equal(NenmatsuKanpu.January, c.cmp_nenmatsukanpu);
+			Assert.True(c.IsDoNenmatsuTyoushuu(1));
+			Assert.Equal(new long[] { 1, 0, 2 }, new[] { c.cmp_kenkouhokenround, c.cmp_kouseinenkinround, c.cmp_jikyuuround });
+			Assert.Equal(new[] { 1.3f, 1.5f, 1.35f, 1.6f, 7.5f, 1.0f },
+				new[] { c.cmp_kt_h_h, c.cmp_kt_h_s, c.cmp_kt_k_h, c.cmp_kt_k_s, c.cmp_kt_kekkin, c.cmp_kt_hushuurou });
+			SystemData sd = App.systemData;
+			Assert.Equal(10.01, sd.kenpo_ritsu1);
+			Assert.Equal(11.61, sd.kenpo_ritsu2);
+			Assert.Equal(18.3, sd.kousei_ritsu);
+			Assert.True(sd.koyouritsu_auto);
+			Assert.Equal(3, sd.koyou_jigyou);
+			Assert.Equal(9, sd.koyou_ritsu);
+			Assert.Equal(KyuyoTiming.Tougetsu, sd.kyuyo_timing);
+			Assert.Equal("12345678", sd.gensen_senribangou);
+			Assert.False(sd.IsNouhushoMaitsuki);
+			Assert.Equal("himitsu", sd.password);
+			Assert.Equal("himitsu", KyuyoFile.LoadMetaData(file.Path).Password);
+			Assert.Equal("1.25", App.DB.GetOne("select val_value from tb_value where val_name='jikangai_over45'"));
+			Assert.Equal("1.6", App.DB.GetOne("select val_value from tb_value where val_name='jikangai_over60'"));
+		}
+
+		[Fact]
+		public void DepartmentsAreAddedRenamedAndMovedThroughTheDepartmentDialog()
+		{
+			KyuyoFile file = TestApp.OpenNewFile(2024);
+			CompanyForm form = OpenCompanyForm();
+			Ctl<TabControl>(form, "tabControl1").SelectedIndex = 2;
+			TreeView tree = Ctl<TreeView>(form, "treeDepartment");
+
+			WhenShown<AddDepartmentForm>(d => { Ctl<TextBox>(d, "txtDepartmentName").Text = "営業部"; Click(d, "btnOK"); });
+			Click(form, "btnAddDepartment");
+			tree.SelectedNode = tree.Nodes[0].Nodes[0];
+			WhenShown<AddDepartmentForm>(d => { Ctl<TextBox>(d, "txtDepartmentName").Text = "東京支店"; Click(d, "btnOK"); });
+			Click(form, "btnAddDepartment");
+			Assert.Equal("東京支店", tree.Nodes[0].Nodes[0].Nodes[0].Text);
+
+			// Rename the branch and move it from under 営業部 to the company itself.
+			tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];
+			WhenShown<AddDepartmentForm>(d =>
+			{
+				Ctl<TextBox>(d, "txtDepartmentName").Text = "大阪支店";
+				Ctl<KyuyoComboBox>(d, "cmbParent").SelectByTag(0L);
+				Click(d, "btnOK");
+			});
+			Click(form, "btnEditDepartment");
+			form.Dispose();
+
+			Assert.Equal(new[] { "", "営業部", "大阪支店" },
+				App.Company.departments.Cast<DepartmentData>().Select(d => d.dep_name).ToArray());
+			CompanyData saved = new CompanyData();
+			saved.LoadBySno(1);
+			Assert.Equal(new[] { "0::-1", "1:営業部:0", "2:大阪支店:0" },
+				saved.departments.Cast<DepartmentData>().Select(d => d.dep_sno + ":" + d.dep_name + ":" + d.dep_parentsno).ToArray());
+		}
+
+		[Fact]
+		public void RenamedItemsAreInTheLoadedItemLists()
+		{
+			TestApp.OpenNewFile(2024);
+			CompanyForm form = OpenCompanyForm();
+			Ctl<DataGridView>(form, "gridShikyuu").Rows[1].Cells[1].Value = "住宅手当";
+			Ctl<DataGridView>(form, "gridShikyuu").Rows[15].Cells[1].Value = "出張日当";
+			Ctl<DataGridView>(form, "gridKoujyo").Rows[4].Cells[1].Value = "住民税";
+			Ctl<DataGridView>(form, "gridKintai").Rows[0].Cells[1].Value = "出勤";
+			Click(form, "btnSave");
+			form.Dispose();
+
+			Assert.Equal("住宅手当", App.KyuyoKazeiKoumokuList[1].name);
+			Assert.Equal("基本給", App.KyuyoKazeiKoumokuList[0].name);
+			Assert.Equal("出張日当", App.KyuyoHikazeiKoumokuList[1].name);
+			Assert.Equal("住民税", App.KyuyoKoujyoKoumokuList[4].name);
+			Assert.Equal("出勤", App.KyuyoKintaiKoumokuList[0].name);
+			Assert.Equal("住民税", KyuyoKoujyoKoumoku.LoadAll()[4].name);
+		}
+
+		[Fact]
+		public void PayDateSetInTheDialogIsTheMonthsPayDate()
+		{
+			TestApp.OpenNewFile(2024);
+			App.LastUsedMonth = 3;
+			KyuyoForm form = new KyuyoForm();
+			form.Show();
+			Assert.Equal(3, form.SelectedMonth);
+			Assert.True(Ctl<RadioButton>(form, "rbMonth3").Checked);
+
+			Ctl<DateControl>(form, "date4").SetDateTime(new DateTime(2024, 4, 25));
+			Ctl<RadioButton>(form, "rbMonth4").Checked = true;
+			Click(form, "btnOK");
+			form.Dispose();
+
+			Assert.Equal(4, form.SelectedMonth);
+			Assert.Equal(new DateTime(2024, 4, 25), App.GetKyuyoData(4).kml_sikyuubi);
+			KyuyoData[] saved = KyuyoData.LoadAll();
+			Assert.Equal(new DateTime(2024, 4, 25), saved[3].kml_sikyuubi);
+			Assert.Equal(new DateTime(2024, 5, 31), saved[4].kml_sikyuubi);
+		}
+	}
+}
