@@ -60,13 +60,15 @@ namespace kyuyo
             // lblMessage
             // 
             this.lblMessage.AutoSize = true;
+            this.lblMessage.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.lblMessage.Location = new System.Drawing.Point(16, 12);
             this.lblMessage.Name = "lblMessage";
-            this.lblMessage.Text = "処理する月を選び、各月の支給日を入力します。";
+            this.lblMessage.Text = "処理する月を選び、支給日を入力します。";
             // 
             // rbMonth1
             // 
-            this.rbMonth1.Location = new System.Drawing.Point(16, 40);
+            this.rbMonth1.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.rbMonth1.Location = new System.Drawing.Point(24, 40);
             this.rbMonth1.Name = "rbMonth1";
             this.rbMonth1.Size = new System.Drawing.Size(64, 24);
             this.rbMonth1.TabIndex = 0;
@@ -76,14 +78,15 @@ namespace kyuyo
             // 
             this.date1.AllowBlank = false;
             this.date1.BackColor = System.Drawing.Color.White;
-            this.date1.Location = new System.Drawing.Point(86, 40);
+            this.date1.Location = new System.Drawing.Point(100, 40);
             this.date1.Name = "date1";
             this.date1.Size = new System.Drawing.Size(189, 24);
             this.date1.TabIndex = 1;
             // 
             // rbMonth2
             // 
-            this.rbMonth2.Location = new System.Drawing.Point(16, 70);
+            this.rbMonth2.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.rbMonth2.Location = new System.Drawing.Point(24, 70);
             this.rbMonth2.Name = "rbMonth2";
             this.rbMonth2.Size = new System.Drawing.Size(64, 24);
             this.rbMonth2.TabIndex = 2;
@@ -93,14 +96,15 @@ namespace kyuyo
             // 
             this.date2.AllowBlank = false;
             this.date2.BackColor = System.Drawing.Color.White;
-            this.date2.Location = new System.Drawing.Point(86, 70);
+            this.date2.Location = new System.Drawing.Point(100, 70);
             this.date2.Name = "date2";
             this.date2.Size = new System.Drawing.Size(189, 24);
             this.date2.TabIndex = 3;
             // 
             // rbMonth3
             // 
-            this.rbMonth3.Location = new System.Drawing.Point(16, 100);
+            this.rbMonth3.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.rbMonth3.Location = new System.Drawing.Point(24, 100);
             this.rbMonth3.Name = "rbMonth3";
             this.rbMonth3.Size = new System.Drawing.Size(64, 24);
             this.rbMonth3.TabIndex = 4;
@@ -110,14 +114,15 @@ namespace kyuyo
             // 
             this.date3.AllowBlank = false;
             this.date3.BackColor = System.Drawing.Color.White;
-            this.date3.Location = new System.Drawing.Point(86, 100);
+            this.date3.Location = new System.Drawing.Point(100, 100);
             this.date3.Name = "date3";
             this.date3.Size = new System.Drawing.Size(189, 24);
             this.date3.TabIndex = 5;
             // 
             // rbMonth4
             // 
-            this.rbMonth4.Location = new System.Drawing.Point(16, 130);
+            this.rbMonth4.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.rbMonth4.Location = new System.Drawing.Point(24, 130);
             this.rbMonth4.Name = "rbMonth4";
             this.rbMonth4.Size = new System.Drawing.Size(64, 24);
             this.rbMonth4.TabIndex = 6;
@@ -127,14 +132,15 @@ namespace kyuyo
             // 
             this.date4.AllowBlank = false;
             this.date4.BackColor = System.Drawing.Color.White;
-            this.date4.Location = new System.Drawing.Point(86, 130);
+            this.date4.Location = new System.Drawing.Point(100, 130);
             this.date4.Name = "date4";
             this.date4.Size = new System.Drawing.Size(189, 24);
             this.date4.TabIndex = 7;
             // 
             // rbMonth5
             // 
-            this.rbMonth5.Location = new System.Drawing.Point(16, 160);
+            this.rbMonth5.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.rbMonth5.Location = new System.Drawing.Point(24, 160);
             this.rbMonth5.Name = "rbMonth5";
             this.rbMonth5.Size = new System.Drawing.Size(64, 24);
             this.rbMonth5.TabIndex = 8;
@@ -144,14 +150,15 @@ namespace kyuyo
             // 
             this.date5.AllowBlank = false;
             this.date5.BackColor = System.Drawing.Color.White;
-            this.date5.Location = new System.Drawing.Point(86, 160);
+            this.date5.Location = new System.Drawing.Point(100, 160);
             this.date5.Name = "date5";
             this.date5.Size = new System.Drawing.Size(189, 24);
             this.date5.TabIndex = 9;
             // 
             // rbMonth6
             // 
-            this.rbMonth6.Location = new System.Drawing.Point(16, 190);
+            this.rbMonth6.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.rbMonth6.Location = new System.Drawing.Point(24, 190);
             this.rbMonth6.Name = "rbMonth6";
             this.rbMonth6.Size = new System.Drawing.Size(64, 24);
             this.rbMonth6.TabIndex = 10;
@@ -161,14 +168,15 @@ namespace kyuyo
             // 
             this.date6.AllowBlank = false;
             this.date6.BackColor = System.Drawing.Color.White;
-            this.date6.Location = new System.Drawing.Point(86, 190);
+            this.date6.Location = new System.Drawing.Point(100, 190);
             this.date6.Name = "date6";
             this.date6.Size = new System.Drawing.Size(189, 24);
             this.date6.TabIndex = 11;
             // 
             // rbMonth7
             // 
-            this.rbMonth7.Location = new System.Drawing.Point(16, 220);
+            this.rbMonth7.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.rbMonth7.Location = new System.Drawing.Point(24, 220);
             this.rbMonth7.Name = "rbMonth7";
             this.rbMonth7.Size = new System.Drawing.Size(64, 24);
             this.rbMonth7.TabIndex = 12;
@@ -178,14 +186,15 @@ namespace kyuyo
             // 
             this.date7.AllowBlank = false;
             this.date7.BackColor = System.Drawing.Color.White;
-            this.date7.Location = new System.Drawing.Point(86, 220);
+            this.date7.Location = new System.Drawing.Point(100, 220);
             this.date7.Name = "date7";
             this.date7.Size = new System.Drawing.Size(189, 24);
             this.date7.TabIndex = 13;
             // 
             // rbMonth8
             // 
-            this.rbMonth8.Location = new System.Drawing.Point(16, 250);
+            this.rbMonth8.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.rbMonth8.Location = new System.Drawing.Point(24, 250);
             this.rbMonth8.Name = "rbMonth8";
             this.rbMonth8.Size = new System.Drawing.Size(64, 24);
             this.rbMonth8.TabIndex = 14;
@@ -195,14 +204,15 @@ namespace kyuyo
             // 
             this.date8.AllowBlank = false;
             this.date8.BackColor = System.Drawing.Color.White;
-            this.date8.Location = new System.Drawing.Point(86, 250);
+            this.date8.Location = new System.Drawing.Point(100, 250);
             this.date8.Name = "date8";
             this.date8.Size = new System.Drawing.Size(189, 24);
             this.date8.TabIndex = 15;
             // 
             // rbMonth9
             // 
-            this.rbMonth9.Location = new System.Drawing.Point(16, 280);
+            this.rbMonth9.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.rbMonth9.Location = new System.Drawing.Point(24, 280);
             this.rbMonth9.Name = "rbMonth9";
             this.rbMonth9.Size = new System.Drawing.Size(64, 24);
             this.rbMonth9.TabIndex = 16;
@@ -212,14 +222,15 @@ namespace kyuyo
             // 
             this.date9.AllowBlank = false;
             this.date9.BackColor = System.Drawing.Color.White;
-            this.date9.Location = new System.Drawing.Point(86, 280);
+            this.date9.Location = new System.Drawing.Point(100, 280);
             this.date9.Name = "date9";
             this.date9.Size = new System.Drawing.Size(189, 24);
             this.date9.TabIndex = 17;
             // 
             // rbMonth10
             // 
-            this.rbMonth10.Location = new System.Drawing.Point(16, 310);
+            this.rbMonth10.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.rbMonth10.Location = new System.Drawing.Point(24, 310);
             this.rbMonth10.Name = "rbMonth10";
             this.rbMonth10.Size = new System.Drawing.Size(64, 24);
             this.rbMonth10.TabIndex = 18;
@@ -229,14 +240,15 @@ namespace kyuyo
             // 
             this.date10.AllowBlank = false;
             this.date10.BackColor = System.Drawing.Color.White;
-            this.date10.Location = new System.Drawing.Point(86, 310);
+            this.date10.Location = new System.Drawing.Point(100, 310);
             this.date10.Name = "date10";
             this.date10.Size = new System.Drawing.Size(189, 24);
             this.date10.TabIndex = 19;
             // 
             // rbMonth11
             // 
-            this.rbMonth11.Location = new System.Drawing.Point(16, 340);
+            this.rbMonth11.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.rbMonth11.Location = new System.Drawing.Point(24, 340);
             this.rbMonth11.Name = "rbMonth11";
             this.rbMonth11.Size = new System.Drawing.Size(64, 24);
             this.rbMonth11.TabIndex = 20;
@@ -246,14 +258,15 @@ namespace kyuyo
             // 
             this.date11.AllowBlank = false;
             this.date11.BackColor = System.Drawing.Color.White;
-            this.date11.Location = new System.Drawing.Point(86, 340);
+            this.date11.Location = new System.Drawing.Point(100, 340);
             this.date11.Name = "date11";
             this.date11.Size = new System.Drawing.Size(189, 24);
             this.date11.TabIndex = 21;
             // 
             // rbMonth12
             // 
-            this.rbMonth12.Location = new System.Drawing.Point(16, 370);
+            this.rbMonth12.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.rbMonth12.Location = new System.Drawing.Point(24, 370);
             this.rbMonth12.Name = "rbMonth12";
             this.rbMonth12.Size = new System.Drawing.Size(64, 24);
             this.rbMonth12.TabIndex = 22;
@@ -263,14 +276,15 @@ namespace kyuyo
             // 
             this.date12.AllowBlank = false;
             this.date12.BackColor = System.Drawing.Color.White;
-            this.date12.Location = new System.Drawing.Point(86, 370);
+            this.date12.Location = new System.Drawing.Point(100, 370);
             this.date12.Name = "date12";
             this.date12.Size = new System.Drawing.Size(189, 24);
             this.date12.TabIndex = 23;
             // 
             // btnOK
             // 
-            this.btnOK.Location = new System.Drawing.Point(110, 410);
+            this.btnOK.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.btnOK.Location = new System.Drawing.Point(123, 410);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(80, 28);
             this.btnOK.TabIndex = 24;
@@ -280,7 +294,8 @@ namespace kyuyo
             // btnCancel
             // 
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.Location = new System.Drawing.Point(196, 410);
+            this.btnCancel.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.btnCancel.Location = new System.Drawing.Point(209, 410);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(80, 28);
             this.btnCancel.TabIndex = 25;
@@ -288,10 +303,10 @@ namespace kyuyo
             // 
             // KyuyoForm
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(300, 450);
+            this.ClientSize = new System.Drawing.Size(320, 450);
             this.Controls.Add(this.lblMessage);
             this.Controls.Add(this.rbMonth1);
             this.Controls.Add(this.date1);
@@ -319,7 +334,6 @@ namespace kyuyo
             this.Controls.Add(this.date12);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
-            this.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.KeyPreview = true;
             this.MaximizeBox = false;
