@@ -22,6 +22,11 @@ namespace kyuyo
         /// </summary>
         bool modified = false;
 
+        /// <summary>
+        /// 表示している給与ファイル
+        /// </summary>
+        string filePath;
+
         public CompanyForm()
         {
             InitializeComponent();
@@ -48,6 +53,7 @@ namespace kyuyo
 
         void ShowData()
         {
+            filePath = App.CurrentKyuyoFilePath;
             CompanyData c = App.Company;
             txtName.Text = c.cmp_name;
             txtKanaName.Text = c.cmp_kananame;
@@ -291,6 +297,13 @@ namespace kyuyo
 
         bool Save()
         {
+            // 表示中に給与ファイルが切り替わったなら、前のファイルの値を書き込まない
+            if (filePath != App.CurrentKyuyoFilePath)
+            {
+                Util.MsgBox("給与ファイルが切り替わったので、基礎設定を表示し直します。");
+                ShowData();
+                return false;
+            }
             KyuyoTextbox[] rateBoxes = { txtKtHH, txtKtHS, txtKtKH, txtKtKS, txtKtKekkin, txtKtHushuurou,
                 txtOver45, txtOver60, txtKenpo1, txtKenpo2, txtKousei, txtKoyou };
             double[] rates = new double[rateBoxes.Length];
