@@ -68,6 +68,8 @@ namespace kyuyo.Tests
 			Ctl<TextBox>(form, "txtKenpo1").Text = "10.01";
 			Ctl<TextBox>(form, "txtKenpo2").Text = "11.61";
 			Ctl<TextBox>(form, "txtKousei").Text = "18.3";
+			Ctl<CheckBox>(form, "chkShahoAuto").Checked = true;
+			Assert.Equal("自動：9.98％（介護保険該当者 11.58％）", Ctl<Label>(form, "lblShahoAuto").Text);	// Tokyo in the shipped table
 			Ctl<CheckBox>(form, "chkKoyouAuto").Checked = true;
 			Assert.Equal(6, Calc.雇用保険料率);
 			Ctl<ComboBox>(form, "cmbKoyouJigyou").SelectedIndex = 2;

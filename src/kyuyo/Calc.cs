@@ -258,8 +258,6 @@ namespace kyuyo
 
             try
             {
-                currentKenpoVersion = -1;
-
                 db = new DB(App.RuntimePath + "/zeigaku.db");
                 DataRowCollection rows = db.GetAll("select * from tb_koyouhokenryou");
 

@@ -141,6 +141,7 @@ namespace kyuyo
             this.tabControl1.Controls.Add(this.tabHoken);
             this.tabControl1.Controls.Add(this.tabDepartment);
             this.tabControl1.Controls.Add(this.tabKoumoku);
+            this.tabControl1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.tabControl1.Location = new System.Drawing.Point(8, 8);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
@@ -270,6 +271,7 @@ namespace kyuyo
             // 
             // btnSave
             // 
+            this.btnSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.btnSave.Location = new System.Drawing.Point(892, 550);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(100, 32);
@@ -514,10 +516,10 @@ namespace kyuyo
             // 
             this.lblKenkouHokenRound.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
             this.lblKenkouHokenRound.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblKenkouHokenRound.Location = new System.Drawing.Point(520, 16);
+            this.lblKenkouHokenRound.Location = new System.Drawing.Point(500, 16);
             this.lblKenkouHokenRound.Name = "lblKenkouHokenRound";
             this.lblKenkouHokenRound.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblKenkouHokenRound.Size = new System.Drawing.Size(200, 24);
+            this.lblKenkouHokenRound.Size = new System.Drawing.Size(180, 24);
             this.lblKenkouHokenRound.Text = "健康保険料の端数";
             // 
             // cmbKenkouHokenRound
@@ -528,7 +530,7 @@ namespace kyuyo
             "切捨て",
             "四捨五入",
             "五捨六入"});
-            this.cmbKenkouHokenRound.Location = new System.Drawing.Point(720, 16);
+            this.cmbKenkouHokenRound.Location = new System.Drawing.Point(680, 16);
             this.cmbKenkouHokenRound.Name = "cmbKenkouHokenRound";
             this.cmbKenkouHokenRound.Size = new System.Drawing.Size(120, 24);
             this.cmbKenkouHokenRound.TabIndex = 14;
@@ -537,10 +539,10 @@ namespace kyuyo
             // 
             this.lblKouseiNenkinRound.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
             this.lblKouseiNenkinRound.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblKouseiNenkinRound.Location = new System.Drawing.Point(520, 48);
+            this.lblKouseiNenkinRound.Location = new System.Drawing.Point(500, 48);
             this.lblKouseiNenkinRound.Name = "lblKouseiNenkinRound";
             this.lblKouseiNenkinRound.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblKouseiNenkinRound.Size = new System.Drawing.Size(200, 24);
+            this.lblKouseiNenkinRound.Size = new System.Drawing.Size(180, 24);
             this.lblKouseiNenkinRound.Text = "厚生年金保険料の端数";
             // 
             // cmbKouseiNenkinRound
@@ -551,7 +553,7 @@ namespace kyuyo
             "切捨て",
             "四捨五入",
             "五捨六入"});
-            this.cmbKouseiNenkinRound.Location = new System.Drawing.Point(720, 48);
+            this.cmbKouseiNenkinRound.Location = new System.Drawing.Point(680, 48);
             this.cmbKouseiNenkinRound.Name = "cmbKouseiNenkinRound";
             this.cmbKouseiNenkinRound.Size = new System.Drawing.Size(120, 24);
             this.cmbKouseiNenkinRound.TabIndex = 15;
@@ -560,10 +562,10 @@ namespace kyuyo
             // 
             this.lblJikyuuRound.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
             this.lblJikyuuRound.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblJikyuuRound.Location = new System.Drawing.Point(520, 80);
+            this.lblJikyuuRound.Location = new System.Drawing.Point(500, 80);
             this.lblJikyuuRound.Name = "lblJikyuuRound";
             this.lblJikyuuRound.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblJikyuuRound.Size = new System.Drawing.Size(200, 24);
+            this.lblJikyuuRound.Size = new System.Drawing.Size(180, 24);
             this.lblJikyuuRound.Text = "時間単価の端数";
             // 
             // cmbJikyuuRound
@@ -574,7 +576,7 @@ namespace kyuyo
             "切捨て",
             "四捨五入",
             "五捨六入"});
-            this.cmbJikyuuRound.Location = new System.Drawing.Point(720, 80);
+            this.cmbJikyuuRound.Location = new System.Drawing.Point(680, 80);
             this.cmbJikyuuRound.Name = "cmbJikyuuRound";
             this.cmbJikyuuRound.Size = new System.Drawing.Size(120, 24);
             this.cmbJikyuuRound.TabIndex = 16;
@@ -583,17 +585,17 @@ namespace kyuyo
             // 
             this.lblKtHH.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
             this.lblKtHH.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblKtHH.Location = new System.Drawing.Point(520, 128);
+            this.lblKtHH.Location = new System.Drawing.Point(500, 128);
             this.lblKtHH.Name = "lblKtHH";
             this.lblKtHH.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblKtHH.Size = new System.Drawing.Size(200, 24);
+            this.lblKtHH.Size = new System.Drawing.Size(180, 24);
             this.lblKtHH.Text = "割増率（平日普通）";
             // 
             // txtKtHH
             // 
             this.txtKtHH.Description = "割増率（平日普通）";
             this.txtKtHH.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txtKtHH.Location = new System.Drawing.Point(720, 128);
+            this.txtKtHH.Location = new System.Drawing.Point(680, 128);
             this.txtKtHH.Name = "txtKtHH";
             this.txtKtHH.Size = new System.Drawing.Size(70, 23);
             this.txtKtHH.TabIndex = 17;
@@ -602,17 +604,17 @@ namespace kyuyo
             // 
             this.lblKtHS.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
             this.lblKtHS.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblKtHS.Location = new System.Drawing.Point(520, 160);
+            this.lblKtHS.Location = new System.Drawing.Point(500, 160);
             this.lblKtHS.Name = "lblKtHS";
             this.lblKtHS.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblKtHS.Size = new System.Drawing.Size(200, 24);
+            this.lblKtHS.Size = new System.Drawing.Size(180, 24);
             this.lblKtHS.Text = "割増率（平日深夜）";
             // 
             // txtKtHS
             // 
             this.txtKtHS.Description = "割増率（平日深夜）";
             this.txtKtHS.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txtKtHS.Location = new System.Drawing.Point(720, 160);
+            this.txtKtHS.Location = new System.Drawing.Point(680, 160);
             this.txtKtHS.Name = "txtKtHS";
             this.txtKtHS.Size = new System.Drawing.Size(70, 23);
             this.txtKtHS.TabIndex = 18;
@@ -621,17 +623,17 @@ namespace kyuyo
             // 
             this.lblKtKH.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
             this.lblKtKH.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblKtKH.Location = new System.Drawing.Point(520, 192);
+            this.lblKtKH.Location = new System.Drawing.Point(500, 192);
             this.lblKtKH.Name = "lblKtKH";
             this.lblKtKH.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblKtKH.Size = new System.Drawing.Size(200, 24);
+            this.lblKtKH.Size = new System.Drawing.Size(180, 24);
             this.lblKtKH.Text = "割増率（休日普通）";
             // 
             // txtKtKH
             // 
             this.txtKtKH.Description = "割増率（休日普通）";
             this.txtKtKH.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txtKtKH.Location = new System.Drawing.Point(720, 192);
+            this.txtKtKH.Location = new System.Drawing.Point(680, 192);
             this.txtKtKH.Name = "txtKtKH";
             this.txtKtKH.Size = new System.Drawing.Size(70, 23);
             this.txtKtKH.TabIndex = 19;
@@ -640,17 +642,17 @@ namespace kyuyo
             // 
             this.lblKtKS.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
             this.lblKtKS.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblKtKS.Location = new System.Drawing.Point(520, 224);
+            this.lblKtKS.Location = new System.Drawing.Point(500, 224);
             this.lblKtKS.Name = "lblKtKS";
             this.lblKtKS.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblKtKS.Size = new System.Drawing.Size(200, 24);
+            this.lblKtKS.Size = new System.Drawing.Size(180, 24);
             this.lblKtKS.Text = "割増率（休日深夜）";
             // 
             // txtKtKS
             // 
             this.txtKtKS.Description = "割増率（休日深夜）";
             this.txtKtKS.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txtKtKS.Location = new System.Drawing.Point(720, 224);
+            this.txtKtKS.Location = new System.Drawing.Point(680, 224);
             this.txtKtKS.Name = "txtKtKS";
             this.txtKtKS.Size = new System.Drawing.Size(70, 23);
             this.txtKtKS.TabIndex = 20;
@@ -659,17 +661,17 @@ namespace kyuyo
             // 
             this.lblKtKekkin.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
             this.lblKtKekkin.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblKtKekkin.Location = new System.Drawing.Point(520, 256);
+            this.lblKtKekkin.Location = new System.Drawing.Point(500, 256);
             this.lblKtKekkin.Name = "lblKtKekkin";
             this.lblKtKekkin.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblKtKekkin.Size = new System.Drawing.Size(200, 24);
+            this.lblKtKekkin.Size = new System.Drawing.Size(180, 24);
             this.lblKtKekkin.Text = "欠勤控除の率";
             // 
             // txtKtKekkin
             // 
             this.txtKtKekkin.Description = "欠勤控除の率";
             this.txtKtKekkin.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txtKtKekkin.Location = new System.Drawing.Point(720, 256);
+            this.txtKtKekkin.Location = new System.Drawing.Point(680, 256);
             this.txtKtKekkin.Name = "txtKtKekkin";
             this.txtKtKekkin.Size = new System.Drawing.Size(70, 23);
             this.txtKtKekkin.TabIndex = 21;
@@ -678,17 +680,17 @@ namespace kyuyo
             // 
             this.lblKtHushuurou.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
             this.lblKtHushuurou.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblKtHushuurou.Location = new System.Drawing.Point(520, 288);
+            this.lblKtHushuurou.Location = new System.Drawing.Point(500, 288);
             this.lblKtHushuurou.Name = "lblKtHushuurou";
             this.lblKtHushuurou.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblKtHushuurou.Size = new System.Drawing.Size(200, 24);
+            this.lblKtHushuurou.Size = new System.Drawing.Size(180, 24);
             this.lblKtHushuurou.Text = "不就労控除の率";
             // 
             // txtKtHushuurou
             // 
             this.txtKtHushuurou.Description = "不就労控除の率";
             this.txtKtHushuurou.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txtKtHushuurou.Location = new System.Drawing.Point(720, 288);
+            this.txtKtHushuurou.Location = new System.Drawing.Point(680, 288);
             this.txtKtHushuurou.Name = "txtKtHushuurou";
             this.txtKtHushuurou.Size = new System.Drawing.Size(70, 23);
             this.txtKtHushuurou.TabIndex = 22;
@@ -697,17 +699,17 @@ namespace kyuyo
             // 
             this.lblOver45.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
             this.lblOver45.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblOver45.Location = new System.Drawing.Point(520, 320);
+            this.lblOver45.Location = new System.Drawing.Point(500, 320);
             this.lblOver45.Name = "lblOver45";
             this.lblOver45.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblOver45.Size = new System.Drawing.Size(200, 24);
+            this.lblOver45.Size = new System.Drawing.Size(180, 24);
             this.lblOver45.Text = "月45時間超の割増率";
             // 
             // txtOver45
             // 
             this.txtOver45.Description = "月45時間超の割増率";
             this.txtOver45.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txtOver45.Location = new System.Drawing.Point(720, 320);
+            this.txtOver45.Location = new System.Drawing.Point(680, 320);
             this.txtOver45.Name = "txtOver45";
             this.txtOver45.Size = new System.Drawing.Size(70, 23);
             this.txtOver45.TabIndex = 23;
@@ -716,17 +718,17 @@ namespace kyuyo
             // 
             this.lblOver60.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
             this.lblOver60.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblOver60.Location = new System.Drawing.Point(520, 352);
+            this.lblOver60.Location = new System.Drawing.Point(500, 352);
             this.lblOver60.Name = "lblOver60";
             this.lblOver60.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblOver60.Size = new System.Drawing.Size(200, 24);
+            this.lblOver60.Size = new System.Drawing.Size(180, 24);
             this.lblOver60.Text = "月60時間超の割増率";
             // 
             // txtOver60
             // 
             this.txtOver60.Description = "月60時間超の割増率";
             this.txtOver60.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txtOver60.Location = new System.Drawing.Point(720, 352);
+            this.txtOver60.Location = new System.Drawing.Point(680, 352);
             this.txtOver60.Name = "txtOver60";
             this.txtOver60.Size = new System.Drawing.Size(70, 23);
             this.txtOver60.TabIndex = 24;
@@ -885,10 +887,10 @@ namespace kyuyo
             // 
             this.lblKyuyoTiming.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
             this.lblKyuyoTiming.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblKyuyoTiming.Location = new System.Drawing.Point(520, 16);
+            this.lblKyuyoTiming.Location = new System.Drawing.Point(500, 16);
             this.lblKyuyoTiming.Name = "lblKyuyoTiming";
             this.lblKyuyoTiming.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblKyuyoTiming.Size = new System.Drawing.Size(200, 24);
+            this.lblKyuyoTiming.Size = new System.Drawing.Size(180, 24);
             this.lblKyuyoTiming.Text = "給与の支給";
             // 
             // cmbKyuyoTiming
@@ -897,7 +899,7 @@ namespace kyuyo
             this.cmbKyuyoTiming.Items.AddRange(new object[] {
             "当月払い",
             "翌月払い"});
-            this.cmbKyuyoTiming.Location = new System.Drawing.Point(720, 16);
+            this.cmbKyuyoTiming.Location = new System.Drawing.Point(680, 16);
             this.cmbKyuyoTiming.Name = "cmbKyuyoTiming";
             this.cmbKyuyoTiming.Size = new System.Drawing.Size(140, 24);
             this.cmbKyuyoTiming.TabIndex = 8;
@@ -906,16 +908,16 @@ namespace kyuyo
             // 
             this.lblGensenSeiribangou.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
             this.lblGensenSeiribangou.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblGensenSeiribangou.Location = new System.Drawing.Point(520, 64);
+            this.lblGensenSeiribangou.Location = new System.Drawing.Point(500, 64);
             this.lblGensenSeiribangou.Name = "lblGensenSeiribangou";
             this.lblGensenSeiribangou.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblGensenSeiribangou.Size = new System.Drawing.Size(200, 24);
+            this.lblGensenSeiribangou.Size = new System.Drawing.Size(180, 24);
             this.lblGensenSeiribangou.Text = "源泉所得税の整理番号";
             // 
             // txtGensenSeiribangou
             // 
             this.txtGensenSeiribangou.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txtGensenSeiribangou.Location = new System.Drawing.Point(720, 64);
+            this.txtGensenSeiribangou.Location = new System.Drawing.Point(680, 64);
             this.txtGensenSeiribangou.MaxLength = 8;
             this.txtGensenSeiribangou.Name = "txtGensenSeiribangou";
             this.txtGensenSeiribangou.Size = new System.Drawing.Size(120, 23);
@@ -925,10 +927,10 @@ namespace kyuyo
             // 
             this.lblGensenNouhu.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
             this.lblGensenNouhu.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblGensenNouhu.Location = new System.Drawing.Point(520, 96);
+            this.lblGensenNouhu.Location = new System.Drawing.Point(500, 96);
             this.lblGensenNouhu.Name = "lblGensenNouhu";
             this.lblGensenNouhu.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblGensenNouhu.Size = new System.Drawing.Size(200, 24);
+            this.lblGensenNouhu.Size = new System.Drawing.Size(180, 24);
             this.lblGensenNouhu.Text = "源泉所得税の納付";
             // 
             // cmbGensenNouhu
@@ -937,7 +939,7 @@ namespace kyuyo
             this.cmbGensenNouhu.Items.AddRange(new object[] {
             "毎月納付",
             "納期の特例"});
-            this.cmbGensenNouhu.Location = new System.Drawing.Point(720, 96);
+            this.cmbGensenNouhu.Location = new System.Drawing.Point(680, 96);
             this.cmbGensenNouhu.Name = "cmbGensenNouhu";
             this.cmbGensenNouhu.Size = new System.Drawing.Size(200, 24);
             this.cmbGensenNouhu.TabIndex = 10;
@@ -946,16 +948,16 @@ namespace kyuyo
             // 
             this.lblPassword.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
             this.lblPassword.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblPassword.Location = new System.Drawing.Point(520, 144);
+            this.lblPassword.Location = new System.Drawing.Point(500, 144);
             this.lblPassword.Name = "lblPassword";
             this.lblPassword.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblPassword.Size = new System.Drawing.Size(200, 24);
+            this.lblPassword.Size = new System.Drawing.Size(180, 24);
             this.lblPassword.Text = "パスワード";
             // 
             // txtPassword
             // 
             this.txtPassword.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txtPassword.Location = new System.Drawing.Point(720, 144);
+            this.txtPassword.Location = new System.Drawing.Point(680, 144);
             this.txtPassword.Name = "txtPassword";
             this.txtPassword.PasswordChar = '*';
             this.txtPassword.Size = new System.Drawing.Size(160, 23);
@@ -965,16 +967,16 @@ namespace kyuyo
             // 
             this.lblPassword2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
             this.lblPassword2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblPassword2.Location = new System.Drawing.Point(520, 176);
+            this.lblPassword2.Location = new System.Drawing.Point(500, 176);
             this.lblPassword2.Name = "lblPassword2";
             this.lblPassword2.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblPassword2.Size = new System.Drawing.Size(200, 24);
+            this.lblPassword2.Size = new System.Drawing.Size(180, 24);
             this.lblPassword2.Text = "パスワード（確認）";
             // 
             // txtPassword2
             // 
             this.txtPassword2.ImeMode = System.Windows.Forms.ImeMode.Disable;
-            this.txtPassword2.Location = new System.Drawing.Point(720, 176);
+            this.txtPassword2.Location = new System.Drawing.Point(680, 176);
             this.txtPassword2.Name = "txtPassword2";
             this.txtPassword2.PasswordChar = '*';
             this.txtPassword2.Size = new System.Drawing.Size(160, 23);
@@ -982,7 +984,7 @@ namespace kyuyo
             // 
             // chkCustomFormat
             // 
-            this.chkCustomFormat.Location = new System.Drawing.Point(520, 224);
+            this.chkCustomFormat.Location = new System.Drawing.Point(500, 224);
             this.chkCustomFormat.Name = "chkCustomFormat";
             this.chkCustomFormat.Size = new System.Drawing.Size(400, 24);
             this.chkCustomFormat.TabIndex = 13;
@@ -992,15 +994,15 @@ namespace kyuyo
             // 
             this.lblCustomFormat.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
             this.lblCustomFormat.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblCustomFormat.Location = new System.Drawing.Point(520, 256);
+            this.lblCustomFormat.Location = new System.Drawing.Point(500, 256);
             this.lblCustomFormat.Name = "lblCustomFormat";
             this.lblCustomFormat.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblCustomFormat.Size = new System.Drawing.Size(200, 24);
+            this.lblCustomFormat.Size = new System.Drawing.Size(180, 24);
             this.lblCustomFormat.Text = "様式ファイル";
             // 
             // txtCustomFormat
             // 
-            this.txtCustomFormat.Location = new System.Drawing.Point(720, 256);
+            this.txtCustomFormat.Location = new System.Drawing.Point(680, 256);
             this.txtCustomFormat.Name = "txtCustomFormat";
             this.txtCustomFormat.ReadOnly = true;
             this.txtCustomFormat.Size = new System.Drawing.Size(160, 23);
@@ -1009,7 +1011,7 @@ namespace kyuyo
             // 
             // btnCustomFormat
             // 
-            this.btnCustomFormat.Location = new System.Drawing.Point(886, 255);
+            this.btnCustomFormat.Location = new System.Drawing.Point(846, 255);
             this.btnCustomFormat.Name = "btnCustomFormat";
             this.btnCustomFormat.Size = new System.Drawing.Size(70, 26);
             this.btnCustomFormat.TabIndex = 15;
@@ -1142,6 +1144,7 @@ namespace kyuyo
             this.ClientSize = new System.Drawing.Size(1000, 590);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.btnSave);
+            this.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.KeyPreview = true;
