@@ -69,7 +69,9 @@ namespace kyuyo.Tests
 			Ctl<TextBox>(form, "txtKenpo2").Text = "11.61";
 			Ctl<TextBox>(form, "txtKousei").Text = "18.3";
 			Ctl<CheckBox>(form, "chkShahoAuto").Checked = true;
-			Assert.Equal("自動：9.98％（介護保険該当者 11.58％）", Ctl<Label>(form, "lblShahoAuto").Text);	// Tokyo in the shipped table
+			// Tokyo in the shipped table: 9.98%, with care insurance 9.98 + 1.60.
+			Assert.Equal("自動：9.98％", Ctl<Label>(form, "lblKenpo1Auto").Text);
+			Assert.Equal("自動：11.58％", Ctl<Label>(form, "lblKenpo2Auto").Text);
 			Ctl<CheckBox>(form, "chkKoyouAuto").Checked = true;
 			Assert.Equal(6, Calc.雇用保険料率);
 			Ctl<ComboBox>(form, "cmbKoyouJigyou").SelectedIndex = 2;

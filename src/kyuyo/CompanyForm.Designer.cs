@@ -86,11 +86,12 @@ namespace kyuyo
             this.chkShahoAuto = new System.Windows.Forms.CheckBox();
             this.lblTodouhuken = new System.Windows.Forms.Label();
             this.cmbTodouhuken = new kyuyo.KyuyoComboBox();
-            this.lblShahoAuto = new System.Windows.Forms.Label();
             this.lblKenpo1 = new System.Windows.Forms.Label();
             this.txtKenpo1 = new kyuyo.KyuyoTextbox();
+            this.lblKenpo1Auto = new System.Windows.Forms.Label();
             this.lblKenpo2 = new System.Windows.Forms.Label();
             this.txtKenpo2 = new kyuyo.KyuyoTextbox();
+            this.lblKenpo2Auto = new System.Windows.Forms.Label();
             this.lblKousei = new System.Windows.Forms.Label();
             this.txtKousei = new kyuyo.KyuyoTextbox();
             this.chkKoyouAuto = new System.Windows.Forms.CheckBox();
@@ -211,11 +212,12 @@ namespace kyuyo
             this.tabHoken.Controls.Add(this.chkShahoAuto);
             this.tabHoken.Controls.Add(this.lblTodouhuken);
             this.tabHoken.Controls.Add(this.cmbTodouhuken);
-            this.tabHoken.Controls.Add(this.lblShahoAuto);
             this.tabHoken.Controls.Add(this.lblKenpo1);
             this.tabHoken.Controls.Add(this.txtKenpo1);
+            this.tabHoken.Controls.Add(this.lblKenpo1Auto);
             this.tabHoken.Controls.Add(this.lblKenpo2);
             this.tabHoken.Controls.Add(this.txtKenpo2);
+            this.tabHoken.Controls.Add(this.lblKenpo2Auto);
             this.tabHoken.Controls.Add(this.lblKousei);
             this.tabHoken.Controls.Add(this.txtKousei);
             this.tabHoken.Controls.Add(this.chkKoyouAuto);
@@ -761,13 +763,6 @@ namespace kyuyo
             this.cmbTodouhuken.TabIndex = 1;
             this.cmbTodouhuken.SelectedIndexChanged += new System.EventHandler(this.autoRates_Changed);
             // 
-            // lblShahoAuto
-            // 
-            this.lblShahoAuto.AutoSize = true;
-            this.lblShahoAuto.Location = new System.Drawing.Point(366, 52);
-            this.lblShahoAuto.Name = "lblShahoAuto";
-            this.lblShahoAuto.Text = "";
-            // 
             // lblKenpo1
             // 
             this.lblKenpo1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
@@ -787,6 +782,13 @@ namespace kyuyo
             this.txtKenpo1.Size = new System.Drawing.Size(80, 23);
             this.txtKenpo1.TabIndex = 2;
             // 
+            // lblKenpo1Auto
+            // 
+            this.lblKenpo1Auto.AutoSize = true;
+            this.lblKenpo1Auto.Location = new System.Drawing.Point(326, 84);
+            this.lblKenpo1Auto.Name = "lblKenpo1Auto";
+            this.lblKenpo1Auto.Text = "";
+            // 
             // lblKenpo2
             // 
             this.lblKenpo2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
@@ -805,6 +807,13 @@ namespace kyuyo
             this.txtKenpo2.Name = "txtKenpo2";
             this.txtKenpo2.Size = new System.Drawing.Size(80, 23);
             this.txtKenpo2.TabIndex = 3;
+            // 
+            // lblKenpo2Auto
+            // 
+            this.lblKenpo2Auto.AutoSize = true;
+            this.lblKenpo2Auto.Location = new System.Drawing.Point(326, 116);
+            this.lblKenpo2Auto.Name = "lblKenpo2Auto";
+            this.lblKenpo2Auto.Text = "";
             // 
             // lblKousei
             // 
@@ -1057,7 +1066,7 @@ namespace kyuyo
             this.gridShikyuu.Location = new System.Drawing.Point(16, 16);
             this.gridShikyuu.Name = "gridShikyuu";
             this.gridShikyuu.RowHeadersVisible = false;
-            this.gridShikyuu.Size = new System.Drawing.Size(300, 470);
+            this.gridShikyuu.Size = new System.Drawing.Size(290, 470);
             this.gridShikyuu.TabIndex = 0;
             // 
             // colShikyuuNo
@@ -1085,10 +1094,10 @@ namespace kyuyo
             this.gridKoujyo.AllowUserToResizeRows = false;
             this.gridKoujyo.BackgroundColor = System.Drawing.SystemColors.Window;
             this.gridKoujyo.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.gridKoujyo.Location = new System.Drawing.Point(332, 16);
+            this.gridKoujyo.Location = new System.Drawing.Point(322, 16);
             this.gridKoujyo.Name = "gridKoujyo";
             this.gridKoujyo.RowHeadersVisible = false;
-            this.gridKoujyo.Size = new System.Drawing.Size(300, 470);
+            this.gridKoujyo.Size = new System.Drawing.Size(290, 470);
             this.gridKoujyo.TabIndex = 1;
             // 
             // colKoujyoNo
@@ -1116,10 +1125,10 @@ namespace kyuyo
             this.gridKintai.AllowUserToResizeRows = false;
             this.gridKintai.BackgroundColor = System.Drawing.SystemColors.Window;
             this.gridKintai.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.gridKintai.Location = new System.Drawing.Point(648, 16);
+            this.gridKintai.Location = new System.Drawing.Point(628, 16);
             this.gridKintai.Name = "gridKintai";
             this.gridKintai.RowHeadersVisible = false;
-            this.gridKintai.Size = new System.Drawing.Size(300, 470);
+            this.gridKintai.Size = new System.Drawing.Size(290, 470);
             this.gridKintai.TabIndex = 2;
             // 
             // colKintaiNo
@@ -1223,11 +1232,12 @@ namespace kyuyo
         private System.Windows.Forms.CheckBox chkShahoAuto;
         private System.Windows.Forms.Label lblTodouhuken;
         private kyuyo.KyuyoComboBox cmbTodouhuken;
-        private System.Windows.Forms.Label lblShahoAuto;
         private System.Windows.Forms.Label lblKenpo1;
         private kyuyo.KyuyoTextbox txtKenpo1;
+        private System.Windows.Forms.Label lblKenpo1Auto;
         private System.Windows.Forms.Label lblKenpo2;
         private kyuyo.KyuyoTextbox txtKenpo2;
+        private System.Windows.Forms.Label lblKenpo2Auto;
         private System.Windows.Forms.Label lblKousei;
         private kyuyo.KyuyoTextbox txtKousei;
         private System.Windows.Forms.CheckBox chkKoyouAuto;

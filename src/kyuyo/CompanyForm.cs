@@ -154,13 +154,15 @@ namespace kyuyo
         {
             txtKenpo1.Enabled = !chkShahoAuto.Checked;
             txtKenpo2.Enabled = !chkShahoAuto.Checked;
-            lblShahoAuto.Text = "";
+            lblKenpo1Auto.Text = "";
+            lblKenpo2Auto.Text = "";
             if (chkShahoAuto.Checked && cmbTodouhuken.SelectedItem != null)
             {
                 TodouhukenbetsuKenkouhokenryouTableRow row = Calc.GetKenkouhokenryouTableRow((string)cmbTodouhuken.SelectedItemObj);
                 if (row != null)
                 {
-                    lblShahoAuto.Text = string.Format("自動：{0:0.###}％（介護保険該当者 {1:0.###}％）", row.kenpo_ritsu, row.kenpo_ritsu + row.kaigo_ritsu);
+                    lblKenpo1Auto.Text = string.Format("自動：{0:0.###}％", row.kenpo_ritsu);
+                    lblKenpo2Auto.Text = string.Format("自動：{0:0.###}％", row.kenpo_ritsu + row.kaigo_ritsu);
                 }
             }
             txtKoyou.Enabled = !chkKoyouAuto.Checked;
