@@ -1,0 +1,145 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace kyuyo.Tests
+{
+	public class StartTests
+	{
+		/// <summary>
+		/// Runs action while a timer closes every message box it opens; returns how many there were.
+		/// </summary>
+		static int ClosingMessageBoxes(Action action)
+		{
+			int count = 0;
+			using (Timer timer = new Timer { Interval = 50 })
+			{
+				timer.Tick += delegate {
+					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+					{
+						count++;
+						f.Close();
+					}
+				};
+				timer.Start();
+				action();
+			}
+			return count;
+		}
+
+		static T Control<T>(Form form, string name)
+		{
+			return (T)(object)form.Controls.Find(name, true)[0];
+		}
+
+		static FileManageForm ShowFileManageForm(string company, int year)
+		{
+			FileManageForm form = new FileManageForm();
+			form.Show();
+			Control<TextBox>(form, "txtCompanyName").Text = company;
+			Control<NumericUpDown>(form, "numYear").Value = year;
+			return form;
+		}
+
+		[Fact]
+		public void FileManageFormCreatesAFileForANewCompanyAndReturnsItsPath()
+		{
+			TestApp.Start();
+			int max = Consts.COMPANY_MAX;
+			Consts.COMPANY_MAX = int.MaxValue;
+			try
+			{
+				string name = TestApp.NewCompanyName();
+				using (FileManageForm form = ShowFileManageForm(name, 2023))
+				{
+					Control<Button>(form, "btnCreate").PerformClick();
+
+					Assert.Equal(DialogResult.OK, form.DialogResult);
+					Assert.Equal(App.DataDirectory + "/" + name + "_2023.kdb", form.SelectedFilePath);
+					KyuyoFile meta = KyuyoFile.LoadMetaData(form.SelectedFilePath);
+					Assert.Equal(name, meta.CompanyName);
+					Assert.Equal(2023, meta.ProcessYear);
+				}
+
+				// A name holding a character that a file name may not hold is refused.
+				string bad = TestApp.NewCompanyName() + "?";
+				using (FileManageForm form = ShowFileManageForm(bad, 2023))
+				{
+					Assert.Equal(1, ClosingMessageBoxes(() => Control<Button>(form, "btnCreate").PerformClick()));
+					Assert.Null(form.SelectedFilePath);
+					Assert.False(File.Exists(App.DataDirectory + "/" + bad + "_2023.kdb"));
+				}
+			}
+			finally
+			{
+				Consts.COMPANY_MAX = max;
+			}
+		}
+
+		[Fact]
+		public void FileManageFormRefusesACompanyPastTheLimitButNotANewYear()
+		{
+			TestApp.Start();
+			string known = TestApp.NewCompanyName();
+			KyuyoFile.Create(known, 2023);
+			int max = Consts.COMPANY_MAX;
+			// The data folder now holds exactly as many companies as the limit allows (or more,
+			// when other runs add theirs meanwhile).
+			Consts.COMPANY_MAX = Directory.GetFiles(App.DataDirectory, "*.kdb")
+				.Select(p => Path.GetFileName(p)).Select(n => n.Contains("_") ? n.Substring(0, n.IndexOf('_')) : "").Distinct().Count();
+			try
+			{
+				string name = TestApp.NewCompanyName();
+				using (FileManageForm form = ShowFileManageForm(name, 2024))
+				{
+					Assert.Equal(1, ClosingMessageBoxes(() => Control<Button>(form, "btnCreate").PerformClick()));
+					Assert.Null(form.SelectedFilePath);
+					Assert.False(File.Exists(App.DataDirectory + "/" + name + "_2024.kdb"));
+				}
+				using (FileManageForm form = ShowFileManageForm(known, 2024))
+				{
+					Control<Button>(form, "btnCreate").PerformClick();
+					Assert.Equal(App.DataDirectory + "/" + known + "_2024.kdb", form.SelectedFilePath);
+				}
+			}
+			finally
+			{
+				Consts.COMPANY_MAX = max;
+			}
+		}
+
+		[Fact]
+		public void RegistrationFormRefusesAnInvalidKeyAndClosingGivesTrialMode()
+		{
+			TestApp.Start();
+			Assert.False(Registration.IsRegistered());
+			App.Mode = App.ApplicationMode.Normal;
+			int messages = -1;
+			bool stayedOpen = false;
+
+			// While CustomerRegistrationCheck shows the dialog, type an invalid key, press 登録, then
+			// close the dialog.
+			using (Timer driver = new Timer { Interval = 100 })
+			{
+				driver.Tick += delegate {
+					RegistrationForm form = Application.OpenForms.OfType<RegistrationForm>().FirstOrDefault();
+					if (form == null) return;
+					driver.Stop();
+					Control<TextBox>(form, "txtLicenseKey").Text = "AB1234567";
+					messages = ClosingMessageBoxes(() => Control<Button>(form, "btnRegister").PerformClick());
+					stayedOpen = form.Visible && !form.IsRegistered;
+					form.Close();
+				};
+				driver.Start();
+				App.CustomerRegistrationCheck();
+			}
+
+			Assert.Equal(1, messages);
+			Assert.True(stayedOpen);
+			Assert.Equal(App.ApplicationMode.Trial, App.Mode);
+			Assert.False(Registration.IsRegistered());
+		}
+	}
+}
