@@ -111,6 +111,38 @@ namespace kyuyo.Tests
 		}
 
 		[Fact]
+		public void FileManageFormOpensAFileOnlyWithItsPasswordAndARecentDatabaseVersion()
+		{
+			TestApp.Start();
+			KyuyoFile locked = KyuyoFile.Create(TestApp.NewCompanyName(), 2024);
+			KyuyoFile old = KyuyoFile.Create(TestApp.NewCompanyName(), 2024);
+			DB db = new DB(locked.Path);
+			SystemData.Update(db, "password", "abc");
+			db.Close();
+			db = new DB(old.Path);
+			SystemData.Update(db, "db_version", 3);		// MinDBVersion is 4
+			db.Close();
+
+			using (FileManageForm form = new FileManageForm())
+			{
+				form.Show();
+				ListView list = Control<ListView>(form, "listView1");
+				Func<KyuyoFile, string, int> open = (file, password) => {
+					list.Items.Cast<ListViewItem>().Single(i => ((KyuyoFile)i.Tag).Path == file.Path).Selected = true;
+					Control<TextBox>(form, "txtPassword").Text = password;
+					return ClosingMessageBoxes(() => Control<Button>(form, "btnOpen").PerformClick());
+				};
+
+				Assert.Equal(1, open(locked, "abd"));
+				Assert.Equal(1, open(old, ""));
+				Assert.Null(form.SelectedFilePath);
+				Assert.Equal(0, open(locked, "abc"));
+				Assert.Equal(locked.Path, form.SelectedFilePath);
+				Assert.Equal(DialogResult.OK, form.DialogResult);
+			}
+		}
+
+		[Fact]
 		public void RegistrationFormRefusesAnInvalidKeyAndClosingGivesTrialMode()
 		{
 			TestApp.Start();
