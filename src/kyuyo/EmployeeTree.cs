@@ -72,6 +72,9 @@ namespace kyuyo
             this.treeEmployee.DrawNode += new System.Windows.Forms.DrawTreeNodeEventHandler(this.treeEmployee_DrawNode);
             this.treeEmployee.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeEmployee_AfterSelect);
             this.treeEmployee.BeforeSelect += new System.Windows.Forms.TreeViewCancelEventHandler(this.treeEmployee_BeforeSelect);
+            this.treeEmployee.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.treeView_ItemDrag);
+            this.treeEmployee.DragEnter += new System.Windows.Forms.DragEventHandler(this.treeView_DragEnter);
+            this.treeEmployee.DragDrop += new System.Windows.Forms.DragEventHandler(this.treeView_DragDrop);
             //
             //groupBox2
             //
