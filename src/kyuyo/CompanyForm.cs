@@ -241,11 +241,13 @@ namespace kyuyo
 
         private void btnAddDepartment_Click(object sender, EventArgs e)
         {
-            AddDepartmentForm form = new AddDepartmentForm();
-            form.Mode = AddDepartmentFormMode.Add;
-            form.ParentDeptSno = treeDepartment.SelectedNode == null ? 0L : (long)treeDepartment.SelectedNode.Tag;
-            if (form.ShowDialog() == DialogResult.OK)
-                ShowDepartments();
+            using (AddDepartmentForm form = new AddDepartmentForm())
+            {
+                form.Mode = AddDepartmentFormMode.Add;
+                form.ParentDeptSno = treeDepartment.SelectedNode == null ? 0L : (long)treeDepartment.SelectedNode.Tag;
+                if (form.ShowDialog() == DialogResult.OK)
+                    ShowDepartments();
+            }
         }
 
         private void btnEditDepartment_Click(object sender, EventArgs e)
@@ -257,12 +259,14 @@ namespace kyuyo
                 Util.MsgBox("変更する部門を選んでください。");
                 return;
             }
-            AddDepartmentForm form = new AddDepartmentForm();
-            form.Mode = AddDepartmentFormMode.Edit;
-            form.DeptSno = (long)node.Tag;
-            form.ParentDeptSno = (long)node.Parent.Tag;
-            if (form.ShowDialog() == DialogResult.OK)
-                ShowDepartments();
+            using (AddDepartmentForm form = new AddDepartmentForm())
+            {
+                form.Mode = AddDepartmentFormMode.Edit;
+                form.DeptSno = (long)node.Tag;
+                form.ParentDeptSno = (long)node.Parent.Tag;
+                if (form.ShowDialog() == DialogResult.OK)
+                    ShowDepartments();
+            }
         }
 
         #endregion
