@@ -2,10 +2,11 @@
  * The monthly pay slip screen shown inside the main window for the processing month. Picking an
  * employee in the tree shows that employee's slip for the month, or a new one filled from the
  * employee's default amounts and computed at once. The attendance, payment and deduction grids
- * edit the slip; 計算 computes insurance and income tax with KyuyoMeisaiData.CalcKyuyoKoujyo and
- * 登録 stores the slip and copies its figures into the employee's yearly data (tb_modify), which
- * the year-end adjustment and the payment slip read. A registered (確定) month is read-only. The
- * salary menu prints the month's pay slips, pay list and withholding-tax payment slip from here.
+ * edit the slip; a change of attendance or pay (or 計算) computes insurance and income tax with
+ * KyuyoMeisaiData.CalcKyuyoKoujyo at the rates of the month's pay date, and 登録 stores the slip
+ * and copies its figures into the employee's yearly data (tb_modify), which the year-end
+ * adjustment and the payment slip read. A registered (確定) month is read-only. The salary menu
+ * prints the month's pay slips, pay list and withholding-tax payment slip from here.
  */
 using System;
 using System.Windows.Forms;
