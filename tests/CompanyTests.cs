@@ -2,19 +2,15 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static kyuyo.Tests.TestApp;
 
 namespace kyuyo.Tests
 {
 	public class CompanyTests
 	{
-		static T Ctl<T>(Form form, string name) where T : Control
-		{
-			return (T)form.Controls.Find(name, true)[0];
-		}
-
 		static void Click(Form form, string name)
 		{
-			Ctl<Button>(form, name).PerformClick();
+			Find<Button>(form, name).PerformClick();
 		}
 
 		/// <summary>
@@ -46,41 +42,41 @@ namespace kyuyo.Tests
 			KyuyoFile file = TestApp.OpenNewFile(2024);
 			App.LastUsedMonth = 7;
 			CompanyForm form = OpenCompanyForm();
-			Ctl<TextBox>(form, "txtName").Text = "株式会社さくら商事";
-			Ctl<TextBox>(form, "txtKanaName").Text = "サクラショウジ";
-			Ctl<TextBox>(form, "txtPostno").Text = "100-0005";
+			Find<TextBox>(form, "txtName").Text = "株式会社さくら商事";
+			Find<TextBox>(form, "txtKanaName").Text = "サクラショウジ";
+			Find<TextBox>(form, "txtPostno").Text = "100-0005";
 			Click(form, "btnFindAddress");
-			Assert.Equal("東京都千代田区丸の内", Ctl<TextBox>(form, "txtAddress").Text);
-			Ctl<TextBox>(form, "txtAddress").Text += "1-1-1";
-			Ctl<TextBox>(form, "txtTelno").Text = "03-1234-5678";
-			Ctl<TextBox>(form, "txtDelegateName").Text = "桜 太郎";
+			Assert.Equal("東京都千代田区丸の内", Find<TextBox>(form, "txtAddress").Text);
+			Find<TextBox>(form, "txtAddress").Text += "1-1-1";
+			Find<TextBox>(form, "txtTelno").Text = "03-1234-5678";
+			Find<TextBox>(form, "txtDelegateName").Text = "桜 太郎";
 			string[] roudouHoken = { "13", "1", "01", "123456", "000" };
 			for (int i = 0; i < 5; i++)
-				Ctl<TextBox>(form, "txtRoudouHoken" + i).Text = roudouHoken[i];
-			Ctl<ComboBox>(form, "cmbNenmatsuKanpu").SelectedIndex = 1;
-			Ctl<ComboBox>(form, "cmbNenmatsuTyoushuu").SelectedIndex = 1;
-			Ctl<ComboBox>(form, "cmbKenkouHokenRound").SelectedIndex = 1;
-			Ctl<ComboBox>(form, "cmbKouseiNenkinRound").SelectedIndex = 0;
-			Ctl<ComboBox>(form, "cmbJikyuuRound").SelectedIndex = 2;
-			Ctl<TextBox>(form, "txtKtHH").Text = "1.3";
-			Ctl<TextBox>(form, "txtKtKekkin").Text = "7.5";
-			Ctl<TextBox>(form, "txtOver60").Text = "1.6";
-			Ctl<TextBox>(form, "txtKenpo1").Text = "10.01";
-			Ctl<TextBox>(form, "txtKenpo2").Text = "11.61";
-			Ctl<TextBox>(form, "txtKousei").Text = "18.3";
-			Ctl<CheckBox>(form, "chkShahoAuto").Checked = true;
+				Find<TextBox>(form, "txtRoudouHoken" + i).Text = roudouHoken[i];
+			Find<ComboBox>(form, "cmbNenmatsuKanpu").SelectedIndex = 1;
+			Find<ComboBox>(form, "cmbNenmatsuTyoushuu").SelectedIndex = 1;
+			Find<ComboBox>(form, "cmbKenkouHokenRound").SelectedIndex = 1;
+			Find<ComboBox>(form, "cmbKouseiNenkinRound").SelectedIndex = 0;
+			Find<ComboBox>(form, "cmbJikyuuRound").SelectedIndex = 2;
+			Find<TextBox>(form, "txtKtHH").Text = "1.3";
+			Find<TextBox>(form, "txtKtKekkin").Text = "7.5";
+			Find<TextBox>(form, "txtOver60").Text = "1.6";
+			Find<TextBox>(form, "txtKenpo1").Text = "10.01";
+			Find<TextBox>(form, "txtKenpo2").Text = "11.61";
+			Find<TextBox>(form, "txtKousei").Text = "18.3";
+			Find<CheckBox>(form, "chkShahoAuto").Checked = true;
 			// Tokyo in the shipped table: 9.98%, with care insurance 9.98 + 1.60.
-			Assert.Equal("自動：9.98％", Ctl<Label>(form, "lblKenpo1Auto").Text);
-			Assert.Equal("自動：11.58％", Ctl<Label>(form, "lblKenpo2Auto").Text);
-			Ctl<CheckBox>(form, "chkKoyouAuto").Checked = true;
+			Assert.Equal("自動：9.98％", Find<Label>(form, "lblKenpo1Auto").Text);
+			Assert.Equal("自動：11.58％", Find<Label>(form, "lblKenpo2Auto").Text);
+			Find<CheckBox>(form, "chkKoyouAuto").Checked = true;
 			Assert.Equal(6, Calc.雇用保険料率);
-			Ctl<ComboBox>(form, "cmbKoyouJigyou").SelectedIndex = 2;
-			Ctl<TextBox>(form, "txtKoyou").Text = "9";
-			Ctl<ComboBox>(form, "cmbKyuyoTiming").SelectedIndex = 0;
-			Ctl<TextBox>(form, "txtGensenSeiribangou").Text = "12345678";
-			Ctl<ComboBox>(form, "cmbGensenNouhu").SelectedIndex = 1;
-			Ctl<TextBox>(form, "txtPassword").Text = "himitsu";
-			Ctl<TextBox>(form, "txtPassword2").Text = "himitsu";
+			Find<ComboBox>(form, "cmbKoyouJigyou").SelectedIndex = 2;
+			Find<TextBox>(form, "txtKoyou").Text = "9";
+			Find<ComboBox>(form, "cmbKyuyoTiming").SelectedIndex = 0;
+			Find<TextBox>(form, "txtGensenSeiribangou").Text = "12345678";
+			Find<ComboBox>(form, "cmbGensenNouhu").SelectedIndex = 1;
+			Find<TextBox>(form, "txtPassword").Text = "himitsu";
+			Find<TextBox>(form, "txtPassword2").Text = "himitsu";
 			Click(form, "btnSave");
 			form.Dispose();
 
@@ -127,13 +123,13 @@ namespace kyuyo.Tests
 		{
 			KyuyoFile file = TestApp.OpenNewFile(2024);
 			CompanyForm form = OpenCompanyForm();
-			Ctl<TabControl>(form, "tabControl1").SelectedIndex = 2;
-			TreeView tree = Ctl<TreeView>(form, "treeDepartment");
+			Find<TabControl>(form, "tabControl1").SelectedIndex = 2;
+			TreeView tree = Find<TreeView>(form, "treeDepartment");
 
-			WhenShown<AddDepartmentForm>(d => { Ctl<TextBox>(d, "txtDepartmentName").Text = "営業部"; Click(d, "btnOK"); });
+			WhenShown<AddDepartmentForm>(d => { Find<TextBox>(d, "txtDepartmentName").Text = "営業部"; Click(d, "btnOK"); });
 			Click(form, "btnAddDepartment");
 			tree.SelectedNode = tree.Nodes[0].Nodes[0];
-			WhenShown<AddDepartmentForm>(d => { Ctl<TextBox>(d, "txtDepartmentName").Text = "東京支店"; Click(d, "btnOK"); });
+			WhenShown<AddDepartmentForm>(d => { Find<TextBox>(d, "txtDepartmentName").Text = "東京支店"; Click(d, "btnOK"); });
 			Click(form, "btnAddDepartment");
 			Assert.Equal("東京支店", tree.Nodes[0].Nodes[0].Nodes[0].Text);
 
@@ -141,8 +137,8 @@ namespace kyuyo.Tests
 			tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];
 			WhenShown<AddDepartmentForm>(d =>
 			{
-				Ctl<TextBox>(d, "txtDepartmentName").Text = "大阪支店";
-				Ctl<KyuyoComboBox>(d, "cmbParent").SelectByTag(0L);
+				Find<TextBox>(d, "txtDepartmentName").Text = "大阪支店";
+				Find<KyuyoComboBox>(d, "cmbParent").SelectByTag(0L);
 				Click(d, "btnOK");
 			});
 			Click(form, "btnEditDepartment");
@@ -161,10 +157,10 @@ namespace kyuyo.Tests
 		{
 			TestApp.OpenNewFile(2024);
 			CompanyForm form = OpenCompanyForm();
-			Ctl<DataGridView>(form, "gridShikyuu").Rows[1].Cells[1].Value = "住宅手当";
-			Ctl<DataGridView>(form, "gridShikyuu").Rows[15].Cells[1].Value = "出張日当";
-			Ctl<DataGridView>(form, "gridKoujyo").Rows[4].Cells[1].Value = "住民税";
-			Ctl<DataGridView>(form, "gridKintai").Rows[0].Cells[1].Value = "出勤";
+			Find<DataGridView>(form, "gridShikyuu").Rows[1].Cells[1].Value = "住宅手当";
+			Find<DataGridView>(form, "gridShikyuu").Rows[15].Cells[1].Value = "出張日当";
+			Find<DataGridView>(form, "gridKoujyo").Rows[4].Cells[1].Value = "住民税";
+			Find<DataGridView>(form, "gridKintai").Rows[0].Cells[1].Value = "出勤";
 			Click(form, "btnSave");
 			form.Dispose();
 
@@ -184,10 +180,10 @@ namespace kyuyo.Tests
 			KyuyoForm form = new KyuyoForm();
 			form.Show();
 			Assert.Equal(3, form.SelectedMonth);
-			Assert.True(Ctl<RadioButton>(form, "rbMonth3").Checked);
+			Assert.True(Find<RadioButton>(form, "rbMonth3").Checked);
 
-			Ctl<DateControl>(form, "date4").SetDateTime(new DateTime(2024, 4, 25));
-			Ctl<RadioButton>(form, "rbMonth4").Checked = true;
+			Find<DateControl>(form, "date4").SetDateTime(new DateTime(2024, 4, 25));
+			Find<RadioButton>(form, "rbMonth4").Checked = true;
 			Click(form, "btnOK");
 			form.Dispose();
 

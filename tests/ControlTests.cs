@@ -4,16 +4,12 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static kyuyo.Tests.TestApp;
 
 namespace kyuyo.Tests
 {
 	public class ControlTests
 	{
-		static T Find<T>(Control parent, string name) where T : Control
-		{
-			return (T)parent.Controls.Find(name, true)[0];
-		}
-
 		static object Call(object target, Type type, string method, params object[] args)
 		{
 			return type.GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Xunit;
+using static kyuyo.Tests.TestApp;
 
 namespace kyuyo.Tests
 {
@@ -32,30 +33,30 @@ namespace kyuyo.Tests
 					f.Show();
 					f.Init();
 					// 次のコードは数値で最大の12の次（文字列順の最大"3"の次ではない）
-					Assert.Equal("13", Ctl<TextBox>(f, "txtCode").Text);
+					Assert.Equal("13", Find<TextBox>(f, "txtCode").Text);
 
-					Ctl<TextBox>(f, "txtLname").Text = "山田";
-					Ctl<TextBox>(f, "txtFname").Text = "花子";
-					Ctl<TextBox>(f, "txtLkana").Text = "ヤマダ";
-					Ctl<KyuyoComboBox>(f, "cmbDepartment").SelectByTag(dep.dep_sno);
-					Ctl<ComboBox>(f, "cmbSex").SelectedIndex = 1;
-					Ctl<DateControl>(f, "dateBirth").SetDateTime(new DateTime(1985, 6, 30));
-					Ctl<DateControl>(f, "dateEnter").SetDateTime(new DateTime(2024, 4, 1));
-					Ctl<TextBox>(f, "txtPostno").Text = "100-0001";
-					Ctl<TextBox>(f, "txtAddress1").Text = "東京都千代田区千代田";
-					Ctl<ComboBox>(f, "cmbGetsugaku").SelectedIndex = 1;
-					Ctl<ComboBox>(f, "cmbKubun").SelectedIndex = 2;
-					Ctl<KyuyoTextbox>(f, "txtHyoujyun").LongValue = 300000;
-					Ctl<CheckBox>(f, "chkKenkouhoken").Checked = false;
-					Ctl<TextBox>(f, "txtZennenYuukyuu").Text = "2.5";
-					Ctl<KyuyoTextbox>(f, "txtKtKS").LongValue = 1500;
-					DataGridView grid = Ctl<DataGridView>(f, "gridDefault");
+					Find<TextBox>(f, "txtLname").Text = "山田";
+					Find<TextBox>(f, "txtFname").Text = "花子";
+					Find<TextBox>(f, "txtLkana").Text = "ヤマダ";
+					Find<KyuyoComboBox>(f, "cmbDepartment").SelectByTag(dep.dep_sno);
+					Find<ComboBox>(f, "cmbSex").SelectedIndex = 1;
+					Find<DateControl>(f, "dateBirth").SetDateTime(new DateTime(1985, 6, 30));
+					Find<DateControl>(f, "dateEnter").SetDateTime(new DateTime(2024, 4, 1));
+					Find<TextBox>(f, "txtPostno").Text = "100-0001";
+					Find<TextBox>(f, "txtAddress1").Text = "東京都千代田区千代田";
+					Find<ComboBox>(f, "cmbGetsugaku").SelectedIndex = 1;
+					Find<ComboBox>(f, "cmbKubun").SelectedIndex = 2;
+					Find<KyuyoTextbox>(f, "txtHyoujyun").LongValue = 300000;
+					Find<CheckBox>(f, "chkKenkouhoken").Checked = false;
+					Find<TextBox>(f, "txtZennenYuukyuu").Text = "2.5";
+					Find<KyuyoTextbox>(f, "txtKtKS").LongValue = 1500;
+					DataGridView grid = Find<DataGridView>(f, "gridDefault");
 					Assert.Equal(new[] { "基本給", "通勤手当（課）", "時間外手当", "不就労控除", "通勤手当（非）", "住民税（控除）" },
 						grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToArray());
 					grid.Rows[0].Cells[1].Value = "250000";
 					grid.Rows[4].Cells[1].Value = "12000";
 					grid.Rows[5].Cells[1].Value = "8000";
-					Ctl<Button>(f, "btnSave").PerformClick();
+					Find<Button>(f, "btnSave").PerformClick();
 
 					Assert.Equal(3, App.EmpList.Length);
 					EmployeeData ed = EmployeeData.FindBySno(App.GlobalEmployeeSno);
@@ -82,9 +83,9 @@ namespace kyuyo.Tests
 					Assert.Equal(8000, ed.kdefault[4]);
 
 					// 変更して登録すると同じ社員が更新される
-					Ctl<TextBox>(f, "txtFname").Text = "春子";
-					Ctl<KyuyoComboBox>(f, "cmbDepartment").SelectByTag(0L);
-					Ctl<Button>(f, "btnSave").PerformClick();
+					Find<TextBox>(f, "txtFname").Text = "春子";
+					Find<KyuyoComboBox>(f, "cmbDepartment").SelectByTag(0L);
+					Find<Button>(f, "btnSave").PerformClick();
 					Assert.Equal(3, App.EmpList.Length);
 					EmployeeData ed2 = EmployeeData.FindBySno(ed.sno);
 					Assert.Equal("春子", ed2.fname);
@@ -160,9 +161,9 @@ namespace kyuyo.Tests
 			{
 				f.Show();
 				Call(f, "LoadFile", path);
-				Assert.StartsWith("2人の社員を取り込めます（うち登録済みの社員コード 1人）。", Ctl<TextBox>(f, "txtResult").Text);
-				Ctl<CheckBox>(f, "chkOverwrite").Checked = false;
-				Ctl<Button>(f, "btnImport").PerformClick();
+				Assert.StartsWith("2人の社員を取り込めます（うち登録済みの社員コード 1人）。", Find<TextBox>(f, "txtResult").Text);
+				Find<CheckBox>(f, "chkOverwrite").Checked = false;
+				Find<Button>(f, "btnImport").PerformClick();
 				Assert.Equal(DialogResult.OK, f.DialogResult);
 			}
 			File.Delete(path);
@@ -217,11 +218,6 @@ namespace kyuyo.Tests
 			e.sno = e.Insert();
 			App.AddEmployee(e);
 			return e;
-		}
-
-		static T Ctl<T>(Control f, string name) where T : Control
-		{
-			return (T)f.Controls.Find(name, true)[0];
 		}
 
 		static void Call(object o, string method, params object[] args)

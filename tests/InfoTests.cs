@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using Settings = kyuyo.Properties.Settings;
+using static kyuyo.Tests.TestApp;
 
 namespace kyuyo.Tests
 {
@@ -15,11 +16,6 @@ namespace kyuyo.Tests
 	/// </summary>
 	public class InfoTests
 	{
-		static T Find<T>(Control parent, string name) where T : Control
-		{
-			return (T)parent.Controls.Find(name, true)[0];
-		}
-
 		static string[] Row(ListView list, int index)
 		{
 			return list.Items[index].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray();

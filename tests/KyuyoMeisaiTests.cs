@@ -3,17 +3,13 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static kyuyo.Tests.TestApp;
 
 namespace kyuyo.Tests
 {
 	public class KyuyoMeisaiTests
 	{
 		const int Month = 4;
-
-		static T Find<T>(Form f, string name) where T : Control
-		{
-			return (T)f.Controls.Find(name, true)[0];
-		}
 
 		static EmployeeData NewEmployee(string code, long kihonkyuu, long kihonkyukubun = 0)
 		{
@@ -123,7 +119,7 @@ namespace kyuyo.Tests
 
 		static string[] PrintOut(string sheet)
 		{
-			return File.ReadAllLines(Path.Combine(Directory.GetCurrentDirectory(), "print", sheet + ".txt"));
+			return File.ReadAllLines(PrintPath(sheet));
 		}
 
 		[Fact]

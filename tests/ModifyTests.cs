@@ -4,21 +4,17 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
+using static kyuyo.Tests.TestApp;
 
 namespace kyuyo.Tests
 {
 	public class ModifyTests
 	{
-		static T Find<T>(Control parent, string name) where T : Control
-		{
-			return (T)parent.Controls.Find(name, true)[0];
-		}
-
 		/// <summary>The cells of the stand-in's last print of a sheet (cell name -> value).</summary>
 		static Dictionary<string, string> ReadPrint(string sheet)
 		{
 			Dictionary<string, string> cells = new Dictionary<string, string>();
-			foreach (string line in File.ReadAllLines(Path.Combine("print", sheet + ".txt")))
+			foreach (string line in File.ReadAllLines(PrintPath(sheet)))
 			{
 				string[] a = line.Split('\t');
 				if (a[0] == sheet) cells[a[1]] = a[2];

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static kyuyo.Tests.TestApp;
 
 namespace kyuyo.Tests
 {
@@ -13,11 +14,6 @@ namespace kyuyo.Tests
 	/// </summary>
 	public class NenmatsuTests
 	{
-		static T Find<T>(Control parent, string name) where T : Control
-		{
-			return (T)parent.Controls.Find(name, true)[0];
-		}
-
 		/// <summary>
 		/// An employee subject to the adjustment with twelve monthly slips of the given pay, social
 		/// insurance and income tax, entered as the slips and the yearly data the program keeps.
@@ -150,7 +146,7 @@ namespace kyuyo.Tests
 
 		static string[] Print(Form form, string button, string sheet)
 		{
-			string path = Path.Combine(Path.Combine(Directory.GetCurrentDirectory(), "print"), sheet + ".txt");
+			string path = PrintPath(sheet);
 			File.Delete(path);
 			Find<Button>(form, button).PerformClick();
 			return File.ReadAllLines(path);
@@ -226,7 +222,7 @@ namespace kyuyo.Tests
 
 			HouteiTyoushoGoukeihyouPrint print = new HouteiTyoushoGoukeihyouPrint();
 			print.LoadData();
-			string path = Path.Combine(Path.Combine(Directory.GetCurrentDirectory(), "print"), "法定調書合計表.txt");
+			string path = PrintPath("法定調書合計表");
 			File.Delete(path);
 			print.Preview();
 			string[] lines = File.ReadAllLines(path);

@@ -145,7 +145,7 @@ namespace kyuyo.Tests
 
 		static string[] PrintLines(string sheet)
 		{
-			return File.ReadAllLines(Path.Combine(Directory.GetCurrentDirectory(), "print", sheet + ".txt"));
+			return File.ReadAllLines(TestApp.PrintPath(sheet));
 		}
 	}
 }

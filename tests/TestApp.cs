@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -40,6 +41,19 @@ namespace kyuyo.Tests
 			App.SwitchKyuyoFile(file.Path);
 			Calc.Init();
 			return file;
+		}
+
+		public static T Find<T>(Control parent, string name) where T : Control
+		{
+			return (T)parent.Controls.Find(name, true)[0];
+		}
+
+		/// <summary>
+		/// The file a preview or print writes through the report stand-in.
+		/// </summary>
+		public static string PrintPath(string sheet)
+		{
+			return Path.Combine(Directory.GetCurrentDirectory(), "print", sheet + ".txt");
 		}
 	}
 }
