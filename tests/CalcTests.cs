@@ -11,17 +11,6 @@ namespace kyuyo.Tests
 	/// </summary>
 	public class CalcTests
 	{
-		static KyuyoFile OpenWithTableRates()
-		{
-			KyuyoFile file = TestApp.OpenNewFile(2024);
-			// 会社の設定: 健保・雇用保険の率は表から、厚生年金 18.3%
-			SystemData.Update(App.DB, "shahoritsu_auto", 1);
-			SystemData.Update(App.DB, "koyouritsu_auto", 1);
-			SystemData.Update(App.DB, "kousei_ritsu", 18.3);
-			App.SwitchKyuyoFile(file.Path);
-			return file;
-		}
-
 		static EmployeeData NewEmployee(int huyou)
 		{
 			EmployeeData e = new EmployeeData();
@@ -42,7 +31,7 @@ namespace kyuyo.Tests
 		[Fact]
 		public void MonthlySlipTakesInsuranceAndTaxFromTheTables()
 		{
-			OpenWithTableRates();
+			TestApp.OpenWithTableRates();
 			EmployeeData emp = NewEmployee(2);
 			Calc.SetProcessDate(new DateTime(2024, 5, 25));
 

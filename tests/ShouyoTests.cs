@@ -11,7 +11,7 @@ namespace kyuyo.Tests
 		[Fact]
 		public void BonusSlipsAreComputedSavedReopenedAndPrinted()
 		{
-			OpenFile();
+			TestApp.OpenWithTableRates();
 			EmployeeData a = NewEmployee("00000001", new DateTime(1990, 4, 1), 0);
 			EmployeeData b = NewEmployee("00000002", new DateTime(1974, 4, 1), 2);	// 50歳：介護保険第2号
 			PaySlip(a, 6, 300000, 44000);	// 6月の社会保険料等控除後の給与 256,000円
@@ -67,7 +67,7 @@ namespace kyuyo.Tests
 		[Fact]
 		public void BonusOverTenTimesLastMonthsPayIsTaxedByTheMonthlyTable()
 		{
-			OpenFile();
+			TestApp.OpenWithTableRates();
 			EmployeeData c = NewEmployee("00000003", new DateTime(1990, 4, 1), 0);
 			PaySlip(c, 6, 40000, 0);
 			SetBonus(2, 12, 10, 6);
@@ -78,16 +78,6 @@ namespace kyuyo.Tests
 			Assert.Equal("8040", m.sms_koujyo[3]);
 			Assert.Equal(0f, m.sms_zeiritsu);
 			f.Close();
-		}
-
-		static void OpenFile()
-		{
-			KyuyoFile file = TestApp.OpenNewFile(2024);
-			// 会社の設定: 健保 9.98%（介護込 11.58%）・雇用保険 6/1000 は表から、厚生年金 18.3%
-			SystemData.Update(App.DB, "shahoritsu_auto", 1);
-			SystemData.Update(App.DB, "koyouritsu_auto", 1);
-			SystemData.Update(App.DB, "kousei_ritsu", 18.3);
-			App.SwitchKyuyoFile(file.Path);
 		}
 
 		static EmployeeData NewEmployee(string code, DateTime birthdate, int huyou)

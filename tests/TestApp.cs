@@ -43,6 +43,20 @@ namespace kyuyo.Tests
 			return file;
 		}
 
+		/// <summary>
+		/// Opens a new 2024 file whose health and employment insurance rates come from the shipped
+		/// tables (健保 9.98%, 介護込 11.58%, 雇用保険 6/1000), with the pension rate 18.3%.
+		/// </summary>
+		public static KyuyoFile OpenWithTableRates()
+		{
+			KyuyoFile file = OpenNewFile(2024);
+			SystemData.Update(App.DB, "shahoritsu_auto", 1);
+			SystemData.Update(App.DB, "koyouritsu_auto", 1);
+			SystemData.Update(App.DB, "kousei_ritsu", 18.3);
+			App.SwitchKyuyoFile(file.Path);
+			return file;
+		}
+
 		public static T Find<T>(Control parent, string name) where T : Control
 		{
 			return (T)parent.Controls.Find(name, true)[0];
