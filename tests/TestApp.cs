@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -9,11 +10,14 @@ namespace kyuyo.Tests
 {
 	/// <summary>
 	/// Starts the program's core as Program.Main does, without its dialogs, and opens payroll files
-	/// made for the tests. Company names carry a unique part, so runs never meet each other's files.
+	/// made for the tests. Company names carry a unique part, so runs never meet each other's files;
+	/// when the run ends, the files of the companies it named are removed with their backups.
 	/// </summary>
 	static class TestApp
 	{
 		static bool started;
+		static readonly List<string> companies = new List<string>();
+		static readonly List<string> madeFolders = new List<string>();
 
 		public static void Start()
 		{
@@ -21,14 +25,40 @@ namespace kyuyo.Tests
 			Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
 			App.InitRegistration();
 			App.Init();
+			foreach (string folder in new[] { App.DataDirectory, Backup.BackupDirectoryPath })
+				if (!Directory.Exists(folder)) madeFolders.Insert(0, folder);
 			// Program.Main makes the data folder before it opens a file.
 			Directory.CreateDirectory(App.DataDirectory);
+			AppDomain.CurrentDomain.DomainUnload += (s, e) => RemoveFiles();
+			AppDomain.CurrentDomain.ProcessExit += (s, e) => RemoveFiles();
 			started = true;
 		}
 
 		public static string NewCompanyName(string prefix = "テスト")
 		{
-			return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+			string name = prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+			lock (companies) companies.Add(name);
+			return name;
+		}
+
+		/// <summary>
+		/// Removes every file of the companies this run named, in the data and backup folders, and
+		/// the folders the run made when they are left empty.
+		/// </summary>
+		static void RemoveFiles()
+		{
+			lock (companies)
+			{
+				foreach (string folder in new[] { App.DataDirectory, Backup.BackupDirectoryPath })
+					foreach (string name in companies)
+						if (Directory.Exists(folder))
+							foreach (string path in Directory.GetFiles(folder, name + "_*"))
+								File.Delete(path);
+				companies.Clear();
+				foreach (string folder in madeFolders)
+					if (Directory.Exists(folder) && Directory.GetFileSystemEntries(folder).Length == 0)
+						Directory.Delete(folder);
+			}
 		}
 
 		/// <summary>
