@@ -558,7 +558,7 @@ namespace kyuyo
             this.gridKintai.Location = new System.Drawing.Point(270, 68);
             this.gridKintai.Name = "gridKintai";
             this.gridKintai.RowHeadersVisible = false;
-            this.gridKintai.RowTemplate.Height = 20;
+            this.gridKintai.RowTemplate.Height = 21;
             this.gridKintai.Size = new System.Drawing.Size(200, 246);
             this.gridKintai.TabIndex = 1;
             this.gridKintai.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.grid_CellValueChanged);
@@ -587,7 +587,7 @@ namespace kyuyo
             this.gridSikyuu.Location = new System.Drawing.Point(480, 68);
             this.gridSikyuu.Name = "gridSikyuu";
             this.gridSikyuu.RowHeadersVisible = false;
-            this.gridSikyuu.RowTemplate.Height = 20;
+            this.gridSikyuu.RowTemplate.Height = 21;
             this.gridSikyuu.Size = new System.Drawing.Size(220, 386);
             this.gridSikyuu.TabIndex = 2;
             this.gridSikyuu.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.grid_CellValueChanged);
@@ -616,7 +616,7 @@ namespace kyuyo
             this.gridKoujyo.Location = new System.Drawing.Point(710, 68);
             this.gridKoujyo.Name = "gridKoujyo";
             this.gridKoujyo.RowHeadersVisible = false;
-            this.gridKoujyo.RowTemplate.Height = 20;
+            this.gridKoujyo.RowTemplate.Height = 21;
             this.gridKoujyo.Size = new System.Drawing.Size(200, 206);
             this.gridKoujyo.TabIndex = 3;
             this.gridKoujyo.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.grid_CellValueChanged);
@@ -646,7 +646,7 @@ namespace kyuyo
             this.gridSyuukei.Name = "gridSyuukei";
             this.gridSyuukei.ReadOnly = true;
             this.gridSyuukei.RowHeadersVisible = false;
-            this.gridSyuukei.RowTemplate.Height = 20;
+            this.gridSyuukei.RowTemplate.Height = 21;
             this.gridSyuukei.Size = new System.Drawing.Size(200, 166);
             this.gridSyuukei.TabIndex = 4;
             this.gridSyuukei.TabStop = false;

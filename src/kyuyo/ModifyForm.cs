@@ -338,7 +338,7 @@ namespace kyuyo
             this.grid.Location = new System.Drawing.Point(270, 44);
             this.grid.Name = "grid";
             this.grid.RowHeadersVisible = false;
-            this.grid.RowTemplate.Height = 20;
+            this.grid.RowTemplate.Height = 21;
             this.grid.Size = new System.Drawing.Size(700, 346);
             this.grid.TabIndex = 1;
             this.grid.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.grid_CellValueChanged);

@@ -336,7 +336,7 @@ namespace kyuyo
 			this.dgvEmployee.Name = "dgvEmployee";
 			this.dgvEmployee.ReadOnly = true;
 			this.dgvEmployee.RowHeadersVisible = false;
-			this.dgvEmployee.RowTemplate.Height = 20;
+			this.dgvEmployee.RowTemplate.Height = 21;
 			this.dgvEmployee.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
 			this.dgvEmployee.Size = new System.Drawing.Size(994, 160);
 			this.dgvEmployee.TabIndex = 0;
@@ -415,7 +415,7 @@ namespace kyuyo
 			this.dgvKoujyo.Location = new System.Drawing.Point(8, 198);
 			this.dgvKoujyo.Name = "dgvKoujyo";
 			this.dgvKoujyo.RowHeadersVisible = false;
-			this.dgvKoujyo.RowTemplate.Height = 20;
+			this.dgvKoujyo.RowTemplate.Height = 21;
 			this.dgvKoujyo.Size = new System.Drawing.Size(340, 347);
 			this.dgvKoujyo.TabIndex = 2;
 			this.dgvKoujyo.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvKoujyo_CellValueChanged);
@@ -488,7 +488,7 @@ namespace kyuyo
 			this.dgvResult.Name = "dgvResult";
 			this.dgvResult.ReadOnly = true;
 			this.dgvResult.RowHeadersVisible = false;
-			this.dgvResult.RowTemplate.Height = 20;
+			this.dgvResult.RowTemplate.Height = 21;
 			this.dgvResult.Size = new System.Drawing.Size(440, 387);
 			this.dgvResult.TabIndex = 7;
 			this.dgvResult.TabStop = false;

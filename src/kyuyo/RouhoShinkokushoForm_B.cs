@@ -232,7 +232,7 @@ namespace kyuyo
             this.gridKakutei.Location = new System.Drawing.Point(12, 86);
             this.gridKakutei.Name = "gridKakutei";
             this.gridKakutei.RowHeadersVisible = false;
-            this.gridKakutei.RowTemplate.Height = 20;
+            this.gridKakutei.RowTemplate.Height = 21;
             this.gridKakutei.Size = new System.Drawing.Size(460, 146);
             this.gridKakutei.TabIndex = 0;
             // 
@@ -284,7 +284,7 @@ namespace kyuyo
             this.gridGaisan.Location = new System.Drawing.Point(500, 86);
             this.gridGaisan.Name = "gridGaisan";
             this.gridGaisan.RowHeadersVisible = false;
-            this.gridGaisan.RowTemplate.Height = 20;
+            this.gridGaisan.RowTemplate.Height = 21;
             this.gridGaisan.Size = new System.Drawing.Size(460, 126);
             this.gridGaisan.TabIndex = 1;
             // 
@@ -369,7 +369,7 @@ namespace kyuyo
             this.gridKibetsu.Name = "gridKibetsu";
             this.gridKibetsu.ReadOnly = true;
             this.gridKibetsu.RowHeadersVisible = false;
-            this.gridKibetsu.RowTemplate.Height = 20;
+            this.gridKibetsu.RowTemplate.Height = 21;
             this.gridKibetsu.Size = new System.Drawing.Size(406, 86);
             this.gridKibetsu.TabIndex = 26;
             this.gridKibetsu.TabStop = false;

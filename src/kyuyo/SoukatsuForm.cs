@@ -248,7 +248,7 @@ namespace kyuyo
 			// 
 			this.lstTodokedesaki.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
 			this.lstTodokedesaki.FormattingEnabled = true;
-			this.lstTodokedesaki.ItemHeight = 16;
+			this.lstTodokedesaki.ItemHeight = 24;
 			this.lstTodokedesaki.Location = new System.Drawing.Point(8, 30);
 			this.lstTodokedesaki.Name = "lstTodokedesaki";
 			this.lstTodokedesaki.Size = new System.Drawing.Size(220, 484);
@@ -288,7 +288,7 @@ namespace kyuyo
 			this.dgvItems.Location = new System.Drawing.Point(240, 30);
 			this.dgvItems.Name = "dgvItems";
 			this.dgvItems.RowHeadersVisible = false;
-			this.dgvItems.RowTemplate.Height = 20;
+			this.dgvItems.RowTemplate.Height = 21;
 			this.dgvItems.Size = new System.Drawing.Size(640, 467);
 			this.dgvItems.TabIndex = 4;
 			this.dgvItems.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvItems_CellValueChanged);
