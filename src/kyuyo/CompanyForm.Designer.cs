@@ -288,7 +288,7 @@ namespace kyuyo
             this.lblName.Location = new System.Drawing.Point(16, 16);
             this.lblName.Name = "lblName";
             this.lblName.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblName.Size = new System.Drawing.Size(130, 24);
+            this.lblName.Size = new System.Drawing.Size(130, 27);
             this.lblName.Text = "事業所名";
             // 
             // txtName
@@ -305,7 +305,7 @@ namespace kyuyo
             this.lblKanaName.Location = new System.Drawing.Point(16, 48);
             this.lblKanaName.Name = "lblKanaName";
             this.lblKanaName.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblKanaName.Size = new System.Drawing.Size(130, 24);
+            this.lblKanaName.Size = new System.Drawing.Size(130, 27);
             this.lblKanaName.Text = "フリガナ";
             // 
             // txtKanaName
@@ -322,7 +322,7 @@ namespace kyuyo
             this.lblPostno.Location = new System.Drawing.Point(16, 80);
             this.lblPostno.Name = "lblPostno";
             this.lblPostno.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblPostno.Size = new System.Drawing.Size(130, 24);
+            this.lblPostno.Size = new System.Drawing.Size(130, 27);
             this.lblPostno.Text = "郵便番号";
             // 
             // txtPostno
@@ -338,7 +338,7 @@ namespace kyuyo
             // 
             this.btnFindAddress.Location = new System.Drawing.Point(252, 79);
             this.btnFindAddress.Name = "btnFindAddress";
-            this.btnFindAddress.Size = new System.Drawing.Size(90, 26);
+            this.btnFindAddress.Size = new System.Drawing.Size(90, 27);
             this.btnFindAddress.TabIndex = 3;
             this.btnFindAddress.Text = "住所検索";
             this.btnFindAddress.Click += new System.EventHandler(this.btnFindAddress_Click);
@@ -350,7 +350,7 @@ namespace kyuyo
             this.lblAddress.Location = new System.Drawing.Point(16, 112);
             this.lblAddress.Name = "lblAddress";
             this.lblAddress.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblAddress.Size = new System.Drawing.Size(130, 24);
+            this.lblAddress.Size = new System.Drawing.Size(130, 27);
             this.lblAddress.Text = "住所";
             // 
             // txtAddress
@@ -367,7 +367,7 @@ namespace kyuyo
             this.lblTelno.Location = new System.Drawing.Point(16, 144);
             this.lblTelno.Name = "lblTelno";
             this.lblTelno.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblTelno.Size = new System.Drawing.Size(130, 24);
+            this.lblTelno.Size = new System.Drawing.Size(130, 27);
             this.lblTelno.Text = "電話番号";
             // 
             // txtTelno
@@ -385,7 +385,7 @@ namespace kyuyo
             this.lblDelegateName.Location = new System.Drawing.Point(16, 176);
             this.lblDelegateName.Name = "lblDelegateName";
             this.lblDelegateName.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblDelegateName.Size = new System.Drawing.Size(130, 24);
+            this.lblDelegateName.Size = new System.Drawing.Size(130, 27);
             this.lblDelegateName.Text = "代表者名";
             // 
             // txtDelegateName
@@ -402,7 +402,7 @@ namespace kyuyo
             this.lblRoudouHoken.Location = new System.Drawing.Point(16, 208);
             this.lblRoudouHoken.Name = "lblRoudouHoken";
             this.lblRoudouHoken.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblRoudouHoken.Size = new System.Drawing.Size(130, 24);
+            this.lblRoudouHoken.Size = new System.Drawing.Size(130, 27);
             this.lblRoudouHoken.Text = "労働保険番号";
             // 
             // txtRoudouHoken0
@@ -485,12 +485,13 @@ namespace kyuyo
             this.lblNenmatsuKanpu.Location = new System.Drawing.Point(16, 256);
             this.lblNenmatsuKanpu.Name = "lblNenmatsuKanpu";
             this.lblNenmatsuKanpu.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblNenmatsuKanpu.Size = new System.Drawing.Size(130, 24);
+            this.lblNenmatsuKanpu.Size = new System.Drawing.Size(130, 27);
             this.lblNenmatsuKanpu.Text = "年末調整の還付";
             // 
             // cmbNenmatsuKanpu
             // 
             this.cmbNenmatsuKanpu.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbNenmatsuKanpu.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.cmbNenmatsuKanpu.Location = new System.Drawing.Point(146, 256);
             this.cmbNenmatsuKanpu.Name = "cmbNenmatsuKanpu";
             this.cmbNenmatsuKanpu.Size = new System.Drawing.Size(200, 24);
@@ -503,12 +504,13 @@ namespace kyuyo
             this.lblNenmatsuTyoushuu.Location = new System.Drawing.Point(16, 288);
             this.lblNenmatsuTyoushuu.Name = "lblNenmatsuTyoushuu";
             this.lblNenmatsuTyoushuu.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblNenmatsuTyoushuu.Size = new System.Drawing.Size(130, 24);
+            this.lblNenmatsuTyoushuu.Size = new System.Drawing.Size(130, 27);
             this.lblNenmatsuTyoushuu.Text = "年末調整の徴収";
             // 
             // cmbNenmatsuTyoushuu
             // 
             this.cmbNenmatsuTyoushuu.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbNenmatsuTyoushuu.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.cmbNenmatsuTyoushuu.Location = new System.Drawing.Point(146, 288);
             this.cmbNenmatsuTyoushuu.Name = "cmbNenmatsuTyoushuu";
             this.cmbNenmatsuTyoushuu.Size = new System.Drawing.Size(200, 24);
@@ -521,12 +523,13 @@ namespace kyuyo
             this.lblKenkouHokenRound.Location = new System.Drawing.Point(500, 16);
             this.lblKenkouHokenRound.Name = "lblKenkouHokenRound";
             this.lblKenkouHokenRound.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblKenkouHokenRound.Size = new System.Drawing.Size(180, 24);
+            this.lblKenkouHokenRound.Size = new System.Drawing.Size(180, 27);
             this.lblKenkouHokenRound.Text = "健康保険料の端数";
             // 
             // cmbKenkouHokenRound
             // 
             this.cmbKenkouHokenRound.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbKenkouHokenRound.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.cmbKenkouHokenRound.Items.AddRange(new object[] {
             "切上げ",
             "切捨て",
@@ -544,12 +547,13 @@ namespace kyuyo
             this.lblKouseiNenkinRound.Location = new System.Drawing.Point(500, 48);
             this.lblKouseiNenkinRound.Name = "lblKouseiNenkinRound";
             this.lblKouseiNenkinRound.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblKouseiNenkinRound.Size = new System.Drawing.Size(180, 24);
+            this.lblKouseiNenkinRound.Size = new System.Drawing.Size(180, 27);
             this.lblKouseiNenkinRound.Text = "厚生年金保険料の端数";
             // 
             // cmbKouseiNenkinRound
             // 
             this.cmbKouseiNenkinRound.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbKouseiNenkinRound.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.cmbKouseiNenkinRound.Items.AddRange(new object[] {
             "切上げ",
             "切捨て",
@@ -567,12 +571,13 @@ namespace kyuyo
             this.lblJikyuuRound.Location = new System.Drawing.Point(500, 80);
             this.lblJikyuuRound.Name = "lblJikyuuRound";
             this.lblJikyuuRound.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblJikyuuRound.Size = new System.Drawing.Size(180, 24);
+            this.lblJikyuuRound.Size = new System.Drawing.Size(180, 27);
             this.lblJikyuuRound.Text = "時間単価の端数";
             // 
             // cmbJikyuuRound
             // 
             this.cmbJikyuuRound.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbJikyuuRound.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.cmbJikyuuRound.Items.AddRange(new object[] {
             "切上げ",
             "切捨て",
@@ -590,7 +595,7 @@ namespace kyuyo
             this.lblKtHH.Location = new System.Drawing.Point(500, 128);
             this.lblKtHH.Name = "lblKtHH";
             this.lblKtHH.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblKtHH.Size = new System.Drawing.Size(180, 24);
+            this.lblKtHH.Size = new System.Drawing.Size(180, 27);
             this.lblKtHH.Text = "割増率（平日普通）";
             // 
             // txtKtHH
@@ -609,7 +614,7 @@ namespace kyuyo
             this.lblKtHS.Location = new System.Drawing.Point(500, 160);
             this.lblKtHS.Name = "lblKtHS";
             this.lblKtHS.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblKtHS.Size = new System.Drawing.Size(180, 24);
+            this.lblKtHS.Size = new System.Drawing.Size(180, 27);
             this.lblKtHS.Text = "割増率（平日深夜）";
             // 
             // txtKtHS
@@ -628,7 +633,7 @@ namespace kyuyo
             this.lblKtKH.Location = new System.Drawing.Point(500, 192);
             this.lblKtKH.Name = "lblKtKH";
             this.lblKtKH.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblKtKH.Size = new System.Drawing.Size(180, 24);
+            this.lblKtKH.Size = new System.Drawing.Size(180, 27);
             this.lblKtKH.Text = "割増率（休日普通）";
             // 
             // txtKtKH
@@ -647,7 +652,7 @@ namespace kyuyo
             this.lblKtKS.Location = new System.Drawing.Point(500, 224);
             this.lblKtKS.Name = "lblKtKS";
             this.lblKtKS.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblKtKS.Size = new System.Drawing.Size(180, 24);
+            this.lblKtKS.Size = new System.Drawing.Size(180, 27);
             this.lblKtKS.Text = "割増率（休日深夜）";
             // 
             // txtKtKS
@@ -666,7 +671,7 @@ namespace kyuyo
             this.lblKtKekkin.Location = new System.Drawing.Point(500, 256);
             this.lblKtKekkin.Name = "lblKtKekkin";
             this.lblKtKekkin.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblKtKekkin.Size = new System.Drawing.Size(180, 24);
+            this.lblKtKekkin.Size = new System.Drawing.Size(180, 27);
             this.lblKtKekkin.Text = "欠勤控除の率";
             // 
             // txtKtKekkin
@@ -685,7 +690,7 @@ namespace kyuyo
             this.lblKtHushuurou.Location = new System.Drawing.Point(500, 288);
             this.lblKtHushuurou.Name = "lblKtHushuurou";
             this.lblKtHushuurou.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblKtHushuurou.Size = new System.Drawing.Size(180, 24);
+            this.lblKtHushuurou.Size = new System.Drawing.Size(180, 27);
             this.lblKtHushuurou.Text = "不就労控除の率";
             // 
             // txtKtHushuurou
@@ -704,7 +709,7 @@ namespace kyuyo
             this.lblOver45.Location = new System.Drawing.Point(500, 320);
             this.lblOver45.Name = "lblOver45";
             this.lblOver45.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblOver45.Size = new System.Drawing.Size(180, 24);
+            this.lblOver45.Size = new System.Drawing.Size(180, 27);
             this.lblOver45.Text = "月45時間超の割増率";
             // 
             // txtOver45
@@ -723,7 +728,7 @@ namespace kyuyo
             this.lblOver60.Location = new System.Drawing.Point(500, 352);
             this.lblOver60.Name = "lblOver60";
             this.lblOver60.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblOver60.Size = new System.Drawing.Size(180, 24);
+            this.lblOver60.Size = new System.Drawing.Size(180, 27);
             this.lblOver60.Text = "月60時間超の割増率";
             // 
             // txtOver60
@@ -751,12 +756,13 @@ namespace kyuyo
             this.lblTodouhuken.Location = new System.Drawing.Point(16, 48);
             this.lblTodouhuken.Name = "lblTodouhuken";
             this.lblTodouhuken.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblTodouhuken.Size = new System.Drawing.Size(220, 24);
+            this.lblTodouhuken.Size = new System.Drawing.Size(220, 27);
             this.lblTodouhuken.Text = "都道府県";
             // 
             // cmbTodouhuken
             // 
             this.cmbTodouhuken.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbTodouhuken.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.cmbTodouhuken.Location = new System.Drawing.Point(236, 48);
             this.cmbTodouhuken.Name = "cmbTodouhuken";
             this.cmbTodouhuken.Size = new System.Drawing.Size(120, 24);
@@ -770,7 +776,7 @@ namespace kyuyo
             this.lblKenpo1.Location = new System.Drawing.Point(16, 80);
             this.lblKenpo1.Name = "lblKenpo1";
             this.lblKenpo1.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblKenpo1.Size = new System.Drawing.Size(220, 24);
+            this.lblKenpo1.Size = new System.Drawing.Size(220, 27);
             this.lblKenpo1.Text = "健康保険料率（％）";
             // 
             // txtKenpo1
@@ -796,7 +802,7 @@ namespace kyuyo
             this.lblKenpo2.Location = new System.Drawing.Point(16, 112);
             this.lblKenpo2.Name = "lblKenpo2";
             this.lblKenpo2.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblKenpo2.Size = new System.Drawing.Size(220, 24);
+            this.lblKenpo2.Size = new System.Drawing.Size(220, 27);
             this.lblKenpo2.Text = "介護保険該当者の料率（％）";
             // 
             // txtKenpo2
@@ -822,7 +828,7 @@ namespace kyuyo
             this.lblKousei.Location = new System.Drawing.Point(16, 144);
             this.lblKousei.Name = "lblKousei";
             this.lblKousei.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblKousei.Size = new System.Drawing.Size(220, 24);
+            this.lblKousei.Size = new System.Drawing.Size(220, 27);
             this.lblKousei.Text = "厚生年金保険料率（％）";
             // 
             // txtKousei
@@ -850,12 +856,13 @@ namespace kyuyo
             this.lblKoyouJigyou.Location = new System.Drawing.Point(16, 224);
             this.lblKoyouJigyou.Name = "lblKoyouJigyou";
             this.lblKoyouJigyou.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblKoyouJigyou.Size = new System.Drawing.Size(220, 24);
+            this.lblKoyouJigyou.Size = new System.Drawing.Size(220, 27);
             this.lblKoyouJigyou.Text = "雇用保険の事業の種類";
             // 
             // cmbKoyouJigyou
             // 
             this.cmbKoyouJigyou.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbKoyouJigyou.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.cmbKoyouJigyou.Items.AddRange(new object[] {
             "一般の事業",
             "農林水産の事業",
@@ -872,7 +879,7 @@ namespace kyuyo
             this.lblKoyou.Location = new System.Drawing.Point(16, 256);
             this.lblKoyou.Name = "lblKoyou";
             this.lblKoyou.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblKoyou.Size = new System.Drawing.Size(220, 24);
+            this.lblKoyou.Size = new System.Drawing.Size(220, 27);
             this.lblKoyou.Text = "雇用保険料率（1/1000）";
             // 
             // txtKoyou
@@ -899,12 +906,13 @@ namespace kyuyo
             this.lblKyuyoTiming.Location = new System.Drawing.Point(500, 16);
             this.lblKyuyoTiming.Name = "lblKyuyoTiming";
             this.lblKyuyoTiming.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblKyuyoTiming.Size = new System.Drawing.Size(180, 24);
+            this.lblKyuyoTiming.Size = new System.Drawing.Size(180, 27);
             this.lblKyuyoTiming.Text = "給与の支給";
             // 
             // cmbKyuyoTiming
             // 
             this.cmbKyuyoTiming.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbKyuyoTiming.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.cmbKyuyoTiming.Items.AddRange(new object[] {
             "当月払い",
             "翌月払い"});
@@ -920,7 +928,7 @@ namespace kyuyo
             this.lblGensenSeiribangou.Location = new System.Drawing.Point(500, 64);
             this.lblGensenSeiribangou.Name = "lblGensenSeiribangou";
             this.lblGensenSeiribangou.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblGensenSeiribangou.Size = new System.Drawing.Size(180, 24);
+            this.lblGensenSeiribangou.Size = new System.Drawing.Size(180, 27);
             this.lblGensenSeiribangou.Text = "源泉所得税の整理番号";
             // 
             // txtGensenSeiribangou
@@ -939,12 +947,13 @@ namespace kyuyo
             this.lblGensenNouhu.Location = new System.Drawing.Point(500, 96);
             this.lblGensenNouhu.Name = "lblGensenNouhu";
             this.lblGensenNouhu.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblGensenNouhu.Size = new System.Drawing.Size(180, 24);
+            this.lblGensenNouhu.Size = new System.Drawing.Size(180, 27);
             this.lblGensenNouhu.Text = "源泉所得税の納付";
             // 
             // cmbGensenNouhu
             // 
             this.cmbGensenNouhu.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbGensenNouhu.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.cmbGensenNouhu.Items.AddRange(new object[] {
             "毎月納付",
             "納期の特例"});
@@ -960,7 +969,7 @@ namespace kyuyo
             this.lblPassword.Location = new System.Drawing.Point(500, 144);
             this.lblPassword.Name = "lblPassword";
             this.lblPassword.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblPassword.Size = new System.Drawing.Size(180, 24);
+            this.lblPassword.Size = new System.Drawing.Size(180, 27);
             this.lblPassword.Text = "パスワード";
             // 
             // txtPassword
@@ -979,7 +988,7 @@ namespace kyuyo
             this.lblPassword2.Location = new System.Drawing.Point(500, 176);
             this.lblPassword2.Name = "lblPassword2";
             this.lblPassword2.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblPassword2.Size = new System.Drawing.Size(180, 24);
+            this.lblPassword2.Size = new System.Drawing.Size(180, 27);
             this.lblPassword2.Text = "パスワード（確認）";
             // 
             // txtPassword2
@@ -1006,7 +1015,7 @@ namespace kyuyo
             this.lblCustomFormat.Location = new System.Drawing.Point(500, 256);
             this.lblCustomFormat.Name = "lblCustomFormat";
             this.lblCustomFormat.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.lblCustomFormat.Size = new System.Drawing.Size(180, 24);
+            this.lblCustomFormat.Size = new System.Drawing.Size(180, 27);
             this.lblCustomFormat.Text = "様式ファイル";
             // 
             // txtCustomFormat
@@ -1022,7 +1031,7 @@ namespace kyuyo
             // 
             this.btnCustomFormat.Location = new System.Drawing.Point(846, 255);
             this.btnCustomFormat.Name = "btnCustomFormat";
-            this.btnCustomFormat.Size = new System.Drawing.Size(70, 26);
+            this.btnCustomFormat.Size = new System.Drawing.Size(70, 27);
             this.btnCustomFormat.TabIndex = 15;
             this.btnCustomFormat.Text = "参照...";
             this.btnCustomFormat.Click += new System.EventHandler(this.btnCustomFormat_Click);
