@@ -148,14 +148,14 @@ namespace kyuyo
 			this.label1.Location = new System.Drawing.Point(14, 20);
 			this.label1.Name = "label1";
 			this.label1.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-			this.label1.Size = new System.Drawing.Size(100, 24);
+			this.label1.Size = new System.Drawing.Size(100, 27);
 			this.label1.TabIndex = 10;
 			this.label1.Text = "賞与";
 			// 
 			// cmbKaisuu
 			// 
 			this.cmbKaisuu.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cmbKaisuu.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+			this.cmbKaisuu.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
 			this.cmbKaisuu.Items.AddRange(new object[] {
 			"第1回賞与",
 			"第2回賞与",
@@ -175,7 +175,7 @@ namespace kyuyo
 			this.label2.Location = new System.Drawing.Point(14, 56);
 			this.label2.Name = "label2";
 			this.label2.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-			this.label2.Size = new System.Drawing.Size(100, 24);
+			this.label2.Size = new System.Drawing.Size(100, 27);
 			this.label2.TabIndex = 11;
 			this.label2.Text = "支給日";
 			// 
@@ -184,13 +184,13 @@ namespace kyuyo
 			this.lblNen.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
 			this.lblNen.Location = new System.Drawing.Point(117, 60);
 			this.lblNen.Name = "lblNen";
-			this.lblNen.Size = new System.Drawing.Size(60, 20);
+			this.lblNen.Size = new System.Drawing.Size(60, 22);
 			this.lblNen.TabIndex = 12;
 			// 
 			// cmbMonth
 			// 
 			this.cmbMonth.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cmbMonth.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+			this.cmbMonth.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
 			this.cmbMonth.Items.AddRange(new object[] {
 			"1月", "2月", "3月", "4月", "5月", "6月", "7月", "8月", "9月", "10月", "11月", "12月"});
 			this.cmbMonth.Location = new System.Drawing.Point(177, 56);
@@ -202,7 +202,7 @@ namespace kyuyo
 			// cmbDay
 			// 
 			this.cmbDay.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cmbDay.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+			this.cmbDay.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
 			this.cmbDay.Items.AddRange(new object[] {
 			"1日", "2日", "3日", "4日", "5日", "6日", "7日", "8日", "9日", "10日",
 			"11日", "12日", "13日", "14日", "15日", "16日", "17日", "18日", "19日", "20日",
@@ -220,14 +220,14 @@ namespace kyuyo
 			this.label3.Location = new System.Drawing.Point(14, 92);
 			this.label3.Name = "label3";
 			this.label3.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-			this.label3.Size = new System.Drawing.Size(100, 24);
+			this.label3.Size = new System.Drawing.Size(100, 27);
 			this.label3.TabIndex = 13;
 			this.label3.Text = "対象給与月";
 			// 
 			// cmbTaishougetu
 			// 
 			this.cmbTaishougetu.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cmbTaishougetu.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+			this.cmbTaishougetu.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
 			this.cmbTaishougetu.Items.AddRange(new object[] {
 			"1月", "2月", "3月", "4月", "5月", "6月", "7月", "8月", "9月", "10月", "11月", "12月"});
 			this.cmbTaishougetu.Location = new System.Drawing.Point(113, 92);
@@ -239,7 +239,7 @@ namespace kyuyo
 			// 
 			this.label4.Location = new System.Drawing.Point(14, 124);
 			this.label4.Name = "label4";
-			this.label4.Size = new System.Drawing.Size(290, 28);
+			this.label4.Size = new System.Drawing.Size(290, 30);
 			this.label4.TabIndex = 14;
 			this.label4.Text = "賞与の所得税は、対象給与月（通常は支給日の前月）の給与から税率を求めて計算します。";
 			// 
