@@ -173,7 +173,7 @@ namespace kyuyo {
             this.label2.Location = new System.Drawing.Point(14, 56);
             this.label2.Name = "label2";
             this.label2.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.label2.Size = new System.Drawing.Size(100, 24);
+            this.label2.Size = new System.Drawing.Size(100, 27);
             this.label2.TabIndex = 239;
             this.label2.Text = "親部門";
             // 
@@ -208,7 +208,7 @@ namespace kyuyo {
             this.label22.Margin = new System.Windows.Forms.Padding(0);
             this.label22.Name = "label22";
             this.label22.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
-            this.label22.Size = new System.Drawing.Size(100, 23);
+            this.label22.Size = new System.Drawing.Size(100, 27);
             this.label22.TabIndex = 238;
             this.label22.Text = "部門名";
             // 
@@ -216,7 +216,7 @@ namespace kyuyo {
             // 
             this.cmbParent.Description = null;
             this.cmbParent.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbParent.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.cmbParent.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.cmbParent.FormattingEnabled = true;
             this.cmbParent.Location = new System.Drawing.Point(113, 56);
             this.cmbParent.Name = "cmbParent";

@@ -603,7 +603,7 @@ namespace kyuyo
             // 
             this.label1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
             this.label1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.label1.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.label1.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.label1.Location = new System.Drawing.Point(0, 3);
             this.label1.Name = "label1";
             this.label1.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
@@ -1065,7 +1065,7 @@ namespace kyuyo
             // 
             this.label17.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
             this.label17.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.label17.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.label17.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.label17.Location = new System.Drawing.Point(469, 23);
             this.label17.Name = "label17";
             this.label17.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
@@ -1077,7 +1077,7 @@ namespace kyuyo
             // 
             this.label19.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
             this.label19.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.label19.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.label19.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.label19.Location = new System.Drawing.Point(243, 23);
             this.label19.Name = "label19";
             this.label19.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
@@ -1089,7 +1089,7 @@ namespace kyuyo
             // 
             this.label20.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
             this.label20.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.label20.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.label20.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.label20.Location = new System.Drawing.Point(16, 23);
             this.label20.Name = "label20";
             this.label20.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
@@ -1101,7 +1101,7 @@ namespace kyuyo
             // 
             this.label6.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
             this.label6.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.label6.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.label6.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.label6.Location = new System.Drawing.Point(16, 45);
             this.label6.Name = "label6";
             this.label6.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
@@ -1113,7 +1113,7 @@ namespace kyuyo
             // 
             this.label21.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(184)))), ((int)(((byte)(212)))), ((int)(((byte)(253)))));
             this.label21.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.label21.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.label21.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.label21.Location = new System.Drawing.Point(243, 45);
             this.label21.Name = "label21";
             this.label21.Padding = new System.Windows.Forms.Padding(5, 3, 4, 2);
@@ -1254,7 +1254,7 @@ namespace kyuyo
             // 
             this.huyouShougaishakubun8.Description = null;
             this.huyouShougaishakubun8.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.huyouShougaishakubun8.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.huyouShougaishakubun8.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.huyouShougaishakubun8.FormattingEnabled = true;
             this.huyouShougaishakubun8.Items.AddRange(new object[] {
             "でない",
@@ -1360,7 +1360,7 @@ namespace kyuyo
             // 
             this.huyouShougaishakubun7.Description = null;
             this.huyouShougaishakubun7.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.huyouShougaishakubun7.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.huyouShougaishakubun7.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.huyouShougaishakubun7.FormattingEnabled = true;
             this.huyouShougaishakubun7.Items.AddRange(new object[] {
             "でない",
@@ -1466,7 +1466,7 @@ namespace kyuyo
             // 
             this.huyouShougaishakubun6.Description = null;
             this.huyouShougaishakubun6.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.huyouShougaishakubun6.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.huyouShougaishakubun6.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.huyouShougaishakubun6.FormattingEnabled = true;
             this.huyouShougaishakubun6.Items.AddRange(new object[] {
             "でない",
@@ -1572,7 +1572,7 @@ namespace kyuyo
             // 
             this.huyouShougaishakubun5.Description = null;
             this.huyouShougaishakubun5.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.huyouShougaishakubun5.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.huyouShougaishakubun5.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.huyouShougaishakubun5.FormattingEnabled = true;
             this.huyouShougaishakubun5.Items.AddRange(new object[] {
             "でない",
@@ -1678,7 +1678,7 @@ namespace kyuyo
             // 
             this.huyouShougaishakubun4.Description = null;
             this.huyouShougaishakubun4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.huyouShougaishakubun4.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.huyouShougaishakubun4.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.huyouShougaishakubun4.FormattingEnabled = true;
             this.huyouShougaishakubun4.Items.AddRange(new object[] {
             "でない",
@@ -1784,7 +1784,7 @@ namespace kyuyo
             // 
             this.huyouShougaishakubun3.Description = null;
             this.huyouShougaishakubun3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.huyouShougaishakubun3.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.huyouShougaishakubun3.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.huyouShougaishakubun3.FormattingEnabled = true;
             this.huyouShougaishakubun3.Items.AddRange(new object[] {
             "でない",
@@ -1890,7 +1890,7 @@ namespace kyuyo
             // 
             this.huyouShougaishakubun2.Description = null;
             this.huyouShougaishakubun2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.huyouShougaishakubun2.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.huyouShougaishakubun2.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.huyouShougaishakubun2.FormattingEnabled = true;
             this.huyouShougaishakubun2.Items.AddRange(new object[] {
             "でない",
@@ -1996,7 +1996,7 @@ namespace kyuyo
             // 
             this.huyouShougaishakubun1.Description = null;
             this.huyouShougaishakubun1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.huyouShougaishakubun1.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.huyouShougaishakubun1.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.huyouShougaishakubun1.FormattingEnabled = true;
             this.huyouShougaishakubun1.Items.AddRange(new object[] {
             "でない",
@@ -2102,7 +2102,7 @@ namespace kyuyo
             // 
             this.huyouShougaishakubun0.Description = null;
             this.huyouShougaishakubun0.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.huyouShougaishakubun0.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.huyouShougaishakubun0.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.huyouShougaishakubun0.FormattingEnabled = true;
             this.huyouShougaishakubun0.Items.AddRange(new object[] {
             "でない",
@@ -2169,7 +2169,7 @@ namespace kyuyo
             // 
             this.emp_kahukubun.Description = null;
             this.emp_kahukubun.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.emp_kahukubun.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.emp_kahukubun.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.emp_kahukubun.FormattingEnabled = true;
             this.emp_kahukubun.Items.AddRange(new object[] {
             "でない",
@@ -2186,7 +2186,7 @@ namespace kyuyo
             // 
             this.emp_shougaishakubun.Description = null;
             this.emp_shougaishakubun.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.emp_shougaishakubun.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.emp_shougaishakubun.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.emp_shougaishakubun.FormattingEnabled = true;
             this.emp_shougaishakubun.Items.AddRange(new object[] {
             "でない",
