@@ -181,7 +181,7 @@ namespace kyuyo
             // 
             this.cmbGengou.Description = null;
             this.cmbGengou.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbGengou.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.cmbGengou.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.cmbGengou.FormattingEnabled = true;
             this.cmbGengou.Items.AddRange(new object[] {
             "明治",
