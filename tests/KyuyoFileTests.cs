@@ -58,6 +58,9 @@ namespace kyuyo.Tests
 			Assert.Equal(3, App.Company.cmp_kenkouhokenround);
 			Assert.Equal(0L, App.DB.Count("v_kyuyomeisai"));
 			Assert.Equal("13", App.DB.GetOne("select val_value from tb_value where val_name='todouhuken'"));
+			// A new file computes with the table rates that 基礎設定 shows ticked.
+			Assert.Equal(new object[] { "1", "1" }, new[] { "shahoritsu_auto", "koyouritsu_auto" }
+				.Select(k => App.DB.GetOne("select val_value from tb_value where val_name=?", k)));
 		}
 
 		[Fact]

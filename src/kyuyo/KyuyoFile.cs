@@ -220,7 +220,8 @@ insert into tb_shouyo (
 						}
 
 						// LoadMetaData and JinendoKurikoshi read these tb_value rows back;
-						// db_version is set from the current setting.
+						// db_version is set from the current setting; the insurance rates start
+						// automatic, as 基礎設定 shows them.
 						SystemData.Insert(db, "original_company_name", companyName);
 						SystemData.Insert(db, "process_year", processYear);
 						SystemData.Insert(db, "password", "");
@@ -228,6 +229,8 @@ insert into tb_shouyo (
 						SystemData.Insert(db, "sys_version", "2009060101");
 						SystemData.Insert(db, "koyou_ritsu", kyuyo.Properties.Settings.Default.DefaultKoyouRitsu);
 						SystemData.Insert(db, "db_version", kyuyo.Properties.Settings.Default.CurrentDBVersion);
+						SystemData.Insert(db, "shahoritsu_auto", 1);
+						SystemData.Insert(db, "koyouritsu_auto", 1);
 
 						trans.Commit();
 					}
