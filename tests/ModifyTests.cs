@@ -250,6 +250,10 @@ namespace kyuyo.Tests
 				Assert.Equal("15.5", kakutei[2, 4].Value);
 				Assert.Equal("82343", kakutei[3, 0].Value);
 				Assert.Equal("80,000", Find<KyuyoTextbox>(f, "txtShinkokuzumi").Text);
+				// 期別・不足額・今期労働保険料も計算し直して表示する
+				Assert.Equal("82,343", Find<KyuyoDataGridView>(f, "gridKibetsu")[1, 0].Value);
+				Assert.Equal("充当額 0円　　還付額 0円　　不足額 2,343円", Find<Label>(f, "lblSashihiki").Text);
+				Assert.Equal("今期労働保険料 84,686円　　一般拠出金 89円　　今期納付額 84,775円", Find<Label>(f, "lblKonki").Text);
 			}
 			finally
 			{

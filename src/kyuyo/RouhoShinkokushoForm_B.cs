@@ -41,6 +41,7 @@ namespace kyuyo
             data.Load();
             if (data.IsRegistered())
             {
+                data.Calc();
                 ShowData();
             }
             else
