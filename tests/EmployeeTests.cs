@@ -40,6 +40,9 @@ namespace kyuyo.Tests
 					Find<TextBox>(f, "txtLkana").Text = "ヤマダ";
 					Find<KyuyoComboBox>(f, "cmbDepartment").SelectByTag(dep.dep_sno);
 					Find<ComboBox>(f, "cmbSex").SelectedIndex = 1;
+					// 生年月日がなければ登録しない
+					Assert.Equal(1, ClosingMessageBoxes(() => Find<Button>(f, "btnSave").PerformClick()));
+					Assert.Equal(2, App.EmpList.Length);
 					Find<DateControl>(f, "dateBirth").SetDateTime(new DateTime(1985, 6, 30));
 					Find<DateControl>(f, "dateEnter").SetDateTime(new DateTime(2024, 4, 1));
 					Find<TextBox>(f, "txtPostno").Text = "100-0001";

@@ -3,32 +3,12 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static kyuyo.Tests.TestApp;
 
 namespace kyuyo.Tests
 {
 	public class StartTests
 	{
-		/// <summary>
-		/// Runs action while a timer closes every message box it opens; returns how many there were.
-		/// </summary>
-		static int ClosingMessageBoxes(Action action)
-		{
-			int count = 0;
-			using (Timer timer = new Timer { Interval = 50 })
-			{
-				timer.Tick += delegate {
-					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-					{
-						count++;
-						f.Close();
-					}
-				};
-				timer.Start();
-				action();
-			}
-			return count;
-		}
-
 		static T Control<T>(Form form, string name)
 		{
 			return (T)(object)form.Controls.Find(name, true)[0];

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -85,6 +86,27 @@ namespace kyuyo.Tests
 			SystemData.Update(App.DB, "kousei_ritsu", 18.3);
 			App.SwitchKyuyoFile(file.Path);
 			return file;
+		}
+
+		/// <summary>
+		/// Runs action while a timer closes every message box it opens; returns how many there were.
+		/// </summary>
+		public static int ClosingMessageBoxes(Action action)
+		{
+			int count = 0;
+			using (Timer timer = new Timer { Interval = 50 })
+			{
+				timer.Tick += delegate {
+					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+					{
+						count++;
+						f.Close();
+					}
+				};
+				timer.Start();
+				action();
+			}
+			return count;
 		}
 
 		public static T Find<T>(Control parent, string name) where T : Control

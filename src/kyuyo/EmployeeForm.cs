@@ -283,6 +283,12 @@ namespace kyuyo
                 txtLname.Select();
                 return false;
             }
+            if (dateBirth.GetDateTime() == new DateTime())
+            {
+                Util.MsgBox("生年月日を入力してください。");
+                dateBirth.Select();
+                return false;
+            }
             double d;
             if (txtZennenYuukyuu.Text != "" && !double.TryParse(txtZennenYuukyuu.Text, out d))
             {
