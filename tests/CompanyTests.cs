@@ -177,17 +177,34 @@ namespace kyuyo.Tests
 		{
 			TestApp.OpenNewFile(2024);
 			App.LastUsedMonth = 3;
-			KyuyoForm form = new KyuyoForm();
-			form.Show();
-			Assert.Equal(3, form.SelectedMonth);
-			Assert.True(Find<RadioButton>(form, "rbMonth3").Checked);
+			bool dontCheckNews = App.Registration.DontCheckNews;
+			App.Registration.DontCheckNews = true;
+			try
+			{
+				using (MainForm main = new MainForm())
+				{
+					main.Show();
+					Click(main, "btnMenuKyuuryou");
+					bool startsAtMarch = false;
+					WhenShown<KyuyoForm>(form =>
+					{
+						startsAtMarch = form.SelectedMonth == 3 && Find<RadioButton>(form, "rbMonth3").Checked;
+						Find<DateControl>(form, "date4").SetDateTime(new DateTime(2024, 4, 25));
+						Find<RadioButton>(form, "rbMonth4").Checked = true;
+						Click(form, "btnOK");
+					});
+					Click(main, "btnKyuyoSikyuubiSettei");
+					Assert.True(startsAtMarch);
 
-			Find<DateControl>(form, "date4").SetDateTime(new DateTime(2024, 4, 25));
-			Find<RadioButton>(form, "rbMonth4").Checked = true;
-			Click(form, "btnOK");
-			form.Dispose();
-
-			Assert.Equal(4, form.SelectedMonth);
+					// The salary screen moves to the chosen month, as its month button does.
+					Assert.Equal(4, App.LastUsedMonth);
+					Assert.Equal("4月の給与　支給日 令和06年4月25日", Find<Label>(main, "lblMonth").Text);
+				}
+			}
+			finally
+			{
+				App.Registration.DontCheckNews = dontCheckNews;
+			}
 			Assert.Equal(new DateTime(2024, 4, 25), App.GetKyuyoData(4).kml_sikyuubi);
 			KyuyoData[] saved = KyuyoData.LoadAll();
 			Assert.Equal(new DateTime(2024, 4, 25), saved[3].kml_sikyuubi);

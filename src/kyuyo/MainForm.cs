@@ -498,7 +498,7 @@ namespace kyuyo
             
             if (result == DialogResult.OK)
             {
-                this.KyuyoMeisaiForm.ProcessMonth = kyuyoForm.SelectedMonth;
+                btnKyuyoMonth_Click(kyuyoMonthButtons[kyuyoForm.SelectedMonth - 1], e);
             }
             else 
             {
