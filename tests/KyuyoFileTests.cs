@@ -85,7 +85,10 @@ namespace kyuyo.Tests
 			// The year before stays as it was.
 			App.SwitchKyuyoFile(file.Path);
 			Assert.Equal(2, App.EmpList.Length);
-			Assert.Throws<Exception>(() => file.JinendoKurikoshi());
+			// Refused with the name of the file that exists, whichever company's file is open.
+			TestApp.OpenNewFile(2024);
+			Assert.Equal("ファイル " + Path.GetFileName(next.Path) + " はすでに存在します。",
+				Assert.Throws<Exception>(() => file.JinendoKurikoshi()).Message);
 		}
 
 		[Fact]

@@ -261,7 +261,7 @@ insert into tb_shouyo (
 			// throws.
 			string newPath = Path.Replace(String.Format("_{0}.kdb",ProcessYear), String.Format("_{0}.kdb", ProcessYear + 1) );
 			if (System.IO.File.Exists(newPath)) {
-				throw new Exception("ファイル " + App.GetKyuyoFileName( ProcessYear + 1 ) + " はすでに存在します。");
+				throw new Exception("ファイル " + System.IO.Path.GetFileName(newPath) + " はすでに存在します。");
 			}
 			try {
 				System.IO.File.Copy(Path, newPath);
