@@ -131,14 +131,15 @@ namespace kyuyo.Tests
 			{
 				form.Show();
 				KyuyoTextbox box = Find<KyuyoTextbox>(form, "txtExpression");
-				foreach (string expression in new[] { "(64000+2000)*8.2", "#1 - 400", "#9+1" })
+				foreach (string expression in new[] { "(64000+2000)*8.2", "#1 - 400", "#9+1", "10/4" })
 				{
 					box.Text = expression;
 					box.OnKeyEnterDown(box, new KeyEventArgs(Keys.Return));
 				}
-				// 66,000 x 8.2 = 541,200; #1 is that result; a number with no result yet counts as 0
+				// 66,000 x 8.2 = 541,200; #1 is that result; a number with no result yet counts as 0;
+				// whole numbers divide as decimals
 				ListView list = Find<ListView>(form, "listView1");
-				Assert.Equal(new[] { "541200", "540800", "1" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+				Assert.Equal(new[] { "541200", "540800", "1", "2.5" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
 				Assert.Equal("", box.Text);
 			}
 		}

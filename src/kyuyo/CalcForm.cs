@@ -150,13 +150,14 @@ namespace kyuyo
             if (!IsSafeExpression(exp))
                 throw new ArgumentException("exp");
 
+            // 数値はすべてdoubleのリテラルにする（整数どうしの 10/4 も 2.5 になる）
             string str = @"
 using System;
 public class MainClass
 {
     public static double EVal()
     {
-        return (" + exp + @");
+        return (" + System.Text.RegularExpressions.Regex.Replace(exp, @"\d*\.?\d+([eE][+-]?\d+)?", "$0d") + @");
     }
 }";
 
