@@ -3,12 +3,17 @@
  * renderer and printer that is not available here. It fills no real sheet: it records the pages
  * and cells the program fills, and PreView, DoPrint and PDF write them as plain text, one line per
  * cell ("sheet<TAB>cell<TAB>value"), so that a print can be checked by reading the file.
- * PreView and DoPrint write print/<first sheet>.txt under the working directory; PDF writes the
- * path it is given.
+ * PreView and DoPrint write print/<first sheet>.txt under the working directory; a print by another
+ * routine of the program whose first sheet the same control already wrote (the ledger total after
+ * the withholding ledgers) writes print/<first sheet> (2).txt, and so on. PDF writes the path it is
+ * given.
  */
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 
@@ -27,6 +32,8 @@ namespace VBReport.XlsReportCtrl
 		readonly List<string> lines = new List<string>();
 		string firstSheet;
 		string sheet;
+		// Each print name this control wrote, with the program's method that printed it.
+		readonly Dictionary<string, MethodBase> printers = new Dictionary<string, MethodBase>();
 
 		public XlsReportCtrl()
 		{
@@ -106,7 +113,10 @@ namespace VBReport.XlsReportCtrl
 
 			public void DoPrint()
 			{
-				string name = owner.firstSheet ?? "report";
+				string first = owner.firstSheet ?? "report", name = first;
+				MethodBase m, caller = new StackTrace().GetFrames().Select(f => f.GetMethod()).First(b => b.DeclaringType != typeof(OutObject));
+				for (int n = 2; owner.printers.TryGetValue(name, out m) && m != caller; n++) name = first + " (" + n + ")";
+				owner.printers[name] = caller;
 				owner.Write(Path.Combine(Path.Combine(Directory.GetCurrentDirectory(), "print"), name + ".txt"));
 			}
 

@@ -202,7 +202,9 @@ namespace kyuyo.Tests
 			Assert.Contains("総括表\t**KyuyoSiharaisyaName1\t" + App.Company.cmp_name, lines);
 			Assert.Contains("総括表\t**JyukyusyaNin1\t2", lines);
 
-			lines = Print(print, "btnPreviewGoukei", "源泉徴収簿");
+			// The ledger total begins with the ledgers' sheet; it goes to a file of its own and the ledgers stay.
+			lines = Print(print, "btnPreviewGoukei", "源泉徴収簿 (2)");
+			Assert.Contains("源泉徴収簿\tY2\t年調　太郎", File.ReadAllLines(PrintPath("源泉徴収簿")));
 			Assert.Contains("源泉徴収簿\tH34\t6,000,000", lines);
 			Assert.Contains("源泉徴収簿\tN34\t96,000", lines);
 			print.Close();
