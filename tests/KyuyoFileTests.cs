@@ -58,6 +58,9 @@ namespace kyuyo.Tests
 			Assert.Equal(3, App.Company.cmp_kenkouhokenround);
 			Assert.Equal(0L, App.DB.Count("v_kyuyomeisai"));
 			Assert.Equal("13", App.DB.GetOne("select val_value from tb_value where val_name='todouhuken'"));
+			// A new file computes with the table rates that 基礎設定 shows ticked.
+			Assert.Equal(new object[] { "1", "1" }, new[] { "shahoritsu_auto", "koyouritsu_auto" }
+				.Select(k => App.DB.GetOne("select val_value from tb_value where val_name=?", k)));
 		}
 
 		[Fact]
@@ -82,7 +85,10 @@ namespace kyuyo.Tests
 			// The year before stays as it was.
 			App.SwitchKyuyoFile(file.Path);
 			Assert.Equal(2, App.EmpList.Length);
-			Assert.Throws<Exception>(() => file.JinendoKurikoshi());
+			// Refused with the name of the file that exists, whichever company's file is open.
+			TestApp.OpenNewFile(2024);
+			Assert.Equal("ファイル " + Path.GetFileName(next.Path) + " はすでに存在します。",
+				Assert.Throws<Exception>(() => file.JinendoKurikoshi()).Message);
 		}
 
 		[Fact]
