@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -152,6 +153,70 @@ namespace kyuyo.Tests
 			Assert.True(stayedOpen);
 			Assert.Equal(App.ApplicationMode.Trial, App.Mode);
 			Assert.False(Registration.IsRegistered());
+		}
+	
+
+		/// <summary>
+		/// Under Mono a dialog shown while another form is active takes that form as its owner, and
+		/// a dialog let go undisposed is disposed by its finalizer, which lays out the owner: when
+		/// the owner is garbage too, that ends the process. Started as Program.Main does, each
+		/// dialog of the start and of the menus is disposed once the program lets go of it.
+		/// </summary>
+		[Fact]
+		public void DialogsAreDisposedOnceTheProgramLetsGoOfThem()
+		{
+			KyuyoFile file = TestApp.OpenNewFile(2024);
+			new EmployeeData { code = EmployeeData.FormatCode("1"), lname = "年調", fname = "太郎", birthdate = new DateTime(1980, 5, 1), enterdate = new DateTime(2010, 4, 1), nenmatsutaishou = true }.Insert();
+			List<string> shown = new List<string>(), undisposed = new List<string>();
+			// What is done in a dialog before it is closed: the picker opens the file, the first
+			// bonus dialog goes on to the bonus screen, and two dialogs open a dialog of their own.
+			var inDialog = new Dictionary<Type, Action<Form>> {
+				{ typeof(FileManageForm), f => { ((FileManageForm)f).SelectedFilePath = file.Path; f.DialogResult = DialogResult.OK; } },
+				{ typeof(ShouyoKaisuuForm), f => f.DialogResult = shown.Count(n => n == "ShouyoKaisuuForm") == 1 ? DialogResult.OK : DialogResult.Cancel },
+				{ typeof(KyuyoForm), f => Find<Button>(Find<DateControl>(f, "date4"), "button1").PerformClick() },
+				{ typeof(NenmatsuPrintForm), f => Find<Button>(f, "btnSelectEmployee").PerformClick() },
+			};
+			var busy = new HashSet<Form>();
+			using (Timer closer = new Timer { Interval = 50 })
+			{
+				closer.Tick += delegate {
+					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !busy.Contains(f)).ToArray())
+					{
+						string name = f.GetType().Name;
+						if (name != "MessageBoxForm")
+						{
+							shown.Add(name);
+							undisposed.Add(name);
+							f.Disposed += delegate { undisposed.Remove(name); };
+						}
+						Action<Form> act;
+						if (!inDialog.TryGetValue(f.GetType(), out act)) { f.Close(); continue; }
+						busy.Add(f);
+						f.BeginInvoke((Action)(() => { act(f); if (f.Visible) f.Close(); busy.Remove(f); }));
+					}
+				};
+				closer.Start();
+				App.Start();
+				using (MainForm main = new MainForm())
+				{
+					main.Shown += delegate {
+						foreach (string button in new[] { "btnSyouyo", "button1", "btnMenuKyuuryou", "btnKyuyoSikyuubiSettei", "btnNenmatu",
+								"btnNenmatsuPrint", "btnHuyou", "btnEmployeeInfo", "btnImportEmploee", "btnNenmatu", "btnInfo" })
+							Find<Button>(main, button).PerformClick();
+						((ContextMenuStrip)typeof(MainForm).GetField("contextMenuStrip1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+							.GetValue(main)).Items["バージョン情報VToolStripMenuItem"].PerformClick();
+						main.Close();
+					};
+					Application.Run(main);
+				}
+			}
+
+			Assert.Equal(new[] { "AboutBox", "FileManageForm", "GregorianDateForm", "HuyouForm", "ImportEmployeeForm", "KyuyoForm",
+				"NenmatsuPrintForm", "RegistrationForm", "SelectEmployeeForm", "ShouyoKaisuuForm" }, shown.Distinct().OrderBy(n => n));
+			// The employee list stays for the next print until the employees change.
+			Assert.Equal(new[] { "SelectEmployeeForm" }, undisposed);
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
 		}
 	}
 }

@@ -243,29 +243,31 @@ namespace kyuyo
 			// ここで登録状況チェックして行なうように変更するなら顧客管理フォームをここで表示するよう変更する。
 			CustomerRegistrationCheck();
 
-			FileManageForm ffm = new FileManageForm();
-			for ( ; ; )
+			using (FileManageForm ffm = new FileManageForm())
 			{
-				// Any result other than OK or Cancel shows the picker again.
-				DialogResult ret = ffm.ShowDialog();
-				if (ret == DialogResult.Cancel)		// 旧コードがこういう手続きだった。誇りある手続き。
+				for ( ; ; )
 				{
-					// Cancel leaves through this exception instead of returning, so callers never
-					// go on without a file.
-					throw new ImmediateExitException();
+					// Any result other than OK or Cancel shows the picker again.
+					DialogResult ret = ffm.ShowDialog();
+					if (ret == DialogResult.Cancel)		// 旧コードがこういう手続きだった。誇りある手続き。
+					{
+						// Cancel leaves through this exception instead of returning, so callers never
+						// go on without a file.
+						throw new ImmediateExitException();
+					}
+					if (ret == DialogResult.OK)
+					{
+						break;
+					}
 				}
-				if (ret == DialogResult.OK)
-				{
-					break;
-				}
+
+				// The backup runs before SwitchKyuyoFile, whose load step alters the schema of the
+				// file it opens.
+				Backup.AutoBackup(ffm.SelectedFilePath);
+
+				// 本当ならこんなことまでやってしまうようにしたい。
+				SwitchKyuyoFile(ffm.SelectedFilePath);
 			}
-
-			// The backup runs before SwitchKyuyoFile, whose load step alters the schema of the
-			// file it opens.
-			Backup.AutoBackup(ffm.SelectedFilePath);
-
-			// 本当ならこんなことまでやってしまうようにしたい。
-			SwitchKyuyoFile(ffm.SelectedFilePath);
 		}
 
 		public static void PrintLoadedAssemblies()
@@ -290,15 +292,17 @@ namespace kyuyo
 			else
 			{
 				// ★登録画面を出す。
-				RegistrationForm form = new RegistrationForm();
-				DialogResult ret = form.ShowDialog();
-				if (form.IsRegistered)
+				using (RegistrationForm form = new RegistrationForm())
 				{
-					Mode = ApplicationMode.Normal;
-				}
-				else
-				{
-					Mode = ApplicationMode.Trial;
+					DialogResult ret = form.ShowDialog();
+					if (form.IsRegistered)
+					{
+						Mode = ApplicationMode.Normal;
+					}
+					else
+					{
+						Mode = ApplicationMode.Trial;
+					}
 				}
 			}
 		}
@@ -437,6 +441,7 @@ namespace kyuyo
 			}
 
 			// UI用の名前リストが残っているとまずいため消しておく。EmpListも再構築したし。
+			if (NenmatsuPrintForm.SelectEmployeeForm != null) NenmatsuPrintForm.SelectEmployeeForm.Dispose();
 			NenmatsuPrintForm.SelectEmployeeForm = null;
 
 			s_EmpList = newEmpList;

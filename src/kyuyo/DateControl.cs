@@ -172,19 +172,21 @@ namespace kyuyo
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            GregorianDateForm frm = new GregorianDateForm();
-            Point p = txtDay.PointToScreen(new Point(0, 0));
-            frm.StartPosition = FormStartPosition.Manual;
-            frm.Location = p;
-            DateTime dt_cur;
-            if (DateTime.TryParse(this.StrDate, out dt_cur))
+            using (GregorianDateForm frm = new GregorianDateForm())
             {
-                frm.SetSelectedDate(dt_cur);
-            }
-            DialogResult result = frm.ShowDialog();
-            DateTime dt = frm.GetSelectedDate();
+                Point p = txtDay.PointToScreen(new Point(0, 0));
+                frm.StartPosition = FormStartPosition.Manual;
+                frm.Location = p;
+                DateTime dt_cur;
+                if (DateTime.TryParse(this.StrDate, out dt_cur))
+                {
+                    frm.SetSelectedDate(dt_cur);
+                }
+                DialogResult result = frm.ShowDialog();
+                DateTime dt = frm.GetSelectedDate();
 
-            SetDateTime(dt);
+                SetDateTime(dt);
+            }
         }
 
         public void Clear()

@@ -367,11 +367,13 @@ namespace kyuyo
             if (!OnCurrentFormClosing())
                 return;
 
-            ShouyoKaisuuForm shouyoKaisuuForm = new ShouyoKaisuuForm();
-            DialogResult result = shouyoKaisuuForm.ShowDialog();
-            if (result == DialogResult.OK)
+            using (ShouyoKaisuuForm shouyoKaisuuForm = new ShouyoKaisuuForm())
             {
-                ShowShouyoMeisaiForm(-1, shouyoKaisuuForm.GetSelectedIndex() + 1);
+                DialogResult result = shouyoKaisuuForm.ShowDialog();
+                if (result == DialogResult.OK)
+                {
+                    ShowShouyoMeisaiForm(-1, shouyoKaisuuForm.GetSelectedIndex() + 1);
+                }
             }
         }
 
@@ -429,6 +431,7 @@ namespace kyuyo
             panelSubMenu3.Show();
             HighlightButton((Button)sender);
             button9_Click(null, null);
+            if (nenmatsuPrintForm != null) nenmatsuPrintForm.Dispose();
             nenmatsuPrintForm = null;
         }
 
@@ -492,16 +495,17 @@ namespace kyuyo
         }
         private void btnKyuyoSikyuubiSettei_Click(object sender, EventArgs e)
         {
-            KyuyoForm kyuyoForm = new KyuyoForm();
-            
-            DialogResult result=kyuyoForm.ShowDialog();
-            
-            if (result == DialogResult.OK)
+            using (KyuyoForm kyuyoForm = new KyuyoForm())
             {
-                btnKyuyoMonth_Click(kyuyoMonthButtons[kyuyoForm.SelectedMonth - 1], e);
-            }
-            else 
-            {
+                DialogResult result=kyuyoForm.ShowDialog();
+                
+                if (result == DialogResult.OK)
+                {
+                    btnKyuyoMonth_Click(kyuyoMonthButtons[kyuyoForm.SelectedMonth - 1], e);
+                }
+                else 
+                {
+                }
             }
         }
 
@@ -530,12 +534,14 @@ namespace kyuyo
                 kaisuu = ((ShouyoMeisaiForm)currentForm).Kaisuu;
             }
 
-            ShouyoKaisuuForm form = new ShouyoKaisuuForm();
-            form.InitialKaisuu = kaisuu;
-            form.DisableTaishougetu();
-            DialogResult result = form.ShowDialog();
-            if (result == DialogResult.OK)
+            using (ShouyoKaisuuForm form = new ShouyoKaisuuForm())
             {
+                form.InitialKaisuu = kaisuu;
+                form.DisableTaishougetu();
+                DialogResult result = form.ShowDialog();
+                if (result == DialogResult.OK)
+                {
+                }
             }
         }
 
@@ -597,8 +603,10 @@ namespace kyuyo
 
         private void btnVersion_Click(object sender, EventArgs e)
         {
-            AboutBox ab = new AboutBox();
-            ab.ShowDialog();
+            using (AboutBox ab = new AboutBox())
+            {
+                ab.ShowDialog();
+            }
         }
 
         private void btnSelectKyuyoFile_Click(object sender, EventArgs e)
@@ -825,13 +833,15 @@ namespace kyuyo
 
         private void btnImportEmploee_Click(object sender, EventArgs e)
         {
-            ImportEmployeeForm frm = new ImportEmployeeForm();
-            if (frm.ShowDialog() == DialogResult.OK )
+            using (ImportEmployeeForm frm = new ImportEmployeeForm())
             {
-                //社員情報に設定
-                EmployeeForm = null;
-                this.ShowEmployeeForm(null);
-                NotifyMustTreeReload();
+                if (frm.ShowDialog() == DialogResult.OK )
+                {
+                    //社員情報に設定
+                    EmployeeForm = null;
+                    this.ShowEmployeeForm(null);
+                    NotifyMustTreeReload();
+                }
             }
         }
 
@@ -1009,8 +1019,10 @@ namespace kyuyo
 
         private void バージョン情報VToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AboutBox ab = new AboutBox();
-            ab.ShowDialog();
+            using (AboutBox ab = new AboutBox())
+            {
+                ab.ShowDialog();
+            }
         }
 
         private void 税額表表示TToolStripMenuItem_Click(object sender, EventArgs e)

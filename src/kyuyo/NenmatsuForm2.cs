@@ -235,11 +235,13 @@ namespace kyuyo
 		/// </summary>
 		private void btnHuyou_Click(object sender, EventArgs e)
 		{
-			HuyouForm f = new HuyouForm(current.nmt_empsno);
-			if (f.ShowDialog() != DialogResult.OK) return;
+			using (HuyouForm f = new HuyouForm(current.nmt_empsno))
+			{
+				if (f.ShowDialog() != DialogResult.OK) return;
 
-			f.empData.modifyData = current.empData.modifyData;
-			current.empData = nenmatsuData[currentIndex].empData = f.empData;
+				f.empData.modifyData = current.empData.modifyData;
+				current.empData = nenmatsuData[currentIndex].empData = f.empData;
+			}
 			App.ReloadEmployeeData(current.nmt_empsno);
 			ShowEmployeeRow(currentRow, nenmatsuData[currentIndex]);
 
