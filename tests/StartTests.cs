@@ -154,7 +154,6 @@ namespace kyuyo.Tests
 			Assert.Equal(App.ApplicationMode.Trial, App.Mode);
 			Assert.False(Registration.IsRegistered());
 		}
-	
 
 		/// <summary>
 		/// Under Mono a dialog shown while another form is active takes that form as its owner, and
