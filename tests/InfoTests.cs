@@ -131,6 +131,12 @@ namespace kyuyo.Tests
 			{
 				form.Show();
 				KyuyoTextbox box = Find<KyuyoTextbox>(form, "txtExpression");
+				// a division by zero is refused with the window's message and adds no row
+				foreach (string expression in new[] { "5/0", "0/0" })
+				{
+					box.Text = expression;
+					Assert.Equal(1, ClosingMessageBoxes(() => box.OnKeyEnterDown(box, new KeyEventArgs(Keys.Return))));
+				}
 				foreach (string expression in new[] { "(64000+2000)*8.2", "#1 - 400", "#9+1", "10/4" })
 				{
 					box.Text = expression;

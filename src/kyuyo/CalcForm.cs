@@ -111,6 +111,8 @@ namespace kyuyo
             {
                 string sExpression = ProcessString(txtExpression.Text);
                 double ret = DoCalc(sExpression);
+                if (double.IsNaN(ret) || double.IsInfinity(ret))
+                    throw new DivideByZeroException();
 
                 ListViewItem lvi = new ListViewItem();
                 lvi.Text = txtExpression.Text;
