@@ -143,7 +143,7 @@ namespace kyuyo {
 			// 
 			this.cmbDepartment.Description = null;
 			this.cmbDepartment.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cmbDepartment.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+			this.cmbDepartment.Font = new System.Drawing.Font("MS UI Gothic", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
 			this.cmbDepartment.FormattingEnabled = true;
 			this.cmbDepartment.Location = new System.Drawing.Point(61, 31);
 			this.cmbDepartment.Name = "cmbDepartment";
