@@ -46,7 +46,7 @@ namespace kyuyo.Tests
 			f = new ShouyoMeisaiForm { Kaisuu = 1 };
 			f.Show();
 			f.ShowDataBySno(b.sno);
-			Assert.Equal("2,340", Grid(f, "gridKoujyo")[1, 3].FormattedValue);
+			Assert.Equal("2,340", TestApp.Find<KyuyoDataGridView>(f, "gridKoujyo")[1, 3].FormattedValue);
 
 			f.PreviewMeisai();
 			string[] meisai = PrintLines("賞与明細");
@@ -111,10 +111,10 @@ namespace kyuyo.Tests
 			{
 				f.InitialKaisuu = kaisuu;
 				f.Show();
-				((ComboBox)f.Controls.Find("cmbMonth", true)[0]).SelectedIndex = month - 1;
-				((ComboBox)f.Controls.Find("cmbDay", true)[0]).SelectedIndex = day - 1;
-				((ComboBox)f.Controls.Find("cmbTaishougetu", true)[0]).SelectedIndex = taishougetu - 1;
-				((Button)f.Controls.Find("btnOK", true)[0]).PerformClick();
+				TestApp.Find<ComboBox>(f, "cmbMonth").SelectedIndex = month - 1;
+				TestApp.Find<ComboBox>(f, "cmbDay").SelectedIndex = day - 1;
+				TestApp.Find<ComboBox>(f, "cmbTaishougetu").SelectedIndex = taishougetu - 1;
+				TestApp.Find<Button>(f, "btnOK").PerformClick();
 				Assert.Equal(DialogResult.OK, f.DialogResult);
 				Assert.Equal(kaisuu - 1, f.GetSelectedIndex());
 			}
@@ -123,14 +123,9 @@ namespace kyuyo.Tests
 		static ShouyoMeisaiData EnterBonus(ShouyoMeisaiForm f, EmployeeData e, long bonus)
 		{
 			f.ShowDataBySno(e.sno);
-			Grid(f, "gridSikyuu")[1, 0].Value = bonus.ToString();
-			((Button)f.Controls.Find("btnSave", true)[0]).PerformClick();
+			TestApp.Find<KyuyoDataGridView>(f, "gridSikyuu")[1, 0].Value = bonus.ToString();
+			TestApp.Find<Button>(f, "btnSave").PerformClick();
 			return ShouyoMeisaiData.Load(e.sno, App.GetShouyoData(f.Kaisuu).sml_sno);
-		}
-
-		static KyuyoDataGridView Grid(Form f, string name)
-		{
-			return (KyuyoDataGridView)f.Controls.Find(name, true)[0];
 		}
 
 		static string[] PrintLines(string sheet)

@@ -10,17 +10,12 @@ namespace kyuyo.Tests
 {
 	public class StartTests
 	{
-		static T Control<T>(Form form, string name)
-		{
-			return (T)(object)form.Controls.Find(name, true)[0];
-		}
-
 		static FileManageForm ShowFileManageForm(string company, int year)
 		{
 			FileManageForm form = new FileManageForm();
 			form.Show();
-			Control<TextBox>(form, "txtCompanyName").Text = company;
-			Control<NumericUpDown>(form, "numYear").Value = year;
+			Find<TextBox>(form, "txtCompanyName").Text = company;
+			Find<NumericUpDown>(form, "numYear").Value = year;
 			return form;
 		}
 
@@ -35,7 +30,7 @@ namespace kyuyo.Tests
 				string name = TestApp.NewCompanyName();
 				using (FileManageForm form = ShowFileManageForm(name, 2023))
 				{
-					Control<Button>(form, "btnCreate").PerformClick();
+					Find<Button>(form, "btnCreate").PerformClick();
 
 					Assert.Equal(DialogResult.OK, form.DialogResult);
 					Assert.Equal(App.DataDirectory + "/" + name + "_2023.kdb", form.SelectedFilePath);
@@ -48,7 +43,7 @@ namespace kyuyo.Tests
 				string bad = TestApp.NewCompanyName() + "?";
 				using (FileManageForm form = ShowFileManageForm(bad, 2023))
 				{
-					Assert.Equal(1, ClosingMessageBoxes(() => Control<Button>(form, "btnCreate").PerformClick()));
+					Assert.Equal(1, ClosingMessageBoxes(() => Find<Button>(form, "btnCreate").PerformClick()));
 					Assert.Null(form.SelectedFilePath);
 					Assert.False(File.Exists(App.DataDirectory + "/" + bad + "_2023.kdb"));
 				}
@@ -75,13 +70,13 @@ namespace kyuyo.Tests
 				string name = TestApp.NewCompanyName();
 				using (FileManageForm form = ShowFileManageForm(name, 2024))
 				{
-					Assert.Equal(1, ClosingMessageBoxes(() => Control<Button>(form, "btnCreate").PerformClick()));
+					Assert.Equal(1, ClosingMessageBoxes(() => Find<Button>(form, "btnCreate").PerformClick()));
 					Assert.Null(form.SelectedFilePath);
 					Assert.False(File.Exists(App.DataDirectory + "/" + name + "_2024.kdb"));
 				}
 				using (FileManageForm form = ShowFileManageForm(known, 2024))
 				{
-					Control<Button>(form, "btnCreate").PerformClick();
+					Find<Button>(form, "btnCreate").PerformClick();
 					Assert.Equal(App.DataDirectory + "/" + known + "_2024.kdb", form.SelectedFilePath);
 				}
 			}
@@ -107,11 +102,11 @@ namespace kyuyo.Tests
 			using (FileManageForm form = new FileManageForm())
 			{
 				form.Show();
-				ListView list = Control<ListView>(form, "listView1");
+				ListView list = Find<ListView>(form, "listView1");
 				Func<KyuyoFile, string, int> open = (file, password) => {
 					list.Items.Cast<ListViewItem>().Single(i => ((KyuyoFile)i.Tag).Path == file.Path).Selected = true;
-					Control<TextBox>(form, "txtPassword").Text = password;
-					return ClosingMessageBoxes(() => Control<Button>(form, "btnOpen").PerformClick());
+					Find<TextBox>(form, "txtPassword").Text = password;
+					return ClosingMessageBoxes(() => Find<Button>(form, "btnOpen").PerformClick());
 				};
 
 				Assert.Equal(1, open(locked, "abd"));
@@ -140,8 +135,8 @@ namespace kyuyo.Tests
 					RegistrationForm form = Application.OpenForms.OfType<RegistrationForm>().FirstOrDefault();
 					if (form == null) return;
 					driver.Stop();
-					Control<TextBox>(form, "txtLicenseKey").Text = "AB1234567";
-					messages = ClosingMessageBoxes(() => Control<Button>(form, "btnRegister").PerformClick());
+					Find<TextBox>(form, "txtLicenseKey").Text = "AB1234567";
+					messages = ClosingMessageBoxes(() => Find<Button>(form, "btnRegister").PerformClick());
 					stayedOpen = form.Visible && !form.IsRegistered;
 					form.Close();
 				};
