@@ -20,6 +20,13 @@ namespace kyuyo.Tests
 		}
 
 		[Fact]
+		public void VbSubstringGivesTheRestFromStartWhenTheLengthRunsPastTheEnd()
+		{
+			Assert.Equal("bc", StrUtil.Substring("abcd", 1, 2));
+			Assert.Equal("cd", StrUtil.Substring("abcd", 2, 5));
+		}
+
+		[Fact]
 		public void AgeRisesOnBirthdayOrTheDayBefore()
 		{
 			Assert.Equal(29, NhUtil.getAge(new DateTime(1981, 2, 1), new DateTime(2011, 1, 31)));

@@ -130,7 +130,8 @@ namespace Beta {
             // shown in comma form, before the Validated handlers run.
             LongValue = ParseLongEx(this.Text);
             if (LongValue == 0) {
-                this.Clear();
+                // base.Text, as Clear would go through the parsing setter and show "0" again.
+                base.Text = "";
             }
 
             base.OnValidated(e);

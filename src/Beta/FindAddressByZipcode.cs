@@ -1,7 +1,8 @@
 /*
  * Looks up a postcode in the zip table of the given SQLite file. It returns the first matching
  * row's col7, col8 and col9 joined with no separator, or an empty string when nothing matches. A
- * new connection is opened on every call, stored in the static field, and closed before returning.
+ * new connection is opened on every call, stored in the static field, and closed before returning,
+ * also when the query or a column read throws.
  */
 using System;
 using System.Security.Cryptography;
@@ -20,28 +21,30 @@ namespace Beta
 
             cnn = new System.Data.SQLite.SQLiteConnection("Data Source=" + dbFilePath);
             if (cnn != null)
+            using (cnn)
             {
                 //接続する。
                 cnn.Open();
 
-                System.Data.SQLite.SQLiteCommand sc = cnn.CreateCommand();
-
-                sc.CommandText = "select col7,col8,col9 from zip where col3=@postno";
-                sc.Parameters.AddWithValue("@postno", postno);
-                using (System.Data.SQLite.SQLiteDataReader sr = sc.ExecuteReader())
+                using (System.Data.SQLite.SQLiteCommand sc = cnn.CreateCommand())
                 {
-                    if (sr.Read())
+                    sc.CommandText = "select col7,col8,col9 from zip where col3=@postno";
+                    sc.Parameters.AddWithValue("@postno", postno);
+                    using (System.Data.SQLite.SQLiteDataReader sr = sc.ExecuteReader())
                     {
-                        // Only the first matching row is used, even if several rows share the
-                        // postcode.
-                        string ret = (string)sr[0] + sr[1] + sr[2];
+                        if (sr.Read())
+                        {
+                            // Only the first matching row is used, even if several rows share the
+                            // postcode.
+                            string ret = (string)sr[0] + sr[1] + sr[2];
 
-                        cnn.Close();
-                        return ret;
-                    }
-                    else {
-                        cnn.Close();
-                        return "";
+                            cnn.Close();
+                            return ret;
+                        }
+                        else {
+                            cnn.Close();
+                            return "";
+                        }
                     }
                 }
             }
