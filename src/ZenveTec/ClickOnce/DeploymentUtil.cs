@@ -219,7 +219,7 @@ namespace ZenveTec.ClickOnce
             if (url == null) return false;
             if (url.Length <= 0) return false;
 
-            if (!url.StartsWith("http://") && !url.ToLower().StartsWith("https://")) return false;
+            if (!url.ToLower().StartsWith("http://") && !url.ToLower().StartsWith("https://")) return false;
 
             return true;
             

@@ -39,6 +39,7 @@ namespace ZenveTec.ClickOnce.Forms
             // image files
             Stream STM_TOP = asm.GetManifestResourceStream(@"setup.bmp");
             Stream STM_DEFAULTAPPICON = asm.GetManifestResourceStream(@"defaultappicon.ico");
+            if (STM_DEFAULTAPPICON != null) STM_DEFAULTAPPICON.Dispose();
 
             // UI
             this.InitializeComponent();

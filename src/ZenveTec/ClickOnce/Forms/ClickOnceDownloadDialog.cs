@@ -360,6 +360,7 @@ namespace ZenveTec.ClickOnce.Forms
                 {
                     // アイコンを取得できない場合は無視。
                 }
+                iconStream.Dispose();
             }
 
             // ウィンドウの表示位置を決定します。
