@@ -136,6 +136,11 @@ namespace kyuyo.Tests
 			search.Text = "花子";
 			Assert.True((bool)Call(search, typeof(KyuyoTextbox), "ProcessDialogKey", Keys.Return));
 			Assert.Equal(sales.sno, tree.GetSelectedNode().Sno);
+			// Built again, the tree is searched among its new nodes only.
+			tree.BuildByEmployeeList(App.EmpList);
+			Call(search, typeof(KyuyoTextbox), "ProcessDialogKey", Keys.Return);
+			Call(search, typeof(KyuyoTextbox), "ProcessDialogKey", Keys.Return);
+			Assert.Same(tree.TreeView, tree.GetSelectedNode().TreeView);
 		}
 
 		[Fact]

@@ -136,19 +136,26 @@ namespace kyuyo.Tests
 		{
 			TestApp.OpenNewFile(2024);
 			NewEmployee("1", "佐藤");
-			NewEmployee("2", "鈴木").zaishokukubun = 1;
+			EmployeeData b = NewEmployee("2", "鈴木");
+			b.zaishokukubun = 1;
+			b.address1 = "東京都千代田区1-1,\"本館\"";
 			string path = Path.GetTempFileName();
 
 			Assert.True(new ImportEmployee().Export(path));
 
 			string[] lines = File.ReadAllLines(path, Sjis);
+			ImportEmployee ie = new ImportEmployee();
+			ie.PrepareImport(path);
 			File.Delete(path);
 			Assert.Equal(3, lines.Length);
 			Assert.StartsWith("#社員コード,姓,名,", lines[0]);
-			Assert.StartsWith("       1,佐藤,1,", lines[1]);
-			Assert.StartsWith("       2,鈴木,2,", lines[2]);
+			Assert.StartsWith("\"       1\",\"佐藤\",\"1\",", lines[1]);
+			Assert.StartsWith("\"       2\",\"鈴木\",\"2\",", lines[2]);
 			Assert.Contains(",退職,", lines[2]);
-			Assert.Equal(36, lines[2].Split(',').Length);
+			Assert.Equal(36, lines[1].Split(',').Length);
+			// A comma or a quote in a field reads back as it was.
+			Assert.Equal("", ie.ErrorString);
+			Assert.Equal(b.address1, ((EmployeeData)ie.ImportEmpList[1]).address1);
 		}
 
 		[Fact]

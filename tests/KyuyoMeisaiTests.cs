@@ -117,6 +117,35 @@ namespace kyuyo.Tests
 			}
 		}
 
+		[Fact]
+		public void CancellingTheQuestionOnAnotherMonthKeepsTheEditedSlip()
+		{
+			TestApp.OpenNewFile(2024);
+			App.GlobalEmployeeSno = NewEmployee("    0001", 250000).sno;
+			App.LastUsedMonth = Month;
+			bool dontCheckNews = App.Registration.DontCheckNews;
+			App.Registration.DontCheckNews = true;
+			try
+			{
+				using (MainForm main = new MainForm())
+				{
+					main.Show();
+					Find<Button>(main, "btnMenuKyuuryou").PerformClick();
+					KyuyoMeisaiForm f = Find<KyuyoMeisaiForm>(main, "KyuyoMeisaiForm");
+					Find<DataGridView>(f, "gridSikyuu")[1, 11].Value = "30000";
+					// The question whether to save is closed, which cancels.
+					Assert.Equal(1, ClosingMessageBoxes(() => Find<Button>(main, "btnKyuyoMonth5").PerformClick()));
+					Assert.Equal(Month, f.ProcessMonth);
+					Assert.Equal("変更あり", Find<Label>(f, "lblEditingStatus").Text);
+					Assert.Equal("30000", Find<DataGridView>(f, "gridSikyuu")[1, 11].Value);
+				}
+			}
+			finally
+			{
+				App.Registration.DontCheckNews = dontCheckNews;
+			}
+		}
+
 		static string[] PrintOut(string sheet)
 		{
 			return File.ReadAllLines(PrintPath(sheet));

@@ -95,6 +95,11 @@ namespace kyuyo.Tests
 				Assert.Equal(300000 * 3 + 320000, md.年間給与課税計);
 				Assert.Equal(10000 * 3 + 12000, md.年間給与非課税計);
 				Assert.Equal(500000, md.年間賞与課税計);
+				// A fourth bonus (slot 15) counts in the bonus totals, as in the year's withholding.
+				md.SetKazeiSum(15, 200000);
+				md.SetGensen(15, 6000);
+				Assert.Equal(700000, md.年間賞与課税計);
+				Assert.Equal(md.年間源泉徴収税額計, md.年間給与源泉計 + md.年間賞与源泉計);
 
 				f.PrintNenkanData();
 				Dictionary<string, string> p = ReadPrint("年間データ");

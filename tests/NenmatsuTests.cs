@@ -207,6 +207,22 @@ namespace kyuyo.Tests
 			Assert.Contains("源泉徴収簿\tY2\t年調　太郎", File.ReadAllLines(PrintPath("源泉徴収簿")));
 			Assert.Contains("源泉徴収簿\tH34\t6,000,000", lines);
 			Assert.Contains("源泉徴収簿\tN34\t96,000", lines);
+
+			// A's wife and a child, both specially disabled and living with him, are marked in the
+			// boxes for those living together.
+			HuyouShinzokuData[] huyou = form.PrintNenmatsuData[0].empData.huyouShinzokuData;
+			huyou[0].hsz_name = "年調　花子";
+			huyou[0].hsz_haiguu = true;
+			huyou[0].hsz_birthdate = "1982/03/03";
+			huyou[1].hsz_name = "年調　一郎";
+			huyou[1].hsz_birthdate = "2010/05/05";
+			huyou[0].hsz_shougaisha = huyou[1].hsz_shougaisha = 2;
+			huyou[0].hsz_doukyo = huyou[1].hsz_doukyo = true;
+			lines = Print(print, "btnPreviewGensenTyoushuubo", "源泉徴収簿");
+			Assert.Contains("源泉徴収簿\tX15\t＊", lines);
+			Assert.DoesNotContain("源泉徴収簿\tAB15\t＊", lines);
+			Assert.Contains("源泉徴収簿\tX16\t＊", lines);
+			Assert.DoesNotContain("源泉徴収簿\tAB16\t＊", lines);
 			print.Close();
 			form.Close();
 		}

@@ -27,6 +27,13 @@ namespace kyuyo.Tests
 		}
 
 		[Fact]
+		public void EraAndCityNames()
+		{
+			Assert.Equal(4, Util.WarekiGengouInt(new DateTime(2020, 6, 15)));
+			Assert.Equal("京都市", Util.ExtractCityName("京都府京都市中京区"));
+		}
+
+		[Fact]
 		public void AgeRisesOnBirthdayOrTheDayBefore()
 		{
 			Assert.Equal(29, NhUtil.getAge(new DateTime(1981, 2, 1), new DateTime(2011, 1, 31)));
@@ -74,6 +81,7 @@ namespace kyuyo.Tests
 			Assert.Equal(124, Util.SishaGonyuu(123.5));
 			Assert.Equal(123, Util.GoshaRokunyuu(123.5));
 			Assert.Equal(124, Util.GoshaRokunyuu(123.51));
+			Assert.Equal(124, Util.GoshaRokunyuu(123.505));
 			Assert.Equal(12000, Util.Kirisute(12345, 3));
 		}
 	}

@@ -62,6 +62,13 @@ namespace kyuyo.Tests
 			Assert.Contains("賞与一覧表\t**Sashihiki2\t1411365", ichiran);
 			Assert.Contains("賞与一覧表\t**SikyuuKei2\t1700000", ichiran);
 			f.Close();
+			Assert.Equal("1700000", ShouyoMeisaiData.GetTotal(new[] { ma, mb }).sms_syuukei[0]);
+
+			// An employee whose department row is missing is listed with his slips.
+			App.DB.Execute("update tb_employee set emp_deptsno=99 where emp_sno=?", a.sno);
+			kyuyo.NewEmployee listed = kyuyo.NewEmployee.LoadAllEmployee().Single(e => e.sno == a.sno);
+			Assert.NotNull(listed.KyuyoMeisaiData[5]);
+			Assert.NotNull(listed.ShouyoMeisaiData[0]);
 		}
 
 		[Fact]

@@ -267,7 +267,7 @@ namespace kyuyo
             if (o is long)
                 return (long)o;
 
-            return (float)o;
+            return Convert.ToSingle(o);
         }
     }
 }

@@ -293,6 +293,7 @@ namespace kyuyo
             {
                 this.treeEmployee.BeginUpdate();
                 this.treeEmployee.Nodes.Clear();
+                this.employeeNodes.Clear();
 
                 AddDepartmentNode2(null, true, (DepartmentData)App.Company.departments[0], empList);
 

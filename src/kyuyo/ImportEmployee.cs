@@ -391,7 +391,7 @@ namespace kyuyo
 
 		private void Write(string field)
 		{
-			this.sr.Write("\"" + field + "\"");
+			this.sr.Write("\"" + (field ?? "").Replace("\"", "\"\"") + "\"");
 		}
 
 		public bool Export(string filePath)
@@ -412,17 +412,27 @@ namespace kyuyo
 					foreach (EmployeeData ed in App.EmpList)
 					{
 
-						this.sr.Write(ed.code);
-						this.sr.Write("," + ed.lname);
-						this.sr.Write("," + ed.fname);
-						this.sr.Write("," + ed.lkana);
-						this.sr.Write("," + ed.fkana);
-						this.sr.Write("," + ed.classname);
-						this.sr.Write("," + ed.postno);
-						this.sr.Write("," + ed.address1);
-						this.sr.Write("," + ed.address2);
-						this.sr.Write("," + ed.telno);
-						this.sr.Write("," + ed.email);
+						this.Write(ed.code);
+						this.sr.Write(",");
+						this.Write(ed.lname);
+						this.sr.Write(",");
+						this.Write(ed.fname);
+						this.sr.Write(",");
+						this.Write(ed.lkana);
+						this.sr.Write(",");
+						this.Write(ed.fkana);
+						this.sr.Write(",");
+						this.Write(ed.classname);
+						this.sr.Write(",");
+						this.Write(ed.postno);
+						this.sr.Write(",");
+						this.Write(ed.address1);
+						this.sr.Write(",");
+						this.Write(ed.address2);
+						this.sr.Write(",");
+						this.Write(ed.telno);
+						this.sr.Write(",");
+						this.Write(ed.email);
 						this.sr.Write("," + ed.birthdate.ToString("yyyy/MM/dd"));
 						this.sr.Write("," + Enums.SexToString(ed.sex));
 						this.sr.Write("," + Enums.ZaishokuKubunToString(ed.zaishokukubun));

@@ -164,7 +164,7 @@ namespace kyuyo
 				    this.Items.Add(new CustomItem(d.dep_name, d.dep_sno));
 				}
 			}
-			if (App.Company.departments.Count > 0) {
+			if (this.Items.Count > 0) {
 		    	this.SelectedIndex = 0;
 		    }
 		}

@@ -890,7 +890,8 @@ namespace kyuyo
                 {
                     if (kyuyoMonthButtons[i] == sender)
                     {
-                        kyuyoForm.ConfirmClose();
+                        if (!kyuyoForm.ConfirmClose())
+                            return;
                         kyuyoForm.SetEditingStatus(false, false);
                         this.CloseOldPanel();
                         kyuyoForm.ProcessMonth = i + 1;

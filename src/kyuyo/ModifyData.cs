@@ -333,9 +333,8 @@ namespace kyuyo {
 		public long 年間賞与課税計 {
 			get {
 				long income = 0;
-				// Counts 1 to 3 cover slots 12 to 14. Slot 15 is left out of the bonus totals,
-				// although NenkanTotalKazei and 年間源泉徴収税額計 include it.
-				for ( int i = 1; i < 4; ++i ) {
+				// Counts 1 to 4 cover slots 12 to 15.
+				for ( int i = 1; i <= 4; ++i ) {
 					income += ShouyoKazeiSum( i );
 				}
 				return income;
@@ -353,7 +352,7 @@ namespace kyuyo {
 		public long 年間賞与非課税計 {
 			get {
 				long income = 0;
-				for ( int i = 1; i < 4; ++i ) {
+				for ( int i = 1; i <= 4; ++i ) {
 					income += ShouyoHikazeiSum( i );
 				}
 				return income;
@@ -371,7 +370,7 @@ namespace kyuyo {
 		public long 年間賞与社保計 {
 			get {
 				long income = 0;
-				for ( int i = 1; i < 4; ++i ) {
+				for ( int i = 1; i <= 4; ++i ) {
 					income += ShouyoShaho( i );
 				}
 				return income;
@@ -397,7 +396,7 @@ namespace kyuyo {
 		public long 年間賞与源泉計 {
 			get {
 				long income = 0;
-				for ( int i = 1; i < 4; ++i ) {
+				for ( int i = 1; i <= 4; ++i ) {
 					income += GetGensen( 11 + i );
 				}
 				return income;
@@ -409,8 +408,7 @@ namespace kyuyo {
 		public long 年間源泉徴収税額計 {
 			get {
 				long income = 0;
-				// Covers all 16 slots, so the result is the salary and bonus withholding totals
-				// plus slot 15.
+				// Covers all 16 slots, so the result is the salary and bonus withholding totals.
 				for ( int i = 0; i < rows.Length; ++i ) {
 					income += GetGensen( i );
 				}

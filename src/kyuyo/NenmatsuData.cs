@@ -681,7 +681,7 @@ namespace kyuyo
 				count ++;
 			
 			count += CountDoukyoTokubetsuShougaisha(haiguusha)
-				+ CountHidoukyoTokubetsuShougaisha(honnin, haiguusha);
+				+ CountHidoukyoTokubetsuShougaisha(false, haiguusha);
 
 			return count;
 		}

@@ -623,16 +623,16 @@ namespace kyuyo
 				// 一般障害者
 			xlsReportCtrl1.Cell("T15").Value = dat.empData.HasHaiguusha() && dat.empData.Haiguusha.IsShougaisha() ? "＊" : "";
 				// 同居特別障害者
-			xlsReportCtrl1.Cell("X15").Value = dat.empData.HasHaiguusha() && dat.empData.Haiguusha.IsTokubetsuShougaisha() ? "＊" : "";
+			xlsReportCtrl1.Cell("X15").Value = dat.empData.HasHaiguusha() && dat.empData.Haiguusha.IsDoukyoTokubetsuShougaisha() ? "＊" : "";
 				// 非同居特別障害者
-			xlsReportCtrl1.Cell("AB15").Value = dat.empData.HasHaiguusha() && dat.empData.Haiguusha.IsTokubetsuShougaisha() ? "＊" : "";
+			xlsReportCtrl1.Cell("AB15").Value = dat.empData.HasHaiguusha() && dat.empData.Haiguusha.IsTokubetsuShougaisha() && !dat.empData.Haiguusha.hsz_doukyo ? "＊" : "";
 			// 扶養親族
 				// 一般障害者
 			xlsReportCtrl1.Cell("T16").Value = dat.CountHuyouShinzokuShougaisha(false)!=0 ? "＊" : "";
 				// 人数
 			xlsReportCtrl1.Cell("U17").Value = "(   " + Util.ZeroToBlank(dat.CountHuyouShinzokuShougaisha(false).ToString()) + " 人)";
 				// 同居特別障害者
-			xlsReportCtrl1.Cell("X16").Value = dat.CountHidoukyoTokubetsuShougaisha(false, false) != 0 ? "＊" : "";
+			xlsReportCtrl1.Cell("X16").Value = dat.CountDoukyoTokubetsuShougaisha(false) != 0 ? "＊" : "";
 				// 非同居特別障害者
 			xlsReportCtrl1.Cell("AB16").Value = dat.CountHidoukyoTokubetsuShougaisha(false, false) != 0 ? "＊" : "";
 				// 人数

@@ -47,17 +47,16 @@ namespace kyuyo
                         *
                     FROM
                         tb_kyuyomeisai,
-                        tb_employee,
-                        tb_department
+                        tb_employee
+                        LEFT JOIN tb_department ON emp_deptsno=dep_sno
                     WHERE
-                        kms_empsno=emp_sno AND
-                        emp_deptsno=dep_sno
+                        kms_empsno=emp_sno
                     ORDER BY
                         kms_month,kms_empsno");
             // Each row is matched by a linear search of the employee list, stopping at the first
-            // match. The slip queries use inner joins, so slips whose employee or department row
-            // is missing are not loaded. A second row for the same employee and month overwrites
-            // the first.
+            // match. The slip queries join the department as the employee list does, so only
+            // slips whose employee row is missing are not loaded. A second row for the same
+            // employee and month overwrites the first.
             foreach (DataRow e in dr1)
             {
                 foreach (NewEmployee ed in result)
@@ -79,11 +78,10 @@ namespace kyuyo
                         *
                     FROM
                         tb_shouyomeisai,
-                        tb_employee,
-                        tb_department
+                        tb_employee
+                        LEFT JOIN tb_department ON emp_deptsno=dep_sno
                     WHERE
-                        sms_empsno=emp_sno AND
-                        emp_deptsno=dep_sno
+                        sms_empsno=emp_sno
                     ORDER BY
                         sms_kaisuu,sms_empsno
             ");

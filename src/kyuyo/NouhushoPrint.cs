@@ -427,11 +427,11 @@ namespace kyuyo
                 支給額 += KDList.modifyData.GetKazeiSum(Month - 1);
                 税額 += KDList.modifyData.GetGensen(Month - 1);
 
-                // j runs over bonus slots 1 to 3. A slot counts in this month when it is
+                // j runs over bonus slots 1 to 4. A slot counts in this month when it is
                 // registered and the month of its payment date equals Month. Because this sits
                 // inside the employee loop, each employee adds their own amounts for every
                 // matching slot.
-                for (int j = 1; j < 4; j++)
+                for (int j = 1; j <= 4; j++)
                 {
                     //今月賞与があれば
                     if (App.GetShouyoData(j).sml_registered && App.GetShouyoData(j).sml_sikyuubi.Month == Month)

@@ -276,6 +276,7 @@ namespace kyuyo
 
 			long[] sikyuu = new long[18];
 			long[] kihyo = new long[9];
+			long[] syuukei = new long[9];
 			foreach (ShouyoMeisaiData dd in allMeisaiData)
 			{
 				for (int i = 0; i < 18; ++i)
@@ -285,6 +286,7 @@ namespace kyuyo
 				for (int i = 0; i < 9; ++i)
 				{
 					kihyo[i] += Util.ParseLong(dd.sms_koujyo[i]);
+					syuukei[i] += Util.ParseLong(dd.sms_syuukei[i]);
 				}
 			}
 			for (int i = 0; i < 18; ++i)
@@ -294,6 +296,7 @@ namespace kyuyo
 			for (int i = 0; i < 9; ++i)
 			{
 				d.sms_koujyo[i] = kihyo[i].ToString();
+				d.sms_syuukei[i] = syuukei[i].ToString();
 			}
 			return d;
 		}

@@ -171,6 +171,7 @@ namespace kyuyo
 				case "大正": return 1;
 				case "昭和": return 2;
 				case "平成": return 3;
+				case "令和": return 4;
 			}
 			throw new Exception("WarekiGengouInt: 不正なyear");
 		}
@@ -187,6 +188,7 @@ namespace kyuyo
 				case "大正": return 1;
 				case "昭和": return 2;
 				case "平成": return 3;
+				case "令和": return 4;
 			}
 			throw new Exception("WarekiGengouInt: 不正なyear");
 		}
@@ -455,7 +457,7 @@ namespace kyuyo
 		public static double GoshaRokunyuu(double val)
 		{
 			var point = val - Math.Floor(val);
-			if(0.51 <= point){
+			if(0.5 < point){
 				return Math.Floor(val) + 1;
 			}
 			return Math.Floor(val);
@@ -661,7 +663,8 @@ namespace kyuyo
 			int len;
 			char[] ch1 = new char[]{'都','道','府','県'};
 			char[] ch2 = new char[]{'市','区','町','村'};
-			start = s.IndexOfAny(ch1)+1;
+			// 都道府県 ends at the third character or later, so 京都府 is not cut at its 都.
+			start = s.IndexOfAny(ch1,Math.Min(2,s.Length))+1;
 			len = s.IndexOfAny(ch2,start)-start+1;
 			if(len == 1){
 				//市区町村名の先頭が「○○郡」の可能性があるとき
