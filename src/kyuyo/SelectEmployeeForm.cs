@@ -242,7 +242,6 @@ namespace kyuyo {
 		/// </summary>
 		private void UpdateEmployeeList() {
 			checkedListBox1.Items.Clear();
-			formerCheckChangedIndex = -1;
 
 			// The cast needs a boxed long. A value of 0 shows every employee, and any other value
 			// keeps only matching deptsno; earlier ticks are not kept.
