@@ -726,7 +726,7 @@ namespace kyuyo
 				db.Execute("CREATE VIEW v_kyuyomeisai AS SELECT emp_code, emp_lname || ' ' || emp_fname AS name, kms_month || '月' AS month ,tb_kyuyomeisai.* FROM tb_kyuyomeisai LEFT JOIN tb_employee ON kms_empsno = emp_sno order by kms_month asc, emp_code asc");
 			}
 
-			if (App.ProcessYear >= 2011) {
+			if (systemData.process_year >= 2011) {
 				// InsertIfNotFound reports true only when it added the key, so the flag is set
 				// once per file, on the first load with a year of 2011 or later.
 				bool inserted = SystemData.InsertIfNotFound(db, "update2011", 1);

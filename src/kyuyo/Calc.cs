@@ -155,6 +155,7 @@ namespace kyuyo
             string line;
 
             StreamReader sread = new StreamReader(fileName);
+            using (sread)
             while (true)
             {
                 line = sread.ReadLine();
@@ -162,7 +163,7 @@ namespace kyuyo
                 {
                     break;
                 }
-                else if (line[0] == '#')
+                else if (line.Length == 0 || line[0] == '#')
                 {
                     continue;
                 }
@@ -409,6 +410,7 @@ namespace kyuyo
                 row = db.GetRow("SELECT * FROM tb_shouyoversion ORDER BY svr_version DESC LIMIT 1");
             }
             string fileName = (string)row["svr_filename"];
+            db.Close();
             shouyoZeigakuTable = new TableLoader(TableLoaderFieldType.Long,
                 TableLoaderFieldType.Invalid,
                 TableLoaderFieldType.Long,

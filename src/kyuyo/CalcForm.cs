@@ -51,7 +51,7 @@ namespace kyuyo
                 // プレビュー中にWARNING音を鳴らさない
                 e.SuppressKeyPress = true;
             }
-            else if (e.KeyCode == Keys.Up)
+            else if (e.KeyCode == Keys.Up && txtExpression.Focused)
             {
                 if (listView1.Items.Count > 0)
                 {
@@ -79,7 +79,7 @@ namespace kyuyo
                     for (j = 0; i + j + 1 < str.Length && "0123456789".IndexOf(str[i + j + 1]) >= 0; j++) ;
                     int n = int.Parse(str.Substring(i + 1, j));
                     if( n <= listView1.Items.Count )
-                        sb.Append(listView1.Items[n - 1].SubItems[1].Text);
+                        sb.Append("(" + listView1.Items[n - 1].SubItems[1].Text + ")");
                     else
                         sb.Append("0");
                     i += j;
@@ -168,6 +168,7 @@ public class MainClass
             CompilerParameters cp = new CompilerParameters();
 
             CompilerResults crs = cdp.CompileAssemblyFromSource(cp, str);
+            cdp.Dispose();
 
             Assembly asm = crs.CompiledAssembly;
             Type t = asm.GetType("MainClass");

@@ -67,7 +67,7 @@ namespace kyuyo
         {
             SQLiteCommand cmd = new SQLiteCommand( strSQL, conn );
             foreach( var o in args ) {
-                cmd.Parameters.AddWithValue(null, o.ToString() );
+                cmd.Parameters.AddWithValue(null, o == null ? (object)DBNull.Value : o.ToString() );
             }
             SQLiteDataAdapter da = new SQLiteDataAdapter(cmd);
             DataSet ds = new DataSet();

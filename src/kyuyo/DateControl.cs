@@ -140,12 +140,13 @@ namespace kyuyo
                     txtMonth.Text = _dt.Month.ToString("00");
                     txtDay.Text = _dt.Day.ToString("00");
                     cmbGengou.Text = _dt.ToString("gg",culture);
-                    // dt is assigned only after every box is written; the empty catch leaves dt
-                    // unchanged if any of those assignments throws.
+                    // dt is assigned only after every box is written; a date the era calendar cannot
+                    // show (before 明治) clears the control.
                     dt = _dt;
                 }
                 catch
                 {
+                    Clear();
                 }
                 finally
                 {

@@ -29,6 +29,7 @@ namespace kyuyo
             if (disposing && (components != null))
             {
                 components.Dispose();
+                selectedNodeBackBrush.Dispose();
             }
             base.Dispose(disposing        );
         }
@@ -505,6 +506,7 @@ namespace kyuyo
         }
         public void FocusSearchTextBox(bool isSearchByCode)
         {
+            (isSearchByCode ? this.rbSearchByCode : this.rbSearchByName).Checked = true;
             this.txtSearch.Focus();
         }
         private void txtSearch_KeyDown(object sender, KeyEventArgs e)

@@ -59,6 +59,8 @@ namespace kyuyo
 
 					if (row.Length != ImportEmployee.COLUMN_COUNT)
 					{
+						if (!row[0].Trim().StartsWith("#"))
+							this.ErrorString += String.Format("{0}行の項目数が{1}ではありません。\n", line_no, ImportEmployee.COLUMN_COUNT);
 						continue;
 					}
 

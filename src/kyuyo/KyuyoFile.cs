@@ -28,23 +28,24 @@ namespace kyuyo
 		
 
 		/// <summary>
-		/// Opens the file, reads one value per query, then closes it. tb_company is expected to
-		/// hold one row.
+		/// Opens the file, reads one value per query, then closes it, also when a read fails.
+		/// tb_company is expected to hold one row.
 		/// </summary>
 		public static KyuyoFile LoadMetaData(string path_) {
-			DB db = new DB(path_);
-			String companyName = (string)db.GetOne("select cmp_name from tb_company");
-			long processYear = Util.ParseLong(db.GetOne("select val_value from tb_value where val_name='process_year'"));
-			KyuyoFile kyuyoFile = new KyuyoFile(path_, processYear, companyName);
-			kyuyoFile.Password = DB.ToString(db.GetOne("select val_value from tb_value where val_name='password'"));
+			using (DB db = new DB(path_)) {
+				String companyName = (string)db.GetOne("select cmp_name from tb_company");
+				long processYear = Util.ParseLong(db.GetOne("select val_value from tb_value where val_name='process_year'"));
+				KyuyoFile kyuyoFile = new KyuyoFile(path_, processYear, companyName);
+				kyuyoFile.Password = DB.ToString(db.GetOne("select val_value from tb_value where val_name='password'"));
 
-			object dbVersion = db.GetOne("select val_value from tb_value where val_name='db_version'");
-			// If there is no db_version row, the version is 1; a stored value must be integer text
-			// for int.Parse.
-			kyuyoFile.DBVersion = dbVersion == null ? 1 : int.Parse(DB.ToString(dbVersion));
+				object dbVersion = db.GetOne("select val_value from tb_value where val_name='db_version'");
+				// If there is no db_version row, the version is 1; a stored value must be integer text
+				// for int.Parse.
+				kyuyoFile.DBVersion = dbVersion == null ? 1 : int.Parse(DB.ToString(dbVersion));
 
-			db.Close();
-			return kyuyoFile;
+				db.Close();
+				return kyuyoFile;
+			}
 		}
 
 		
@@ -265,8 +266,7 @@ insert into tb_shouyo (
 			}
 			try {
 				System.IO.File.Copy(Path, newPath);
-				DB db = new DB(newPath);
-
+				using (DB db = new DB(newPath))
 				using (SQLiteTransaction trans = db.Begin()) {
 					SystemData.Update(db, "process_year", ProcessYear + 1);
 

@@ -838,8 +838,10 @@ namespace kyuyo
                 if (frm.ShowDialog() == DialogResult.OK )
                 {
                     //社員情報に設定
+                    EmployeeForm old = EmployeeForm;
                     EmployeeForm = null;
                     this.ShowEmployeeForm(null);
+                    if (old != null && old != currentForm) old.Dispose();
                     NotifyMustTreeReload();
                 }
             }
@@ -865,6 +867,7 @@ namespace kyuyo
                     }
                 }
             }
+            dialog.Dispose();
         }
 
         void ShowDescription(object sender, EventArgs e)

@@ -1283,7 +1283,7 @@ namespace kyuyo
 				kahusokuKanpuTotal += Math.Abs(kahu);
 				++kahusokuKanpuNinzuu;
 			}
-			else
+			else if (kahu > 0)
 			{
 				kahusokuTyoushuuTotal += Math.Abs(kahu);
 				++kahusokuTyoushuuNinsuu;

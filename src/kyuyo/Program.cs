@@ -100,13 +100,13 @@ namespace kyuyo
 				System.IO.Directory.CreateDirectory(datadir);
 			}
 			var src = System.IO.Directory.GetFiles(appdir,"*.kdb");
-			try {
-				foreach(var fn in src){
+			foreach(var fn in src){
+				try {
 					//移動
 					System.IO.File.Move(fn,datadir + "/" + System.IO.Path.GetFileName(fn));
 				}
-			}
-			catch{
+				catch{
+				}
 			}
 		}
 	}

@@ -162,7 +162,7 @@ namespace kyuyo
         {
             for (int n = 1; n < KAKUTEI_COUNT; n++)
             {
-                KakuteiHokenryou[n] = (long)(KakuteiSanteiKiso[n] * KakuteiRitsu[n]);
+                KakuteiHokenryou[n] = (long)(KakuteiSanteiKiso[n] * (decimal)KakuteiRitsu[n]);
             }
             KakuteiHokenryou[0] = KakuteiHokenryou[1] + KakuteiHokenryou[4];
             KakuteiRitsu[0] = KakuteiRitsu[1] + KakuteiRitsu[4];
@@ -171,7 +171,7 @@ namespace kyuyo
 
             for (int n = 1; n < GAISAN_COUNT; n++)
             {
-                GaisanHokenryou[n] = (long)(GaisanSanteiKiso[n] * GaisanRitsu[n]);
+                GaisanHokenryou[n] = (long)(GaisanSanteiKiso[n] * (decimal)GaisanRitsu[n]);
             }
             GaisanHokenryou[0] = GaisanHokenryou[1] + GaisanHokenryou[4];
 

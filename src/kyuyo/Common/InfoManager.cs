@@ -27,6 +27,7 @@ namespace kyuyo.Common
         public InfoManager()
         {
             this.logFilePath = App.DataDirectory + "/InfoManager.log";
+            for (int i = 0; i < infoList.Length; i++) infoList[i] = new Info();
         }
 
         public bool Load()
@@ -41,6 +42,7 @@ namespace kyuyo.Common
                     File.SetAttributes(logFilePath, FileAttributes.Hidden);
                 }
                 StreamReader sr = new StreamReader(logFilePath, Encoding.UTF8);
+                using (sr)
                 while (!sr.EndOfStream)
                 {
                     string line = sr.ReadLine();
@@ -79,6 +81,7 @@ namespace kyuyo.Common
             infoList[infoNumber].Read = true;
             StreamWriter sw = new StreamWriter(logFilePath, true, Encoding.UTF8);
             sw.WriteLine(infoNumber.ToString("000000") + "|" + infoList[infoNumber].InfoString);
+            sw.Close();
         }
 
         /// <summary>
@@ -88,7 +91,7 @@ namespace kyuyo.Common
         {
             for (int i = infoNumberMin; i < infoNumberMax; i++)
             {
-                if (this.infoList[i].Read)
+                if (!this.infoList[i].Read)
                 {
                     MessageBox.Show(this.infoList[i].InfoString, System.Windows.Forms.Application.ProductName);
                     infoList[i].Read = true;
