@@ -102,14 +102,8 @@ namespace kyuyo
                 }
                 else
                 {
-                    try
-                    {
-                        SetDateTime(dt);
-                    }
-                    catch (ArgumentOutOfRangeException)
-                    {
-                        Clear();
-                    }
+                    // SetDateTime clears the control for a date the era calendar cannot show.
+                    SetDateTime(dt);
                 }
             }
         }
