@@ -48,11 +48,11 @@ namespace Beta {
 		/// <summary>
 		/// The period runs from the day after the previous month's cutoff through this month's
 		/// cutoff. Each cutoff is clamped to its month's last day, so new DateTime never gets an
-		/// invalid day. Example: cufoff_day 31 and m 3 in a non-leap year clamp February to 28,
-		/// giving March 1 to March 31; cufoff_day 20 and m 1 give December 21 of y - 1 to January
+		/// invalid day. Example: cutoff_day 31 and m 3 in a non-leap year clamp February to 28,
+		/// giving March 1 to March 31; cutoff_day 20 and m 1 give December 21 of y - 1 to January
 		/// 20.
 		/// </summary>
-		public static void getDateRange( int y, int m, int cufoff_day, out DateTime start_date, out DateTime end_date ) {
+		public static void getDateRange( int y, int m, int cutoff_day, out DateTime start_date, out DateTime end_date ) {
 			int yPrev;
 			int mPrev;
 
@@ -68,14 +68,14 @@ namespace Beta {
 			int mPrev2;
 			getPrevMonth( y, m, out yPrev2, out mPrev2 );
 			int daysInMonthPrev = daysInMonth( yPrev2, mPrev2 );
-			int cut_day_prev = ( cufoff_day > daysInMonthPrev ) ? daysInMonthPrev : cufoff_day;
+			int cut_day_prev = ( cutoff_day > daysInMonthPrev ) ? daysInMonthPrev : cutoff_day;
 			start_date = dateAdd( new DateTime( yPrev, mPrev, cut_day_prev ), 1 );
 
 			int daysInMonth_ = daysInMonth( y, m );
-			if ( cufoff_day > daysInMonth_ ) {
+			if ( cutoff_day > daysInMonth_ ) {
 				end_date = new DateTime( y, m, daysInMonth_ );
 			} else {
-				end_date = new DateTime( y, m, cufoff_day );
+				end_date = new DateTime( y, m, cutoff_day );
 			}
 		}
 

@@ -19,7 +19,7 @@ namespace Beta {
     /// 整数のみ取り扱う専用のテキストボックスで、Valueプロパティは整数型の値を返します。
     /// </summary>
     public class IntegerTextBox : MyTextBox {
-        private bool ct;
+        private bool _ShowZero;
 
         /// <summary>
         /// The range of 0 to 999999999 matches the nine-character MaxLength. Setting LongValue to
@@ -58,8 +58,8 @@ namespace Beta {
 
         [DefaultValue(true), Description("falseならLongValueが0のときテキストボックスを空にします。")]
         public bool ShowZero {
-            get { return ct; }
-            set { ct = value; }
+            get { return _ShowZero; }
+            set { _ShowZero = value; }
         }
 
         /// <summary>
@@ -156,45 +156,43 @@ namespace Beta {
         /// </summary>
         public static long ParseLongEx(string s) {
             long ret = 0;
-            long dummy = 0;
+            long segment = 0;
             StringBuilder sb = new StringBuilder();
 
             // Lower-casing makes "3M" parse the same as "3m".
             s = s.ToLower();
-            char c;
 
-            foreach (char c_loopVariable in s) {
-                c = c_loopVariable;
+            foreach (char c in s) {
                 // Each unit character multiplies the digits gathered since the previous unit and
                 // adds the result. For "2m3s": 2 × 10000 + 3 × 1000 = 23000. A segment that fails
                 // long.TryParse counts as 0, so "xm5" gives 5. A '-' stays inside its segment, so
                 // "1m-5" gives 10000 − 5 = 9995.
                 if (c == 'o') {
-                    dummy = 0;
-                    long.TryParse(sb.ToString(), out dummy);
-                    dummy *= 100000000;
-                    ret += dummy;
+                    segment = 0;
+                    long.TryParse(sb.ToString(), out segment);
+                    segment *= 100000000;
+                    ret += segment;
                     sb = new StringBuilder();
                 }
                 else if (c == 'm' || c == '/') {
-                    dummy = 0;
-                    long.TryParse(sb.ToString(), out dummy);
-                    dummy *= 10000;
-                    ret += dummy;
+                    segment = 0;
+                    long.TryParse(sb.ToString(), out segment);
+                    segment *= 10000;
+                    ret += segment;
                     sb = new StringBuilder();
                 }
                 else if (c == 's' || c == '*') {
-                    dummy = 0;
-                    long.TryParse(sb.ToString(), out dummy);
-                    dummy *= 1000;
-                    ret += dummy;
+                    segment = 0;
+                    long.TryParse(sb.ToString(), out segment);
+                    segment *= 1000;
+                    ret += segment;
                     sb = new StringBuilder();
                 }
                 else if (c == 'h') {
-                    dummy = 0;
-                    long.TryParse(sb.ToString(), out dummy);
-                    dummy *= 100;
-                    ret += dummy;
+                    segment = 0;
+                    long.TryParse(sb.ToString(), out segment);
+                    segment *= 100;
+                    ret += segment;
                     sb = new StringBuilder();
                 }
                 else if (c == ',') { }
@@ -205,8 +203,8 @@ namespace Beta {
 
             // Digits after the last unit are added as they are, so "1m50" gives 10050.
             if (sb.ToString() != "") {
-                if (long.TryParse(sb.ToString(), out dummy))
-                    ret += dummy;
+                if (long.TryParse(sb.ToString(), out segment))
+                    ret += segment;
             }
 
             return ret;
@@ -386,8 +384,8 @@ namespace Beta {
                     // dwSize bytes, so only the reported reading is appended.
                     byte[] ba2 = new byte[dwSize];
                     System.Array.Copy(ba, 0, ba2, 0, dwSize);
-                    string inpute = System.Text.Encoding.Default.GetString(ba2);
-                    InputedKana += inpute;
+                    string input = System.Text.Encoding.Default.GetString(ba2);
+                    InputedKana += input;
 
                 }
             }
