@@ -26,7 +26,6 @@ namespace Beta
             if (System.Deployment.Application.ApplicationDeployment.IsNetworkDeployed)
             {
                 System.Diagnostics.Trace.WriteLine("CheckForShortcut");
-                System.Deployment.Application.ApplicationDeployment currentAppDeployment = System.Deployment.Application.ApplicationDeployment.CurrentDeployment;
                 CreateShortcut(company, description, iconTitle);
             }
             else
@@ -65,11 +64,9 @@ namespace Beta
             {
                 System.Diagnostics.Trace.WriteLine("create shortcut");
 
-                string desktopShortcutFilePath = String.Empty;
-                desktopShortcutFilePath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/" + description + ".appref-ms";
+                string desktopShortcutFilePath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/" + description + ".appref-ms";
 
-                string appListShortcutFilePath = String.Empty;
-                appListShortcutFilePath = Environment.GetFolderPath(Environment.SpecialFolder.Programs) + "/" + company + "/" + description + ".appref-ms";
+                string appListShortcutFilePath = Environment.GetFolderPath(Environment.SpecialFolder.Programs) + "/" + company + "/" + description + ".appref-ms";
 
                 try
                 {
