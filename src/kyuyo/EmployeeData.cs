@@ -803,7 +803,7 @@ namespace kyuyo
         /// <summary>
         /// 条件と社員リストを指定して、リストから該当する社員データを返す
         /// </summary>
-        public static EmployeeData Findaa(EmployeeData[] empList, Predicate<EmployeeData> pred)
+        public static EmployeeData FindFromList(EmployeeData[] empList, Predicate<EmployeeData> pred)
         {
             return Array.Find(empList, pred);
         }
