@@ -721,13 +721,13 @@ namespace kyuyo
         /// <param name="DB"></param>
         public static void Delete(long emp_sno, DB DB)
         {
-            int i = DB.Execute("delete from tb_employee where emp_sno=?", emp_sno);
-            i = DB.Execute("delete from tb_kyuyodefault where kdf_empsno=?", emp_sno);
-            i = DB.Execute("delete from tb_huyoushinzoku where hsz_empsno=?", emp_sno);
-            i = DB.Execute("delete from tb_kyuyomeisai where kms_empsno=?", emp_sno);
-            i = DB.Execute("delete from tb_shouyomeisai where sms_empsno=?", emp_sno);
-            i = DB.Execute("delete from tb_modify where mod_empsno=?", emp_sno);
-            i = DB.Execute("delete from tb_nenmatsu where nmt_empsno=?", emp_sno);
+            DB.Execute("delete from tb_employee where emp_sno=?", emp_sno);
+            DB.Execute("delete from tb_kyuyodefault where kdf_empsno=?", emp_sno);
+            DB.Execute("delete from tb_huyoushinzoku where hsz_empsno=?", emp_sno);
+            DB.Execute("delete from tb_kyuyomeisai where kms_empsno=?", emp_sno);
+            DB.Execute("delete from tb_shouyomeisai where sms_empsno=?", emp_sno);
+            DB.Execute("delete from tb_modify where mod_empsno=?", emp_sno);
+            DB.Execute("delete from tb_nenmatsu where nmt_empsno=?", emp_sno);
         }
 
         /// <summary>
@@ -915,7 +915,7 @@ namespace kyuyo
         /// </summary>
         public void LoadModifyData()
         {
-            bool a = modifyData.LoadModifyData(sno);
+            modifyData.LoadModifyData(sno);
         }
 
         /// <summary>
