@@ -241,12 +241,12 @@ namespace kyuyo
         public int jyuumintyoushuu;
 
         /// <summary>
-        /// 控除の額
+        /// 支給の額
         /// </summary>
         public long[] sdefault = new long[18];
 
         /// <summary>
-        /// 支給の額
+        /// 控除の額
         /// </summary>
         public long[] kdefault = new long[9];
 
