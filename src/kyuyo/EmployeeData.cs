@@ -875,7 +875,7 @@ namespace kyuyo
         /// <returns></returns>
         public bool IsZaishoku()
         {
-            return (zaishokukubun == 0);
+            return (zaishokukubun == (long)ZaishokuKubun.Zaishoku);
         }
 
         /// <summary>
@@ -893,7 +893,7 @@ namespace kyuyo
         /// <returns></returns>
         public bool IsSibouTaishoku()
         {
-            return (zaishokukubun == 2);
+            return (zaishokukubun == (long)ZaishokuKubun.SibouTaishoku);
         }
 
         public bool IsTyutoNyusha()
