@@ -86,11 +86,11 @@ namespace kyuyo
         public string password;
         public string todouhuken = "";
         public string last_import_url = "";
-        string ac;
+        string customFormatFilePath;
         public string CustomFormatFilePath
         {
-            get { return ac; }
-            set { ac = value; }
+            get { return customFormatFilePath; }
+            set { customFormatFilePath = value; }
         }
         public bool IsNouhushoMaitsuki
         {
