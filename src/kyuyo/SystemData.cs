@@ -123,26 +123,26 @@ namespace kyuyo
 
             // 未設定の料率はレジストリから取る
 
-            RegistryKey regkey2 = Registry.CurrentUser.CreateSubKey(Consts.RegistryTop);
+            RegistryKey regkey = Registry.CurrentUser.CreateSubKey(Consts.RegistryTop);
 
             if (AsDouble("kenpo_ritsu1", -1) < 0)
-                kenpo_ritsu1 = Util.ParseDouble(regkey2.GetValue("kenpo_ristu1", Properties.Settings.Default.kenpo_ritsu1));
+                kenpo_ritsu1 = Util.ParseDouble(regkey.GetValue("kenpo_ristu1", Properties.Settings.Default.kenpo_ritsu1));
             else
                 kenpo_ritsu1 = AsDouble("kenpo_ritsu1", 0);
 
             if (AsDouble("kenpo_ritsu2", -1) < 0)
-                kenpo_ritsu2 = Util.ParseDouble(regkey2.GetValue("kenpo_ristu2", Properties.Settings.Default.kenpo_ritsu2));
+                kenpo_ritsu2 = Util.ParseDouble(regkey.GetValue("kenpo_ristu2", Properties.Settings.Default.kenpo_ritsu2));
             else
                 kenpo_ritsu2 = AsDouble("kenpo_ritsu2", 0);
 
             if (AsDouble("kousei_ritsu", -1) < 0)
-                kousei_ritsu = Util.ParseDouble(regkey2.GetValue("kousei_ritsu", Properties.Settings.Default.kousei_ritsu));
+                kousei_ritsu = Util.ParseDouble(regkey.GetValue("kousei_ritsu", Properties.Settings.Default.kousei_ritsu));
             else
                 kousei_ritsu = AsDouble("kousei_ritsu", 0);
 
             kyuyo_timing = (KyuyoTiming)checked((int)AsLong("kyuyo_timing", 1));
 
-            regkey2.Close();
+            regkey.Close();
         }
 
         bool AsBool(string name)
