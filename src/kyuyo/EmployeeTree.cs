@@ -296,7 +296,7 @@ namespace kyuyo
                 this.treeEmployee.Nodes.Clear();
                 this.employeeNodes.Clear();
 
-                AddDepartmentNode2(null, true, (DepartmentData)App.Company.departments[0], empList);
+                AddDepartmentNode(null, true, (DepartmentData)App.Company.departments[0], empList);
 
                 // 退職者ルート
 
@@ -319,7 +319,7 @@ namespace kyuyo
                 this.treeEmployee.EndUpdate();
             }
         }
-        TreeNode AddDepartmentNode2(TreeNode parent, bool isCompanyNode, DepartmentData dd, EmployeeData[] empList)
+        TreeNode AddDepartmentNode(TreeNode parent, bool isCompanyNode, DepartmentData dd, EmployeeData[] empList)
         {
             TreeNode dnode;
 
@@ -342,7 +342,7 @@ namespace kyuyo
             {
                 if (tmp.dep_parentsno == dd.dep_sno && tmp.dep_sno != 0)
                 {
-                    AddDepartmentNode2(dnode, false, tmp, empList);
+                    AddDepartmentNode(dnode, false, tmp, empList);
                 }
             }
             // 社員
