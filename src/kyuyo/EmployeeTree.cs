@@ -180,7 +180,7 @@ namespace kyuyo
         private void EmployeeTree_Load(object sender, EventArgs e)
         {
             this.TabStop = false;
-            this.TreeView.MouseUp += this.TreeView_MouseDown;
+            this.TreeView.MouseUp += this.TreeView_MouseUp;
 
             if (Properties.Settings.Default.EmployeeTreeSearchKey == 0)
             {
@@ -278,7 +278,7 @@ namespace kyuyo
                 if (p == B) return true;
             return false;
         }
-        private void TreeView_MouseDown(object sender, MouseEventArgs e)
+        private void TreeView_MouseUp(object sender, MouseEventArgs e)
         {
             TreeViewHitTestInfo hd = this.treeEmployee.HitTest(e.Location);
             if (hd.Node != null)
