@@ -272,18 +272,18 @@ namespace kyuyo
                 }
             }
         }
-        private bool IsDescendant(TreeNode A, TreeNode B)
+        private bool IsDescendant(TreeNode node, TreeNode ancestor)
         {
-            for (TreeNode p = A.Parent; p != null; p = p.Parent)
-                if (p == B) return true;
+            for (TreeNode p = node.Parent; p != null; p = p.Parent)
+                if (p == ancestor) return true;
             return false;
         }
         private void TreeView_MouseUp(object sender, MouseEventArgs e)
         {
-            TreeViewHitTestInfo hd = this.treeEmployee.HitTest(e.Location);
-            if (hd.Node != null)
+            TreeViewHitTestInfo hit = this.treeEmployee.HitTest(e.Location);
+            if (hit.Node != null)
             {
-                this.treeEmployee.SelectedNode = hd.Node;
+                this.treeEmployee.SelectedNode = hit.Node;
             }
         }
         public void BuildByEmployeeList(EmployeeData[] empList)
@@ -403,7 +403,7 @@ namespace kyuyo
         /// <returns>社員が見つかればture</returns>
         public bool SelectByEmpsno(long emp_sno)
         {
-            bool f = FireAfterSelect;
+            bool wasFiring = FireAfterSelect;
             try
             {
                 FireAfterSelect = false;
@@ -418,7 +418,7 @@ namespace kyuyo
             }
             finally
             {
-                FireAfterSelect = f;
+                FireAfterSelect = wasFiring;
             }
         }
         private bool SelectByEmpsno_Sub(long emp_sno, EmployeeTreeNode node)
@@ -480,17 +480,17 @@ namespace kyuyo
                 EmployeeTreeNode node = (EmployeeTreeNode)this.employeeNodes[i];
                 if (node.Type == EmployeeNodeType.EMPLOYEE)
                 {
-                    bool f = false;
+                    bool matched = false;
                     if (rbSearchByName.Checked)
                     {
-                        f = (node.Text.IndexOf(key) >= 0);
+                        matched = (node.Text.IndexOf(key) >= 0);
                     }
                     else
                     {
-                        f = (((string)(node.EmployeeData.code)).Trim() == key);
+                        matched = (((string)(node.EmployeeData.code)).Trim() == key);
                     }
 
-                    if (f)
+                    if (matched)
                     {
                         treeEmployee.SelectedNode = node;
                         this.searchStart = i + 1;
