@@ -368,7 +368,7 @@ namespace kyuyo
             node.SelectedImageIndex = 2;
             node.ToolTipText = emp_sno.ToString();
 
-            ((EmployeeTreeNode)node).EmployeeData = empData;
+            node.EmployeeData = empData;
 
             int i = -1;
             for (int j=0; j<parent.Nodes.Count; j++)
@@ -487,7 +487,7 @@ namespace kyuyo
                     }
                     else
                     {
-                        matched = (((string)(node.EmployeeData.code)).Trim() == key);
+                        matched = (node.EmployeeData.code.Trim() == key);
                     }
 
                     if (matched)
