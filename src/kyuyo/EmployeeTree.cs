@@ -567,9 +567,6 @@ namespace kyuyo
                 }
                 else
                 {
-                    Rectangle rect = e.Bounds;
-                    rect.Width += 5;
-
                     e.Graphics.FillRectangle(Brushes.White, e.Node.Bounds);
                     Font fo = e.Node.NodeFont;
                     if (fo == null) fo = ((TreeView)sender).Font;
