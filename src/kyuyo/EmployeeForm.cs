@@ -394,10 +394,10 @@ namespace kyuyo
                 if (node.Sno == empData.sno)
                 {
                     empData.deptsno = App.GetEmployee(node.Sno).deptsno;
-                    bool b = bShowing;
+                    bool wasShowing = bShowing;
                     bShowing = true;
                     cmbDepartment.SelectByTag(empData.deptsno);
-                    bShowing = b;
+                    bShowing = wasShowing;
                 }
             }
             if (MainForm != null)
