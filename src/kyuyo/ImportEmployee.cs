@@ -389,11 +389,11 @@ namespace kyuyo
 				return false;
 		}
 
-		private System.IO.StreamWriter sr;
+		private System.IO.StreamWriter writer;
 
 		private void Write(string field)
 		{
-			this.sr.Write("\"" + (field ?? "").Replace("\"", "\"\"") + "\"");
+			this.writer.Write("\"" + (field ?? "").Replace("\"", "\"\"") + "\"");
 		}
 
 		public bool Export(string filePath)
@@ -404,65 +404,65 @@ namespace kyuyo
 			//ファイルを開く
 			try
 			{
-				using (this.sr = new System.IO.StreamWriter(filePath, false, enc))
+				using (this.writer = new System.IO.StreamWriter(filePath, false, enc))
 				{
 
 					//ヘッダを記入する
-					this.sr.Write("#社員コード,姓,名,姓カナ,名カナ,職位名,郵便番号,住所１,住所２,電話番号,メールアドレス,生年月日,性別,在職区分,入社年月日,退社年月日,月額区分,基本給区分,基本給,社会保険加入,標準報酬月額,社員区分,雇用保険加入,平日普通,平日深夜,休日普通,休日深夜,欠勤,不就労,未使用,年調対象,障害者区分,寡婦区分,勤労学生,災害者,外国人\r\n");
+					this.writer.Write("#社員コード,姓,名,姓カナ,名カナ,職位名,郵便番号,住所１,住所２,電話番号,メールアドレス,生年月日,性別,在職区分,入社年月日,退社年月日,月額区分,基本給区分,基本給,社会保険加入,標準報酬月額,社員区分,雇用保険加入,平日普通,平日深夜,休日普通,休日深夜,欠勤,不就労,未使用,年調対象,障害者区分,寡婦区分,勤労学生,災害者,外国人\r\n");
 
 					//社員ごとに記入する
 					foreach (EmployeeData ed in App.EmpList)
 					{
 
 						this.Write(ed.code);
-						this.sr.Write(",");
+						this.writer.Write(",");
 						this.Write(ed.lname);
-						this.sr.Write(",");
+						this.writer.Write(",");
 						this.Write(ed.fname);
-						this.sr.Write(",");
+						this.writer.Write(",");
 						this.Write(ed.lkana);
-						this.sr.Write(",");
+						this.writer.Write(",");
 						this.Write(ed.fkana);
-						this.sr.Write(",");
+						this.writer.Write(",");
 						this.Write(ed.classname);
-						this.sr.Write(",");
+						this.writer.Write(",");
 						this.Write(ed.postno);
-						this.sr.Write(",");
+						this.writer.Write(",");
 						this.Write(ed.address1);
-						this.sr.Write(",");
+						this.writer.Write(",");
 						this.Write(ed.address2);
-						this.sr.Write(",");
+						this.writer.Write(",");
 						this.Write(ed.telno);
-						this.sr.Write(",");
+						this.writer.Write(",");
 						this.Write(ed.email);
-						this.sr.Write("," + ed.birthdate.ToString("yyyy/MM/dd"));
-						this.sr.Write("," + Enums.SexToString(ed.sex));
-						this.sr.Write("," + Enums.ZaishokuKubunToString(ed.zaishokukubun));
-						this.sr.Write("," + ed.enterdate.ToString("yyyy/MM/dd"));
-						this.sr.Write("," + ed.quitdate.ToString("yyyy/MM/dd"));
-						this.sr.Write("," + Enums.GetsugakuKubunToString(ed.getsugakukubun));
-						this.sr.Write("," + Enums.KihonkyuuKubunToString(ed.kihonkyukubun));
-						this.sr.Write("," + ed.Kihonkyuu.ToString());
-						this.sr.Write("," + this.BoolToString(ed.kenkouhoken));
-						this.sr.Write("," + ed.hyoujyunhoushugetsugaku.ToString());
-						this.sr.Write("," + Enums.ToString(ed.kubun));
-						this.sr.Write("," + this.BoolToString(ed.koyouhihokensha));
-						this.sr.Write("," + ed.kt_h_h.ToString());
-						this.sr.Write("," + ed.kt_h_s.ToString());
-						this.sr.Write("," + ed.kt_k_h.ToString());
-						this.sr.Write("," + ed.kt_k_s.ToString());
-						this.sr.Write("," + ed.kt_kekkin.ToString());
-						this.sr.Write("," + ed.kt_hushuurou.ToString());
-						this.sr.Write("," + ed.yuukyuu.ToString());
-						this.sr.Write("," + this.BoolToString(ed.nenmatsutaishou));
-						this.sr.Write("," + Enums.ShougaishaKubunToString(ed.shougaishakubun));
-						this.sr.Write("," + Enums.KahuKubunToString(ed.kahukubun));
-						this.sr.Write("," + this.BoolToString(ed.kinrougakuseikubun));
-						this.sr.Write("," + this.BoolToString(ed.saigaishakubun));
-						this.sr.Write("," + this.BoolToString(ed.gaikokujinkubun));
+						this.writer.Write("," + ed.birthdate.ToString("yyyy/MM/dd"));
+						this.writer.Write("," + Enums.SexToString(ed.sex));
+						this.writer.Write("," + Enums.ZaishokuKubunToString(ed.zaishokukubun));
+						this.writer.Write("," + ed.enterdate.ToString("yyyy/MM/dd"));
+						this.writer.Write("," + ed.quitdate.ToString("yyyy/MM/dd"));
+						this.writer.Write("," + Enums.GetsugakuKubunToString(ed.getsugakukubun));
+						this.writer.Write("," + Enums.KihonkyuuKubunToString(ed.kihonkyukubun));
+						this.writer.Write("," + ed.Kihonkyuu.ToString());
+						this.writer.Write("," + this.BoolToString(ed.kenkouhoken));
+						this.writer.Write("," + ed.hyoujyunhoushugetsugaku.ToString());
+						this.writer.Write("," + Enums.ToString(ed.kubun));
+						this.writer.Write("," + this.BoolToString(ed.koyouhihokensha));
+						this.writer.Write("," + ed.kt_h_h.ToString());
+						this.writer.Write("," + ed.kt_h_s.ToString());
+						this.writer.Write("," + ed.kt_k_h.ToString());
+						this.writer.Write("," + ed.kt_k_s.ToString());
+						this.writer.Write("," + ed.kt_kekkin.ToString());
+						this.writer.Write("," + ed.kt_hushuurou.ToString());
+						this.writer.Write("," + ed.yuukyuu.ToString());
+						this.writer.Write("," + this.BoolToString(ed.nenmatsutaishou));
+						this.writer.Write("," + Enums.ShougaishaKubunToString(ed.shougaishakubun));
+						this.writer.Write("," + Enums.KahuKubunToString(ed.kahukubun));
+						this.writer.Write("," + this.BoolToString(ed.kinrougakuseikubun));
+						this.writer.Write("," + this.BoolToString(ed.saigaishakubun));
+						this.writer.Write("," + this.BoolToString(ed.gaikokujinkubun));
 
 						//改行
-						this.sr.Write("\r\n");
+						this.writer.Write("\r\n");
 
 					}
 				}
