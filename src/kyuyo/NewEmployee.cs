@@ -30,19 +30,19 @@ namespace kyuyo
         public static List<NewEmployee> LoadAllEmployee()
         {
             // The left join keeps employees who have no matching department row.
-            DataRowCollection ret = App.DB.GetAll("select * from tb_employee left join tb_department on emp_deptsno=dep_sno order by emp_code");
+            DataRowCollection employeeRows = App.DB.GetAll("select * from tb_employee left join tb_department on emp_deptsno=dep_sno order by emp_code");
             List<NewEmployee> result = new List<NewEmployee>();
-            for (int i = 0; i < ret.Count; i++)
+            for (int i = 0; i < employeeRows.Count; i++)
             {
                 NewEmployee ed = new NewEmployee();
-                EmployeeData.CopyData(ret[i], ed);
+                EmployeeData.CopyData(employeeRows[i], ed);
                 ed.LoadKyuyoDefaultData();
                 ed.LoadYuukyuuShutokuNisuu(App.DB);
                 result.Add(ed);
             }
 
             // 支給明細の読み込み
-            DataRowCollection dr1 = App.DB.GetAll(@"
+            DataRowCollection kyuyoMeisaiRows = App.DB.GetAll(@"
                     SELECT
                         *
                     FROM
@@ -57,23 +57,23 @@ namespace kyuyo
             // match. The slip queries join the department as the employee list does, so only
             // slips whose employee row is missing are not loaded. A second row for the same
             // employee and month overwrites the first.
-            foreach (DataRow e in dr1)
+            foreach (DataRow row in kyuyoMeisaiRows)
             {
                 foreach (NewEmployee ed in result)
                 {
                     // The cast to long expects the integer columns to come back as Int64 values.
-                    if ((long)e["kms_empsno"] == ed.sno)
+                    if ((long)row["kms_empsno"] == ed.sno)
                     {
                         KyuyoMeisaiData kmd = new KyuyoMeisaiData();
-                        kyuyo.KyuyoMeisaiData.CopyData(e, kmd);
-                        ed.KyuyoMeisaiData[(long)e["kms_month"] - 1] = kmd;
+                        kyuyo.KyuyoMeisaiData.CopyData(row, kmd);
+                        ed.KyuyoMeisaiData[(long)row["kms_month"] - 1] = kmd;
                         break;
                     }
                 }
             }
 
             // 賞与支給明細の読み込み
-            DataRowCollection dr2 = App.DB.GetAll(@"
+            DataRowCollection shouyoMeisaiRows = App.DB.GetAll(@"
                     SELECT
                         *
                     FROM
@@ -85,15 +85,15 @@ namespace kyuyo
                     ORDER BY
                         sms_kaisuu,sms_empsno
             ");
-            foreach (DataRow e in dr2)
+            foreach (DataRow row in shouyoMeisaiRows)
             {
                 foreach (NewEmployee ed in result)
                 {
-                    if ((long)e["sms_empsno"] == ed.sno)
+                    if ((long)row["sms_empsno"] == ed.sno)
                     {
                         ShouyoMeisaiData smd = new ShouyoMeisaiData();
-                        kyuyo.ShouyoMeisaiData.CopyData(e, smd);
-                        ed.ShouyoMeisaiData[(long)e["sms_kaisuu"] - 1] = smd;
+                        kyuyo.ShouyoMeisaiData.CopyData(row, smd);
+                        ed.ShouyoMeisaiData[(long)row["sms_kaisuu"] - 1] = smd;
                         break;
                     }
                 }
