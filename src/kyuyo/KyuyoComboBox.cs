@@ -62,7 +62,6 @@ namespace kyuyo
 				return item.obj;
 			}
         }
-		// ***** Start Edit *****
 		string description;
 		public string Description {
 			get { return description; }
@@ -148,7 +147,6 @@ namespace kyuyo
 			if(Items.Count > 0) this.SelectedIndex = 0;
 			return false;
 		}
-		// ***** End Edit *****
 
 		public void InitDepartmentComboBox(bool bAddEmpty, string emptyLabel)
 		{
