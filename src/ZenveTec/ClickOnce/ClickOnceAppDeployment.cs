@@ -174,7 +174,7 @@ namespace ZenveTec.ClickOnce
             bool isDialogOpener = this.EnterClickOnceDialog();
             try
             {
-                this.GetDepolymentManifestInfo();
+                this.GetDeploymentManifestInfo();
                 this.clickOnceDialog.PublisherName = this.currentPublisherName;
                 this.clickOnceDialog.AppProductName = this.currentProductName;
                 this.clickOnceDialog.SupportUrl = this.currentSupportUrl;
@@ -195,7 +195,7 @@ namespace ZenveTec.ClickOnce
                     this.currentUpdateCheckInfo.InitializeData();
                     ProcessingMode = ProcessingMode.Processing;
                     clickOnceDialog.IsCanceled = false;
-                    this.ChanteToUpdatingPage();
+                    this.ChangeToUpdatingPage();
                     appDeployment.DownloadFileGroupAsync(groupName);
 
                     if (this.WaitAsyncMethod() == false)
@@ -334,7 +334,7 @@ namespace ZenveTec.ClickOnce
         /// <summary>
         /// Manifest URLを取得し、その中身を解析する
         /// </summary>
-        private bool GetDepolymentManifestInfo()
+        private bool GetDeploymentManifestInfo()
         {
             // ダイアログが呼ばれているかどうか
             bool isDialogOpener = false;
@@ -377,7 +377,7 @@ namespace ZenveTec.ClickOnce
                     }
 
                     
-                    Thread worker = new Thread(new ParameterizedThreadStart(GetDepolymentManifestInfo_Worker));
+                    Thread worker = new Thread(new ParameterizedThreadStart(GetDeploymentManifestInfo_Worker));
                     worker.Start(updateLocationString);
                     if (this.WaitAsyncMethod(ref worker) == false)
                     {
@@ -413,7 +413,7 @@ namespace ZenveTec.ClickOnce
             }
         }
 
-        private static void GetDepolymentManifestInfo_Worker(object updateLocationObject)
+        private static void GetDeploymentManifestInfo_Worker(object updateLocationObject)
         {
             ClickOnceAppDeployment deployment = ClickOnceAppDeployment.CurrentDeployment;
 
@@ -527,7 +527,7 @@ namespace ZenveTec.ClickOnce
             bool isDialogOpener = this.EnterClickOnceDialog();
             try
             {
-                this.GetDepolymentManifestInfo();
+                this.GetDeploymentManifestInfo();
                 this.clickOnceDialog.PublisherName = this.currentPublisherName;
                 this.clickOnceDialog.AppProductName = this.currentProductName;
                 this.clickOnceDialog.SupportUrl = this.currentSupportUrl;
@@ -551,7 +551,7 @@ namespace ZenveTec.ClickOnce
                     this.currentUpdateCheckInfo.InitializeData();
                     ProcessingMode = ProcessingMode.Processing;
                     clickOnceDialog.IsCanceled = false;
-                    this.ChanteToUpdatingPage();
+                    this.ChangeToUpdatingPage();
                     appDeployment.UpdateAsync();
 
                     if (this.WaitAsyncMethod() == false)
@@ -708,7 +708,7 @@ namespace ZenveTec.ClickOnce
         }
 
         //デバッグ用プロパティ------------------------------
-        public string SystemDeploymentLoction
+        public string SystemDeploymentLocation
         {
             get
             {
@@ -797,7 +797,7 @@ namespace ZenveTec.ClickOnce
             clickOnceDialog.Pane = PaneMode.Check;
         }
 
-        private void ChanteToUpdatingPage()
+        private void ChangeToUpdatingPage()
         {
             clickOnceDialog.Pane = PaneMode.Updating;
         }

@@ -48,7 +48,7 @@ namespace ZenveTec.ClickOnce
         /// SystemDeploymentのアセンブリ本体のファイルパスを文字列で返す。
         /// System.Deployment.Application のファイル・パスを返します。
         /// </summary>
-        public static string GetSystemDeploymentLoction()
+        public static string GetSystemDeploymentLocation()
         {
             Assembly asmSystemDeployment = GetSystemDeploymentAssembly();
             return asmSystemDeployment.Location;
