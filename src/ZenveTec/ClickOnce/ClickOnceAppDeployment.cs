@@ -171,7 +171,7 @@ namespace ZenveTec.ClickOnce
         {
             DeploymentMode deploymentMode = DeploymentMode.Download;
             this.ProcessingMode = ProcessingMode.NoAction;
-            bool isDialogOpener = this.EnterClickOnceDialog();
+            bool wasDialogShowing = this.EnterClickOnceDialog();
             try
             {
                 this.GetDeploymentManifestInfo();
@@ -207,7 +207,7 @@ namespace ZenveTec.ClickOnce
             finally
             {
                 this.CompleteProgressMessage();
-                this.ExitClickOnceDialog(isDialogOpener);
+                this.ExitClickOnceDialog(wasDialogShowing);
             }
             if (ProcessingMode == ProcessingMode.Completed)
             {
@@ -254,7 +254,7 @@ namespace ZenveTec.ClickOnce
         public bool CheckForUpdate()
         {
             this.ProcessingMode = ProcessingMode.NoAction;
-            bool isDialogOpener = this.EnterClickOnceDialog();
+            bool wasDialogShowing = this.EnterClickOnceDialog();
             try
             {
                 using (ClickOnceLog log = new ClickOnceLog())
@@ -276,7 +276,7 @@ namespace ZenveTec.ClickOnce
             {
                 try
                 {
-                    this.ExitClickOnceDialog(isDialogOpener);
+                    this.ExitClickOnceDialog(wasDialogShowing);
                 }
                 catch (Exception ex)
                 {
@@ -337,12 +337,12 @@ namespace ZenveTec.ClickOnce
         private bool GetDeploymentManifestInfo()
         {
             // ダイアログが呼ばれているかどうか
-            bool isDialogOpener = false;
+            bool wasDialogShowing = false;
 
             lock (lockObject)
             {
                 this.ProcessingMode = ProcessingMode.NoAction;
-                isDialogOpener = this.EnterClickOnceDialog();
+                wasDialogShowing = this.EnterClickOnceDialog();
 
                 this.currentLogFilePath = "";
                 this.currentPublisherName = "";
@@ -392,7 +392,7 @@ namespace ZenveTec.ClickOnce
                 }
                 finally
                 {
-                    this.ExitClickOnceDialog(isDialogOpener);
+                    this.ExitClickOnceDialog(wasDialogShowing);
                 }
                 if(ProcessingMode == ProcessingMode.Completed)
                 {
@@ -524,7 +524,7 @@ namespace ZenveTec.ClickOnce
         private bool Update(DeploymentMode mode)
         {
             this.ProcessingMode = ProcessingMode.NoAction;
-            bool isDialogOpener = this.EnterClickOnceDialog();
+            bool wasDialogShowing = this.EnterClickOnceDialog();
             try
             {
                 this.GetDeploymentManifestInfo();
@@ -563,7 +563,7 @@ namespace ZenveTec.ClickOnce
             finally
             {
                 this.CompleteProgressMessage();
-                this.ExitClickOnceDialog(isDialogOpener);
+                this.ExitClickOnceDialog(wasDialogShowing);
             }
 
             if (ProcessingMode == ProcessingMode.Completed)
@@ -750,7 +750,7 @@ namespace ZenveTec.ClickOnce
 
         private bool EnterClickOnceDialog()
         {
-            bool isDialogOpener = this.showingClickOnceDialog;
+            bool wasDialogShowing = this.showingClickOnceDialog;
             if (this.showingClickOnceDialog == false)
             {
                 this.showingClickOnceDialog = true;
@@ -761,12 +761,12 @@ namespace ZenveTec.ClickOnce
             {
                 this.ChangeToConnectingPage();
             }
-            return isDialogOpener;
+            return wasDialogShowing;
         }
 
-        private void ExitClickOnceDialog(bool isDialogOpener)
+        private void ExitClickOnceDialog(bool wasDialogShowing)
         {
-            if (isDialogOpener == false)
+            if (wasDialogShowing == false)
             {
                 this.CloseClickOnceDialog();
                 this.showingClickOnceDialog = false;
