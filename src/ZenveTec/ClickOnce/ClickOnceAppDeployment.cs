@@ -478,13 +478,13 @@ namespace ZenveTec.ClickOnce
                         int assemblyPos = dependedAssemblyPath.LastIndexOf("/");
                         string assemblyRootPath = dependedAssemblyPath.Substring(0, assemblyPos + 1);
 
-                        string assemblyPath = assemblyRootPath + iconFileAttribute.InnerText;
+                        string iconFilePath = assemblyRootPath + iconFileAttribute.InnerText;
 
                         if (isMapFileExtensions == true)
                         {
-                            assemblyPath += ".deploy";
+                            iconFilePath += ".deploy";
                         }
-                        deployment.currentIconFilePath = assemblyPath;
+                        deployment.currentIconFilePath = iconFilePath;
                     }
                 }
                 deployment.ProcessingMode = ProcessingMode.Completed;
@@ -712,8 +712,8 @@ namespace ZenveTec.ClickOnce
         {
             get
             {
-                Assembly entryAssembly = DeploymentUtil.GetSystemDeploymentAssembly();
-                return entryAssembly.Location;
+                Assembly deploymentAssembly = DeploymentUtil.GetSystemDeploymentAssembly();
+                return deploymentAssembly.Location;
             }
         }
 
@@ -721,8 +721,8 @@ namespace ZenveTec.ClickOnce
         {
             get
             {
-                Assembly entryAssembly = DeploymentUtil.GetSystemDeploymentAssembly();
-                return entryAssembly.ImageRuntimeVersion;
+                Assembly deploymentAssembly = DeploymentUtil.GetSystemDeploymentAssembly();
+                return deploymentAssembly.ImageRuntimeVersion;
             }
         }
 
@@ -730,8 +730,8 @@ namespace ZenveTec.ClickOnce
         {
             get
             {
-                Assembly entryAssembly = DeploymentUtil.GetSystemDeploymentAssembly();
-                return entryAssembly.FullName;
+                Assembly deploymentAssembly = DeploymentUtil.GetSystemDeploymentAssembly();
+                return deploymentAssembly.FullName;
             }
         }
         
