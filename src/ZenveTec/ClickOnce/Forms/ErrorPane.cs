@@ -19,10 +19,10 @@ namespace ZenveTec.ClickOnce.Forms
             this.clickonceLogFilePath = logFilePath;
 
             // Get resource stream from System.Deployment.Application.dll assembly.
-            System.Reflection.Assembly a = DeploymentUtil.GetSystemDeploymentAssembly();
+            System.Reflection.Assembly deploymentAssembly = DeploymentUtil.GetSystemDeploymentAssembly();
             // The stream is null when the resource is absent, and the icon is then left empty
             // instead of failing.
-            System.IO.Stream information = a.GetManifestResourceStream(InformationImageName);
+            System.IO.Stream information = deploymentAssembly.GetManifestResourceStream(InformationImageName);
 
             // Pre-process the controls.
             this.InitializeComponent();

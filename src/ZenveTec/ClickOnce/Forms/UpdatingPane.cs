@@ -332,9 +332,9 @@ namespace ZenveTec.ClickOnce.Forms
             string iconFilePath)
         {
             this.parentMainForm = parentForm;
-            Assembly appAssembly = DeploymentUtil.GetSystemDeploymentAssembly();
-            Stream topGraphicStream = appAssembly.GetManifestResourceStream("setup.bmp");
-            Stream iconStream = appAssembly.GetManifestResourceStream("defaultappicon.ico");
+            Assembly deploymentAssembly = DeploymentUtil.GetSystemDeploymentAssembly();
+            Stream topGraphicStream = deploymentAssembly.GetManifestResourceStream("setup.bmp");
+            Stream iconStream = deploymentAssembly.GetManifestResourceStream("defaultappicon.ico");
 
             // This call is required by the Windows.Forms Designer.
             InitializeComponent();
