@@ -52,9 +52,9 @@ namespace ZenveTec.ClickOnce.Forms
         private Form parentMainForm;        // 親フォームへの参照
         /// <summary>
         /// The constructor sets this to Connecting without building a pane, and the progress
-        /// setters test this flag rather than the pane itself.
+        /// setters test this field rather than the pane itself.
         /// </summary>
-        private PaneMode currentPaneFlag;   // 現在、選択されている表示コントロールの種類
+        private PaneMode currentPaneMode;   // 現在、選択されている表示コントロールの種類
         /// <summary>
         /// Passed to ErrorPane when the Error pane is built; it starts as an empty string.
         /// </summary>
@@ -95,7 +95,7 @@ namespace ZenveTec.ClickOnce.Forms
             {
                 // In any other pane the value is dropped, because only UpdatingPane takes progress
                 // text.
-                if (currentPaneFlag == PaneMode.Updating)
+                if (currentPaneMode == PaneMode.Updating)
                     this.currentMainPane.ProgressMessageText = value;
             }
         }
@@ -118,7 +118,7 @@ namespace ZenveTec.ClickOnce.Forms
             {
                 // A percentage set while in Connecting, Check or Error is lost and is not replayed
                 // when Updating is later chosen.
-                if (currentPaneFlag == PaneMode.Updating)
+                if (currentPaneMode == PaneMode.Updating)
                     this.currentMainPane.ProgressPercentage = value;
             }
         }
@@ -376,7 +376,7 @@ namespace ZenveTec.ClickOnce.Forms
             }
 
             // 表示を接続中表示に設定
-            this.currentPaneFlag = PaneMode.Connecting;
+            this.currentPaneMode = PaneMode.Connecting;
         }
 
         /// <summary>
@@ -421,13 +421,13 @@ namespace ZenveTec.ClickOnce.Forms
         /// </summary>
         public PaneMode Pane
         {
-            get { return currentPaneFlag; }
+            get { return currentPaneMode; }
             set
             {
 
-                // The flag changes before the new pane exists, so the progress setters already
+                // The mode changes before the new pane exists, so the progress setters already
                 // test against the new mode.
-                currentPaneFlag = value;
+                currentPaneMode = value;
                 // Layout stays suspended until the new pane is sized and added, then resumes
                 // without an immediate layout pass.
                 this.SuspendLayout();
@@ -443,7 +443,7 @@ namespace ZenveTec.ClickOnce.Forms
 
                 // Each pane's constructor receives the field values as they stand now; for
                 // example, HeaderTitle must already be set when Pane becomes Updating.
-                switch (currentPaneFlag)
+                switch (currentPaneMode)
                 {
                     case PaneMode.Connecting:
                         currentMainPane = new ConnectingPane(this);
