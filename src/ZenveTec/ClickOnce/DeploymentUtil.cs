@@ -24,7 +24,7 @@ namespace ZenveTec.ClickOnce
                 Type t = typeof(System.Deployment.Application.ApplicationDeployment);  // System.Deployment.Application.ApplicationDeployment
 
                 // バージョンを取得します。
-                string ver = t.Assembly.FullName.ToString(); // System.Deployment, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a
+                string ver = t.Assembly.FullName; // System.Deployment, Version=2.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a
 
                 // 「バージョン取得」に成功
                 if (ver.Length > 0)
