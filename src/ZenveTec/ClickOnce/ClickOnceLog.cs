@@ -37,7 +37,7 @@ namespace ZenveTec.ClickOnce
         /// <summary>
         /// カスタム ログ ファイルを識別するプレフィックスを表します。
         /// </summary>
-        private const string prefixcustomLogUrl = "ZenveTec_ClickOnce_CustomLog_";
+        private const string prefixCustomLogUrl = "ZenveTec_ClickOnce_CustomLog_";
 
         /// <summary>
         /// WinINet キャッシュ エントリを作成するときに使用する URL 名を表します。
@@ -60,7 +60,7 @@ namespace ZenveTec.ClickOnce
         {
             // Ticks make the cache URL name differ per instance, so each run gets its own cache
             // entry. The same name is reused in Dispose to commit the file.
-            this.customLogUrl = prefixcustomLogUrl + DateTime.Now.Ticks.ToString();
+            this.customLogUrl = prefixCustomLogUrl + DateTime.Now.Ticks.ToString();
             this.savedLogFilePath = null;
             this.isExecutingCustomLogMode = false;
 
