@@ -70,7 +70,7 @@ namespace kyuyo
 
         static ZeigakuTable zeigakuTable;
         static public TableLoader shouyoZeigakuTable;
-        public static ArrayList kenkouHokenryuoTable;
+        public static ArrayList kenkouHokenryouTable;
         static ArrayList koyouhokenryouTable = new ArrayList();
         static ArrayList todouhukenbetsuKenkouhokenryouTable;
         public static ArrayList TodouhukenList;
@@ -145,7 +145,7 @@ namespace kyuyo
         static void LoadKenkouHokenryouTable()
         {
             string fileName = App.RuntimePath + "/hokenryou.tsv";
-            kenkouHokenryuoTable = new ArrayList();
+            kenkouHokenryouTable = new ArrayList();
 
             if (!File.Exists(fileName))
             {
@@ -181,7 +181,7 @@ namespace kyuyo
                 row.ippanZen = (long)double.Parse(columns[9]);
                 row.ippanHan = (long)double.Parse(columns[10]);
                 if (row.houshuMax < 0) row.houshuMax = long.MaxValue;
-                kenkouHokenryuoTable.Add(row);
+                kenkouHokenryouTable.Add(row);
             }
             
             todouhukenbetsuKenkouhokenryouTable = new ArrayList();
@@ -322,9 +322,9 @@ namespace kyuyo
         public static int FindToukyuuFromHyoujyunHoushuuGetsugaku(long hyoujyunHoushuuGetsugaku)
         {
             int i;
-            for (i = 0; i < kenkouHokenryuoTable.Count; i++)
+            for (i = 0; i < kenkouHokenryouTable.Count; i++)
             {
-                KenkouHokenryouTableRow row = (KenkouHokenryouTableRow)kenkouHokenryuoTable[i];
+                KenkouHokenryouTableRow row = (KenkouHokenryouTableRow)kenkouHokenryouTable[i];
                 if (row.houshuMin <= hyoujyunHoushuuGetsugaku && hyoujyunHoushuuGetsugaku < row.houshuMax)
                 {
                     return i + 1;

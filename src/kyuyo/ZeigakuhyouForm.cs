@@ -52,7 +52,7 @@ namespace kyuyo
 
             // 健康保険・厚生年金保険の保険料額表
             listHokenryou.BeginUpdate();
-            foreach (KenkouHokenryouTableRow row in Calc.kenkouHokenryuoTable)
+            foreach (KenkouHokenryouTableRow row in Calc.kenkouHokenryouTable)
             {
                 ListViewItem lvi = new ListViewItem(row.toukyuu);
                 lvi.SubItems.Add(row.getsugaku.ToString("#,0"));
