@@ -28,7 +28,7 @@ namespace kyuyo {
 		public const int KYUYO_SIKYUU_COUNT = 18;
 		public const int KYUYO_TATEKAE_COUNT = 5;
 		public const int KYUYO_KOUJYO_COUNT = 9;
-		public const int KYUUYO_SYUUKEI_COUNT = 9;
+		public const int KYUYO_SYUUKEI_COUNT = 9;
 		public const int KYUYO_TATEKAE_BEGIN = 3;
 		public static int KAIGOHOKEN_DAI2GOU_HIHOKENSHA_AGE = 40;
 
@@ -37,7 +37,7 @@ namespace kyuyo {
 		public static int PreviewWindowWidth;
 		public static int PreviewWindowHeight;
 		public static string[] shouyoSikyuuKoumokuDefault = new string[ KYUYO_SIKYUU_COUNT ];
-		public static string[] shouyoKoujyoKoumokuDefault = new string[ KYUUYO_SYUUKEI_COUNT ];
+		public static string[] shouyoKoujyoKoumokuDefault = new string[ KYUYO_SYUUKEI_COUNT ];
 		public static int COMPANY_MAX = -1;
 
 		/// <summary>
