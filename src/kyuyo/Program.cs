@@ -72,11 +72,7 @@ namespace kyuyo
 		/// </summary>
 		private static void SplashScreen()
 		{
-			bool NoSpashFlag = true;
-
-			NoSpashFlag = false;
-
-			NoSpashFlag = false;
+			bool NoSpashFlag = false;
 
 			string[] args = System.Environment.GetCommandLineArgs();
 			foreach(string s in args){
