@@ -72,15 +72,15 @@ namespace kyuyo
 		/// </summary>
 		private static void SplashScreen()
 		{
-			bool NoSpashFlag = false;
+			bool showSplash = false;
 
 			string[] args = System.Environment.GetCommandLineArgs();
 			foreach(string s in args){
 				if(s.ToLower() == "-nosplash" || s.ToLower() == "/nosplash"){
-					NoSpashFlag = false;
+					showSplash = false;
 				}
 			}
-			if (NoSpashFlag) {
+			if (showSplash) {
 				SplashForm sf = new SplashForm();
 				sf.ShowDialog();
 			}
