@@ -32,7 +32,7 @@ namespace kyuyo
         {
             public void TestAll()
             {
-                this.TestSishagonnyuu();
+                this.TestSishagonyuu();
                 this.TestInRange();
                 this.TestIsDateOlder();
                 this.TestLTrimZero();
@@ -40,7 +40,7 @@ namespace kyuyo
                 this.TestExtractCityName();
             }
 
-            public void TestSishagonnyuu()
+            public void TestSishagonyuu()
             {
                 Double d = Util.Sishagonyuu(6825.5, 1);
                 Assert(d == 6830);
@@ -120,7 +120,7 @@ namespace kyuyo
 
             public void TestCalcKouseiNenkin()
             {
-                double oldAssumedKoyouKenkouHokenRituHyousuu = App.systemData.kousei_ritsu;
+                double oldKouseiRitsu = App.systemData.kousei_ritsu;
                 App.systemData.kousei_ritsu = 15.35;
 
                 try
@@ -134,7 +134,7 @@ namespace kyuyo
                 }
                 finally
                 {
-                    App.systemData.kousei_ritsu = oldAssumedKoyouKenkouHokenRituHyousuu;
+                    App.systemData.kousei_ritsu = oldKouseiRitsu;
                 }
             }
 
