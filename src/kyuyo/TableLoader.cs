@@ -48,16 +48,16 @@ namespace kyuyo
 			{
 				rows = new ArrayList();
 
-				string	log_csv = null;
-				while ( (log_csv=file.ReadLine()) != null )
+				string	line = null;
+				while ( (line=file.ReadLine()) != null )
 				{
-	                if (log_csv.Length > 0 && log_csv[0] == '#')
+	                if (line.Length > 0 && line[0] == '#')
 	                    // #で始まったら、その行はコメント
 	                    continue;
-	                else if (log_csv.Trim() == "" )
+	                else if (line.Trim() == "" )
 	                    // 空行はスルー
 	                    continue;
-	                string[] values = log_csv.Split( '\t' );
+	                string[] values = line.Split( '\t' );
 					TableLoaderRow  row = new TableLoaderRow( values.Length );
 					for ( int col = 0; col < values.Length; ++col )
 					{
