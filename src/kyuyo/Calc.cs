@@ -533,23 +533,23 @@ namespace kyuyo
             else
             {
                 long haba = 1000;
-                long tmpL3 = 0;
+                long bandStart = 0;
                 if (kyuyogaku <= 1619999)
                 {
                     haba = 1000;
-                    tmpL3 = 1619000;
+                    bandStart = 1619000;
                 }
                 else if (kyuyogaku <= 1623999)
                 {
                     haba = 2000;
-                    tmpL3 = 1620000;
+                    bandStart = 1620000;
                 }
                 else if (kyuyogaku <= 6599999)
                 {
                     haba = 4000;
-                    tmpL3 = 1624000;
+                    bandStart = 1624000;
                 }
-                kyuyogaku2 = kyuyogaku - (kyuyogaku - tmpL3) % haba;
+                kyuyogaku2 = kyuyogaku - (kyuyogaku - bandStart) % haba;
             }
 
             if (kyuyogaku2 <= 650999)
