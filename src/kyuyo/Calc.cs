@@ -344,9 +344,7 @@ namespace kyuyo
         public static long CalcKenkouHoken(long hyoujyunHoushuuGetsugaku, bool dai2gou)
         {
             long ret = 0;
-            double v = 0;
-
-            v = CalcKenkouHokenryouRitsu(dai2gou) * hyoujyunHoushuuGetsugaku;
+            double v = CalcKenkouHokenryouRitsu(dai2gou) * hyoujyunHoushuuGetsugaku;
 
             switch (App.Company.cmp_kenkouhokenround)
             {
@@ -399,9 +397,7 @@ namespace kyuyo
         {
             string filename = App.RuntimePath + "/zeigaku.db";
 
-            DB db = null;
-
-            db = new DB(filename);
+            DB db = new DB(filename);
 
             string key = string.Format("{0:0000}/{1:00}", processYear, processMonth);
             DataRow row = db.GetRow("SELECT * FROM tb_shouyoversion WHERE svr_start <= ? AND svr_end >= ? ORDER BY svr_version DESC LIMIT 1", key, key);
@@ -444,8 +440,7 @@ namespace kyuyo
         public static long CalcTanka(long tanka, float bairitsu)
         {
             double ret = (double)tanka * bairitsu;
-            double tmpD1 = 0.00003;
-            if ((ret - Math.Truncate(ret)) < tmpD1)
+            if ((ret - Math.Truncate(ret)) < 0.00003)
             {
                 ret = Math.Truncate(ret);
             }
