@@ -459,7 +459,7 @@ namespace kyuyo
             long k;
             if (koujyogo <= 135416)
             {
-                k = (long)(54167);
+                k = 54167;
             }
             else if (koujyogo <= 149999)
             {
