@@ -419,7 +419,7 @@ namespace kyuyo
         {
             DateTime day = new DateTime(year, month, DateTime.DaysInMonth(year, month));
             int age = NhUtil.getAge2(birthDate, day);
-            return 40 <= age && age < 65;
+            return Consts.KAIGOHOKEN_DAI2GOU_HIHOKENSHA_AGE <= age && age < 65;
         }
 
 
