@@ -93,7 +93,7 @@ namespace kyuyo
 						db.Execute("delete from tb_value");
 
 						db.Execute("insert into tb_company (cmp_name, cmp_kt_h_h, cmp_kt_h_s, cmp_kt_k_h, cmp_kt_k_s, cmp_kt_kekkin, cmp_kt_hushuurou) values (?,?,?,?,?,?,?)",
-						   	companyName,1.25,1.5,1.35,1.6,8.0,1.0);
+						   	companyName,Calc.HOUTEI_KT_H_H,Calc.HOUTEI_KT_H_S,Calc.HOUTEI_KT_K_H,Calc.HOUTEI_KT_K_S,8.0,1.0);
 						db.Execute("insert into tb_department (dep_sno,dep_name,dep_parentsno) values (0, '', -1);");
 
 						// Adds one unregistered, unprotected row per month, with the pay date on
