@@ -99,7 +99,6 @@ namespace kyuyo
 						// Adds one unregistered, unprotected row per month, with the pay date on
 						// the month's last day; for example, 2016 month 2 gives 2016/02/29.
 						for (int month = 0; month < 12; month++) {
-							DateTime dt = new DateTime((int)processYear, month + 1, 1);
 							db.Execute("insert into tb_kyuyo (kml_month, kml_registered, kml_protected, kml_sikyuubi ) values ( ?, ?, ?, ? ) ",
 								month + 1,
 								0,
@@ -360,8 +359,7 @@ insert into tb_shouyo (
 				}
 
 				// The new file's values are read back, so ProcessYear is the incremented value.
-				KyuyoFile newKyuyo = LoadMetaData(newPath);
-				return newKyuyo;
+				return LoadMetaData(newPath);
 			}
 			catch (Exception e) {
 				// On any failure the new copy is deleted and the exception is rethrown; the source
