@@ -132,8 +132,7 @@ namespace kyuyo
         public long LastInsertID()
         {
             SQLiteCommand cmd = new SQLiteCommand("select last_insert_rowid()", conn );
-            var ret = cmd.ExecuteScalar();
-            return (long) ret;
+            return (long) cmd.ExecuteScalar();
         }
 
         /// <summary>
@@ -144,8 +143,7 @@ namespace kyuyo
         public Object GetOne(string strSQL)
         {
             SQLiteCommand cmd = new SQLiteCommand(strSQL, conn);
-            var ret = cmd.ExecuteScalar();
-            return ret;
+            return cmd.ExecuteScalar();
         }
         public Object GetOne(string strSQL , params Object[] args )
         {
