@@ -686,8 +686,6 @@ namespace kyuyo
 		/// <returns></returns>
 		public static string ExcelCellName(int line,int col)
 		{
-			string retstr = "";
-
 			string column;
 			if(col > 26) {
 				column = char.ConvertFromUtf32(char.ConvertToUtf32("A",0)+(col-1)/26-1)+
@@ -696,9 +694,7 @@ namespace kyuyo
 			else{
 				column = char.ConvertFromUtf32(char.ConvertToUtf32("A",0)+(col-1));
 			}
-			retstr = column + line.ToString();
-
-			return retstr;
+			return column + line.ToString();
 			
 		}
 
@@ -755,8 +751,7 @@ namespace kyuyo
 				string exe = Assembly.GetEntryAssembly().Location;
 				string dir = Path.GetDirectoryName(exe);
 				string ClickOnceDir = startup+"/プログラム/Example Software";
-				string ClickOnceFile = "";
-					ClickOnceFile = ClickOnceDir+"/"+App.ApplicationTitle+".appref-ms";
+				string ClickOnceFile = ClickOnceDir+"/"+App.ApplicationTitle+".appref-ms";
 				string description = App.ApplicationTitle;
 				string icon = Assembly.GetEntryAssembly().Location + ",0";
 
