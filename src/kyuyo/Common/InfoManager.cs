@@ -37,8 +37,8 @@ namespace kyuyo.Common
                 if (!File.Exists(logFilePath))
                 {
                     // ファイルがなければ作成
-                    StreamWriter sw2 = new StreamWriter(logFilePath, false, Encoding.UTF8);
-                    sw2.Close();
+                    StreamWriter sw = new StreamWriter(logFilePath, false, Encoding.UTF8);
+                    sw.Close();
                     File.SetAttributes(logFilePath, FileAttributes.Hidden);
                 }
                 StreamReader sr = new StreamReader(logFilePath, Encoding.UTF8);
