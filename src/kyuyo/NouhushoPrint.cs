@@ -407,10 +407,10 @@ namespace kyuyo
         /// </summary>
         private void CalcOneMonth(int Month)
         {
-            foreach (var KDList in App.EmpList)
+            foreach (var emp in App.EmpList)
             {
                 //考慮する月だけ
-                if (KDList.modifyData.GetKazeiSum(Month - 1) != 0)
+                if (emp.modifyData.GetKazeiSum(Month - 1) != 0)
                 {
                     // Headcount and salary dates depend on nonzero taxable pay, while pay and tax
                     // below are added for every employee.
@@ -424,8 +424,8 @@ namespace kyuyo
                     給与支払年月日2 = App.GetKyuyoData(Month).kml_sikyuubi;
                 }
 
-                支給額 += KDList.modifyData.GetKazeiSum(Month - 1);
-                税額 += KDList.modifyData.GetGensen(Month - 1);
+                支給額 += emp.modifyData.GetKazeiSum(Month - 1);
+                税額 += emp.modifyData.GetGensen(Month - 1);
 
                 // j runs over bonus slots 1 to 4. A slot counts in this month when it is
                 // registered and the month of its payment date equals Month. Because this sits
@@ -436,7 +436,7 @@ namespace kyuyo
                     //今月賞与があれば
                     if (App.GetShouyoData(j).sml_registered && App.GetShouyoData(j).sml_sikyuubi.Month == Month)
                     {
-                        if (KDList.kubun == ShainKubun.Yakuin)
+                        if (emp.kubun == ShainKubun.Yakuin)
                         {
                             if (!isSet役員賞与支払日1)
                             {
@@ -448,11 +448,11 @@ namespace kyuyo
 
                             // The headcount rises only for a nonzero taxable bonus, while the
                             // amounts are added either way.
-                            if (KDList.modifyData.ShouyoKazeiSum(j) != 0)
+                            if (emp.modifyData.ShouyoKazeiSum(j) != 0)
                                 役員賞与人員++;
 
-                            役員賞与支給額 += KDList.modifyData.ShouyoKazeiSum(j);
-                            役員賞与税額 += KDList.modifyData.ShouyoGensen(j);
+                            役員賞与支給額 += emp.modifyData.ShouyoKazeiSum(j);
+                            役員賞与税額 += emp.modifyData.ShouyoGensen(j);
 
                         }
                         else
@@ -465,23 +465,23 @@ namespace kyuyo
 
                             賞与支払年月日2 = App.GetShouyoData(j).sml_sikyuubi;
 
-                            if (KDList.modifyData.ShouyoKazeiSum(j) != 0)
+                            if (emp.modifyData.ShouyoKazeiSum(j) != 0)
                                 賞与人員++;
 
-                            賞与支給額 += KDList.modifyData.ShouyoKazeiSum(j);
-                            賞与税額 += KDList.modifyData.ShouyoGensen(j);
+                            賞与支給額 += emp.modifyData.ShouyoKazeiSum(j);
+                            賞与税額 += emp.modifyData.ShouyoGensen(j);
 
                         }
                     }
                 }
 
                 //年末調整あれば 超過・不足に加算
-                if (KDList.nenmatsutaishou)
+                if (emp.nenmatsutaishou)
                 {
                     // For employees marked for year-end adjustment, the month's value is split by
                     // sign. For example, 5000 adds 5000 to 年末調整超過, -3000 adds 3000 to 年末調整不足, and
                     // zero adds nothing.
-                    NenmatsuData ND = KDList.NenmatsuData;
+                    NenmatsuData ND = emp.NenmatsuData;
 
                     if (ND.GetGakuToShowKyuyoMeisaiForm(Month) > 0)
                     {
