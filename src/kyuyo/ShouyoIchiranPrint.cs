@@ -56,9 +56,9 @@ namespace kyuyo
         private void SetTotal(ShouyoMeisaiData[] allMeisaiData)
         {
             //合計値をｾｯﾄ
-            ShouyoMeisaiData eigyoTotalMeisai = new ShouyoMeisaiData();
-            eigyoTotalMeisai.EmployeeCode = "（合計）";
-            eigyoTotalMeisai.EmployeeFullName = "";
+            ShouyoMeisaiData totalMeisai = new ShouyoMeisaiData();
+            totalMeisai.EmployeeCode = "（合計）";
+            totalMeisai.EmployeeFullName = "";
             long[] sikyuu = new long[18];
             long[] koujyo = new long[9];
             foreach (ShouyoMeisaiData meisai in allMeisaiData)
@@ -74,13 +74,13 @@ namespace kyuyo
             }
             for (int idx = 0; idx < 18; idx++)
             {
-                eigyoTotalMeisai.sms_sikyuu[idx] = sikyuu[idx].ToString();
+                totalMeisai.sms_sikyuu[idx] = sikyuu[idx].ToString();
             }
             for (int idx = 0; idx < 9; idx++)
             {
-                eigyoTotalMeisai.sms_koujyo[idx] = koujyo[idx].ToString();
+                totalMeisai.sms_koujyo[idx] = koujyo[idx].ToString();
             }
-            printMeisaiData[printMeisaiData.Length - 1] = eigyoTotalMeisai;
+            printMeisaiData[printMeisaiData.Length - 1] = totalMeisai;
         }
 
         public override void Print()
