@@ -275,7 +275,7 @@ namespace kyuyo
 			d.EmployeeFullName = "";
 
 			long[] sikyuu = new long[18];
-			long[] kihyo = new long[9];
+			long[] koujyo = new long[9];
 			long[] syuukei = new long[9];
 			foreach (ShouyoMeisaiData dd in allMeisaiData)
 			{
@@ -285,7 +285,7 @@ namespace kyuyo
 				}
 				for (int i = 0; i < 9; ++i)
 				{
-					kihyo[i] += Util.ParseLong(dd.sms_koujyo[i]);
+					koujyo[i] += Util.ParseLong(dd.sms_koujyo[i]);
 					syuukei[i] += Util.ParseLong(dd.sms_syuukei[i]);
 				}
 			}
@@ -295,7 +295,7 @@ namespace kyuyo
 			}
 			for (int i = 0; i < 9; ++i)
 			{
-				d.sms_koujyo[i] = kihyo[i].ToString();
+				d.sms_koujyo[i] = koujyo[i].ToString();
 				d.sms_syuukei[i] = syuukei[i].ToString();
 			}
 			return d;
