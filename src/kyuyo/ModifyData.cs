@@ -20,11 +20,11 @@ namespace kyuyo {
 		public long mod_huyoushinzoku;
 		public int mod_shukkin;
 		/// <summary>
-		/// Kept only in memory in cn, which starts at 0; the tb_modify columns read and written
+		/// Kept only in memory in shouyoKaisuu, which starts at 0; the tb_modify columns read and written
 		/// below do not include it.
 		/// </summary>
 		public int ShouyoKaisuu {
-			get => cn; set => cn = value; 
+			get => shouyoKaisuu; set => shouyoKaisuu = value; 
 		}
 
 
@@ -85,7 +85,7 @@ namespace kyuyo {
 				name, empsno, KazeiHikazeiSum(), IsRousaiJyouyouRoudousha()?"①":"", IsRousaiYakuinRoudoushaAtsukai()?"②":"", IsRousaiRinjiRoudousha()?"③":"",
 				IsKoyou5()?"⑤":"", IsKoyou6()?"⑥":"", IsKoyou8(birthDate, baselineYear)?"⑧":"" ) );
 		}
-		private int cn = 0;
+		private int shouyoKaisuu = 0;
 	}
 
 	/// <summary>
