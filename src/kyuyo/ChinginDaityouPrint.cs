@@ -206,7 +206,7 @@ namespace kyuyo {
 				xlsReportCtrl1.Cell(string.Format("DR{0}", 7)).Value = FormatTime(allSum[3]);
 				xlsReportCtrl1.Cell(string.Format("DR{0}", 8)).Value = FormatTime(allSum[4]);
 				xlsReportCtrl1.Cell(string.Format("DR{0}", 9)).Value = FormatTime(allSum[5]);
-				xlsReportCtrl1.Cell(string.Format("DR{0}", PER_PAGE)).Value = zanYuukyuuSum.ToString("f2");
+				xlsReportCtrl1.Cell(string.Format("DR{0}", 10)).Value = zanYuukyuuSum.ToString("f2");
 				for (int i = 7; i < allSum.Length; ++i) {
 					xlsReportCtrl1.Cell(string.Format("DR{0}", 4 + i)).Value = Util.FormatMoney((long)allSum[i]);
 				}
