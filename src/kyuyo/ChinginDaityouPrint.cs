@@ -208,7 +208,7 @@ namespace kyuyo {
 				xlsReportCtrl1.Cell(string.Format("DR{0}", 9)).Value = FormatTime(allSum[5]);
 				xlsReportCtrl1.Cell(string.Format("DR{0}", 10)).Value = zanYuukyuuSum.ToString("f2");
 				for (int i = 7; i < allSum.Length; ++i) {
-					xlsReportCtrl1.Cell(string.Format("DR{0}", 4 + i)).Value = Util.FormatMoney((long)allSum[i]);
+					xlsReportCtrl1.Cell(string.Format("DR{0}", 4 + i)).Value = Util.FormatMoney(allSum[i]);
 				}
 			}
 			else {
