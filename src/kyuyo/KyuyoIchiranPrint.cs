@@ -59,8 +59,7 @@ namespace kyuyo {
 		}
 
 		private void SetTotal(KyuyoMeisaiData[] allMeisaiData) {
-			KyuyoMeisaiData total = GetTotal(allMeisaiData);
-			printMeisaiData[printMeisaiData.Length - 1] = total;
+			printMeisaiData[printMeisaiData.Length - 1] = GetTotal(allMeisaiData);
 		}
 
 		private KyuyoMeisaiData GetTotal(KyuyoMeisaiData[] allMeisaiData) {

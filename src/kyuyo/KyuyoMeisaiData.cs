@@ -405,8 +405,7 @@ namespace kyuyo
 
 			App.DB.Execute (us);
 
-			long sno = App.DB.LastInsertID ();
-			return sno;
+			return App.DB.LastInsertID ();
 		}
 
 		protected void SetDataToSQLBuilder (ISQLBuilder us)
@@ -647,10 +646,7 @@ namespace kyuyo
 
 		public void Syuukei ()
 		{
-			long noushuu = 0;
-
-			noushuu = Util.ParseLong (this.kms_syuukei [0]) - Util.ParseLong (this.kms_syuukei [1]) + this.TatekaeSum + Nenmatsu;
-			SashihikiSikyuugaku = noushuu;
+			SashihikiSikyuugaku = Util.ParseLong (this.kms_syuukei [0]) - Util.ParseLong (this.kms_syuukei [1]) + this.TatekaeSum + Nenmatsu;
 		}
 
 		// 雇用保険対象者チェック
@@ -722,9 +718,7 @@ namespace kyuyo
                         kms_syuukei9=kms_syuukei1 - kms_syuukei2 + kms_syuukei3 + kms_syuukei4 + kms_syuukei5 + kms_syuukei6 + kms_syuukei7 + kms_syuukei8
                     where
                     " + strWhere;
-            int c = App.DB.Execute(query);
-			
-			return c;
+            return App.DB.Execute(query);
 		}
 
 		// 日割り計算

@@ -22,8 +22,7 @@ namespace kyuyo
 
         public void LoadData()
         {
-            ShouyoData[] shouyoData = App.GetShouyoDataArray();
-            ShouyoData = shouyoData[kaisuu - 1];
+            ShouyoData = App.GetShouyoDataArray()[kaisuu - 1];
 
             ShouyoMeisaiData[] allMeisaiData = ShouyoMeisaiData.LoadAll(ShouyoData.sml_sno);
 

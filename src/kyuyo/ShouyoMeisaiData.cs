@@ -203,8 +203,7 @@ namespace kyuyo
 
 		public long KoujyogoShouyo()
 		{
-			long s = Sousikyuugaku() - Koujyogaku();
-			return Util.ToNonNegative(s);
+			return Util.ToNonNegative(Sousikyuugaku() - Koujyogaku());
 		}
 
 		public long GensenShotokuzei
@@ -246,8 +245,7 @@ namespace kyuyo
 		{
 			get
 			{
-				long n = 0;
-				return n;
+				return 0;
 			}
 		}
 
