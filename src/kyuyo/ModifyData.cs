@@ -219,7 +219,7 @@ namespace kyuyo {
 		}
 		public void Save() {
 			UpdateSQLBuilder usb = new UpdateSQLBuilder( "tb_modify" );
-			for ( int i = 0; i < 16; ++i ) {
+			for ( int i = 0; i < ROW_COUNT; ++i ) {
 				usb.Add( String.Format( "mod_kazeisum{0}", i + 1 ), GetKazeiSum( i ) );
 				usb.Add( String.Format( "mod_hikazeisum{0}", i + 1 ), GetHikazeiSum( i ) );
 				usb.Add( String.Format( "mod_shaho{0}", i + 1 ), GetShaho( i ) );
@@ -241,7 +241,7 @@ namespace kyuyo {
 			InsertSQLBuilder isb = new InsertSQLBuilder( "tb_modify" );
 			isb.Add( "mod_empsno", empsno );
 			isb.Add( "mod_inited", 0 );
-			for ( int i = 1; i <= 16; ++i ) {
+			for ( int i = 1; i <= ROW_COUNT; ++i ) {
 				isb.Add( "mod_kazeisum" + i, 0 );
 				isb.Add( "mod_hikazeisum" + i, 0 );
 				isb.Add( "mod_shaho" + i, 0 );
