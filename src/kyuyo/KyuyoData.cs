@@ -40,27 +40,27 @@ namespace kyuyo
 			d.kml_registered = DB.ToBool(row["kml_registered"]);
 			d.kml_sikyuubi = DB.ToDateTime(row["kml_sikyuubi"]);
 
-			d.kml_kintainame = new string[9];
-			for (int i = 0; i < 9; i++)
+			d.kml_kintainame = new string[Consts.KYUYO_KINTAI_COUNT];
+			for (int i = 0; i < Consts.KYUYO_KINTAI_COUNT; i++)
 			{
 				d.kml_kintainame[i] = DB.ToString(row["kml_kintainame" + (i + 1).ToString()]);
 			}
 
-			d.kml_koujyoname = new string[9];
-			for (int i = 0; i < 9; i++)
+			d.kml_koujyoname = new string[Consts.KYUYO_KOUJYO_COUNT];
+			for (int i = 0; i < Consts.KYUYO_KOUJYO_COUNT; i++)
 			{
 				d.kml_koujyoname[i] = DB.ToString(row["kml_koujyoname" + (i + 1).ToString()]);
 			}
 
-			d.kml_sikyuuname = new string[18];
-			for (int i = 0; i < 18; i++)
+			d.kml_sikyuuname = new string[Consts.KYUYO_SIKYUU_COUNT];
+			for (int i = 0; i < Consts.KYUYO_SIKYUU_COUNT; i++)
 			{
 				d.kml_sikyuuname[i] = DB.ToString(row["kml_sikyuuname" + (i + 1).ToString()]);
 			}
 
 
-			d.kml_tatekaename = new string[5];
-			for (int i = 0; i < 5; i++)
+			d.kml_tatekaename = new string[Consts.KYUYO_TATEKAE_COUNT];
+			for (int i = 0; i < Consts.KYUYO_TATEKAE_COUNT; i++)
 			{
 				d.kml_tatekaename[i] = DB.ToString(row["kml_tatekaename" + (i + 1).ToString()]);
 			}
@@ -110,19 +110,19 @@ namespace kyuyo
 		//勤怠／支給／控除の項目名を、給与の項目設定情報から書き換える
 		public void CopyMeisaiKoumoku()
 		{
-			for (int i = 0; i < 9; i++)
+			for (int i = 0; i < Consts.KYUYO_KINTAI_COUNT; i++)
 			{
 				this.kml_kintainame[i] = App.KyuyoKintaiKoumokuList[i].name;
 			}
-			for (int i = 0; i < 14; i++)
+			for (int i = 0; i < Consts.KYUYO_KAZEI_COUNT; i++)
 			{
 				this.kml_sikyuuname[i] = App.KyuyoKazeiKoumokuList[i].name;
 			}
-			for (int i = 0; i < 4; i++)
+			for (int i = 0; i < Consts.KYUYO_HIKAZEI_COUNT; i++)
 			{
-				this.kml_sikyuuname[14 + i] = App.KyuyoHikazeiKoumokuList[i].name;
+				this.kml_sikyuuname[Consts.KYUYO_KAZEI_COUNT + i] = App.KyuyoHikazeiKoumokuList[i].name;
 			}
-			for (int i = 0; i < 9; i++)
+			for (int i = 0; i < Consts.KYUYO_KOUJYO_COUNT; i++)
 			{
 				this.kml_koujyoname[i] = App.KyuyoKoujyoKoumokuList[i].name;
 			}

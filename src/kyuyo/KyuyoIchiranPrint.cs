@@ -68,14 +68,14 @@ namespace kyuyo {
 			d.EmployeeFullName = "";
 			d.DepartmentName = "";
 
-			long[] allSikyuu = new long[18];
-			long[] allKoujyo = new long[9];
+			long[] allSikyuu = new long[Consts.KYUYO_SIKYUU_COUNT];
+			long[] allKoujyo = new long[Consts.KYUYO_KOUJYO_COUNT];
 			long[] allSyuukei = new long[9];
 			foreach (KyuyoMeisaiData data in allMeisaiData) {
-				for (int i = 0; i < 18; i++) {
+				for (int i = 0; i < Consts.KYUYO_SIKYUU_COUNT; i++) {
 					allSikyuu[i] += Util.ParseLong(data.kms_sikyuu[i]);
 				}
-				for (int i = 0; i < 9; i++) {
+				for (int i = 0; i < Consts.KYUYO_KOUJYO_COUNT; i++) {
 					allKoujyo[i] += Util.ParseLong(data.kms_koujyo[i]);
 				}
 				for (int i = 0; i < 9; i++) {
@@ -83,10 +83,10 @@ namespace kyuyo {
 				}
 			}
 
-			for (int i = 0; i < 18; i++) {
+			for (int i = 0; i < Consts.KYUYO_SIKYUU_COUNT; i++) {
 				d.kms_sikyuu[i] = allSikyuu[i].ToString();
 			}
-			for (int i = 0; i < 9; i++) {
+			for (int i = 0; i < Consts.KYUYO_KOUJYO_COUNT; i++) {
 				d.kms_koujyo[i] = allKoujyo[i].ToString();
 			}
 			for (int i = 0; i < 9; i++) {
@@ -153,13 +153,13 @@ namespace kyuyo {
 				xlsReportCtrl1.Cell("**CompanyName").Value = App.Company.cmp_name;
 				xlsReportCtrl1.Cell("**Department").Value = departmentName;
 
-				for (int j = 0; j < 18; j++) {
+				for (int j = 0; j < Consts.KYUYO_SIKYUU_COUNT; j++) {
 					xlsReportCtrl1.Cell(string.Format("**SikyuuName{0}", j + 1)).Value = KyuyoData.kml_sikyuuname[j];
 				}
-				for (int j = 0; j < 9; j++) {
+				for (int j = 0; j < Consts.KYUYO_KOUJYO_COUNT; j++) {
 					xlsReportCtrl1.Cell(string.Format("**KoujyoName{0}", j + 1)).Value = KyuyoData.kml_koujyoname[j];
 				}
-				for (int j = 0; j < 5; j++) {
+				for (int j = 0; j < Consts.KYUYO_TATEKAE_COUNT; j++) {
 					xlsReportCtrl1.Cell(string.Format("**TatekaeName{0}", j + 1)).Value = KyuyoData.kml_tatekaename[j];
 				}
 
@@ -183,22 +183,22 @@ namespace kyuyo {
 				xlsReportCtrl1.Cell("**Code" + i.ToString()).Value = meisai.EmployeeCode;
 				xlsReportCtrl1.Cell("**Name" + i.ToString()).Value = meisai.EmployeeFullName;
 
-				for (int k = 0; k < 14; k++) {
+				for (int k = 0; k < Consts.KYUYO_KAZEI_COUNT; k++) {
 					xlsReportCtrl1.Cell(string.Format("**Sikyuu{0}_{1}", k + 1, i)).Value = Util.ParseLong(meisai.kms_sikyuu[k]);
 				}
 				xlsReportCtrl1.Cell("**KazeiKei" + i.ToString()).Value = meisai.KazeiSum;
-				for (int k = 0; k < 4; k++) {
-					xlsReportCtrl1.Cell(string.Format("**Sikyuu{0}_{1}", 14 + k + 1, i)).Value = Util.ParseLong(meisai.kms_sikyuu[k + 14]);
+				for (int k = 0; k < Consts.KYUYO_HIKAZEI_COUNT; k++) {
+					xlsReportCtrl1.Cell(string.Format("**Sikyuu{0}_{1}", Consts.KYUYO_KAZEI_COUNT + k + 1, i)).Value = Util.ParseLong(meisai.kms_sikyuu[k + Consts.KYUYO_KAZEI_COUNT]);
 				}
 				xlsReportCtrl1.Cell("**HikazeiKei" + i.ToString()).Value = meisai.HikazeiSum;
 				xlsReportCtrl1.Cell("**SikyuuKei" + i.ToString()).Value = meisai.KazeiSum + meisai.HikazeiSum;
 				xlsReportCtrl1.Cell("**ShahoKei" + i.ToString()).Value = meisai.ShahoKei;
 				xlsReportCtrl1.Cell("**ShahoKoujyogo" + i.ToString()).Value = meisai.KoujyogoKyuyo;
-				for (int k = 0; k < 9; k++) {
+				for (int k = 0; k < Consts.KYUYO_KOUJYO_COUNT; k++) {
 					xlsReportCtrl1.Cell(string.Format("**Koujyo{0}_{1}", k + 1, i)).Value = Util.ParseLong(meisai.kms_koujyo[k]);
 				}
 				xlsReportCtrl1.Cell("**KoujyoKei" + i.ToString()).Value = meisai.KoujyoSum;
-				for (int k = 0; k < 5; k++) {
+				for (int k = 0; k < Consts.KYUYO_TATEKAE_COUNT; k++) {
 					xlsReportCtrl1.Cell(string.Format("**Tatekae{0}_{1}", k + 1, i)).Value = meisai.GetTatekae(k);
 				}
 				if (App.Company.IsDoNenmatsu(month)) xlsReportCtrl1.Cell("**Nenmatsu" + i.ToString()).Value = meisai.Nenmatsu;

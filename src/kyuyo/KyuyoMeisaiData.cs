@@ -126,13 +126,13 @@ namespace kyuyo
 
 		public string kms_yuukyuushutoku = "";
 		public string kms_yuukyuunokori = "";
-		public string[] kms_kintai = new string[9];
+		public string[] kms_kintai = new string[Consts.KYUYO_KINTAI_COUNT];
 		const string selectSQL = "select a.*,emp_code,emp_lname,emp_fname,dep_sno,dep_name from tb_kyuyomeisai a,tb_employee b,tb_department c ";
 
         public string kms_over60 = "";
-        public string[] kms_sikyuu = new string[18];
+        public string[] kms_sikyuu = new string[Consts.KYUYO_SIKYUU_COUNT];
 
-        public string[] kms_koujyo = new string[9];
+        public string[] kms_koujyo = new string[Consts.KYUYO_KOUJYO_COUNT];
 
         public string[] kms_syuukei = new string[9];
 
@@ -509,7 +509,7 @@ namespace kyuyo
 		public long KazeiSum {
 			get {
 				long l = 0;
-				for (int i = 0; i < 14;	// 課税項目は最初の
+				for (int i = 0; i < Consts.KYUYO_KAZEI_COUNT;	// 課税項目は最初の
 				     i++) {						// 14項目
 					l += Util.ParseLong (this.kms_sikyuu [i]);
 				}
@@ -520,8 +520,8 @@ namespace kyuyo
 		public long HikazeiSum {
 			get {
 				long l = 0;
-				for (int i = 0; i < 4; i++) {
-					l += Util.ParseLong (this.kms_sikyuu [14 + i]);
+				for (int i = 0; i < Consts.KYUYO_HIKAZEI_COUNT; i++) {
+					l += Util.ParseLong (this.kms_sikyuu [Consts.KYUYO_KAZEI_COUNT + i]);
 				}
 				return l;
 			}
@@ -562,9 +562,9 @@ namespace kyuyo
 		public long TatekaeSum {
 			get {
 				long l = 0;
-				for (int i = 0; i < 5; i++) {
+				for (int i = 0; i < Consts.KYUYO_TATEKAE_COUNT; i++) {
 					// 控除の項目3つ飛ばし
-					l += Util.ParseLong (this.kms_syuukei [3 + i]);
+					l += Util.ParseLong (this.kms_syuukei [Consts.KYUYO_TATEKAE_BEGIN + i]);
 				}
 				return l;
 			}
@@ -615,7 +615,7 @@ namespace kyuyo
 
 		public long GetTatekae (int idx)
 		{
-			return Util.ParseLong (this.kms_syuukei [3 + idx]);
+			return Util.ParseLong (this.kms_syuukei [Consts.KYUYO_TATEKAE_BEGIN + idx]);
 		}
 
 		public static void InitKoumokuName (long month)
@@ -626,16 +626,16 @@ namespace kyuyo
 
 			UpdateSQLBuilder us = new UpdateSQLBuilder ("tb_kyuyo");
 
-			for (int i = 0; i < 9; i++) {
+			for (int i = 0; i < Consts.KYUYO_KINTAI_COUNT; i++) {
 				us.Add (string.Format ("kml_kintainame{0}", i + 1), App.KyuyoKintaiKoumokuList [i].name);
 			}
-			for (int i = 0; i < 14; i++) {
+			for (int i = 0; i < Consts.KYUYO_KAZEI_COUNT; i++) {
 				us.Add (string.Format ("kml_sikyuuname{0}", i + 1), App.KyuyoKazeiKoumokuList [i].name);
 			}
-			for (int i = 0; i < 4; i++) {
-				us.Add (string.Format ("kml_sikyuuname{0}", 14 + i + 1), App.KyuyoHikazeiKoumokuList [i].name);
+			for (int i = 0; i < Consts.KYUYO_HIKAZEI_COUNT; i++) {
+				us.Add (string.Format ("kml_sikyuuname{0}", Consts.KYUYO_KAZEI_COUNT + i + 1), App.KyuyoHikazeiKoumokuList [i].name);
 			}
-			for (int i = 0; i < 9; i++) {
+			for (int i = 0; i < Consts.KYUYO_KOUJYO_COUNT; i++) {
 				us.Add (string.Format ("kml_koujyoname{0}", i + 1), App.KyuyoKoujyoKoumokuList [i].name);
 			}
 

@@ -122,7 +122,7 @@ namespace kyuyo
                     this.xlsReportCtrl1.Cell(string.Format("**DedT{0}{1:d2}", i, j + 1)).Value = data.KyuyoData.kml_koujyoname[j];
                     this.xlsReportCtrl1.Cell(string.Format("**DedV{0}{1:d2}", i, j + 1)).Value = Util.ZeroToBlank(Util.FormatMoney(data.kms_koujyo[j]));
                 }
-                for (int j = 0; j < 5; j++)
+                for (int j = 0; j < Consts.KYUYO_TATEKAE_COUNT; j++)
                 {
                     // The five name cells use item numbers 04 to 08 because the totals occupy the
                     // lower numbers.
