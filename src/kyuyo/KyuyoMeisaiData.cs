@@ -194,7 +194,7 @@ namespace kyuyo
 			return kdata;
 		}
 
-		// dep_sno=0 で全喧伝
+		// dep_sno=0 で全件
 		public static KyuyoMeisaiData[] FindByMonth (long month, long dep_sno)
 		{
 			DataRowCollection rows;
