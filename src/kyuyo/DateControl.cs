@@ -32,7 +32,7 @@ namespace kyuyo
         /// <summary>
         /// Backing delegate for UserChanged; only DateControl_Validating invokes it.
         /// </summary>
-        EventHandler be;
+        EventHandler userChanged;
         /// <summary>
         /// Date held when focus entered; only its year, month and day are compared when deciding
         /// whether to raise UserChanged.
@@ -46,9 +46,9 @@ namespace kyuyo
         public event EventHandler UserChanged
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { be += value; }
+            add { userChanged += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { be -= value; }
+            remove { userChanged -= value; }
         }
 
         /// <summary>
@@ -207,7 +207,7 @@ namespace kyuyo
                     DateTime dt = new DateTime();
                     SetDateTime(dt);
                     if (OriginalDateTime.Year != dt.Year || OriginalDateTime.Month != dt.Month || OriginalDateTime.Day != dt.Day)
-                        if (be != null) be(this, new EventArgs());
+                        if (userChanged != null) userChanged(this, new EventArgs());
                 }
                 else
                 {
@@ -234,11 +234,11 @@ namespace kyuyo
                 }
 
 
-                if (be != null)
+                if (userChanged != null)
                 {
                     DateTime dt2 = GetDateTime();
                     if (OriginalDateTime.Year != dt2.Year || OriginalDateTime.Month != dt2.Month || OriginalDateTime.Day != dt2.Day)
-                        be(this, new EventArgs());
+                        userChanged(this, new EventArgs());
                 }
             }
 
