@@ -191,7 +191,7 @@ namespace kyuyo
                 this.rbSearchByCode.Checked = true;
             }
 
-            MyForm.InitToopTip(toolTip1);
+            MyForm.InitToolTip(toolTip1);
         }
 
         private void treeView_ItemDrag(object sender, ItemDragEventArgs e)

@@ -206,7 +206,7 @@ namespace kyuyo
         /// ToolTip の初期設定
         /// </summary>
         /// <param name="toolTip"></param>
-        public static void InitToopTip(ToolTip toolTip)
+        public static void InitToolTip(ToolTip toolTip)
         {
             toolTip.InitialDelay = 100;
             toolTip.AutoPopDelay = 5000000;
