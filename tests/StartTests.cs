@@ -195,7 +195,7 @@ namespace kyuyo.Tests
 				{
 					main.Shown += delegate {
 						foreach (string button in new[] { "btnSyouyo", "button1", "btnMenuKyuuryou", "btnKyuyoSikyuubiSettei", "btnNenmatu",
-								"btnNenmatsuPrint", "btnHuyou", "btnEmployeeInfo", "btnImportEmploee", "btnNenmatu", "btnInfo" })
+								"btnNenmatsuPrint", "btnHuyou", "btnEmployeeInfo", "btnImportEmployee", "btnNenmatu", "btnInfo" })
 							Find<Button>(main, button).PerformClick();
 						((ContextMenuStrip)typeof(MainForm).GetField("contextMenuStrip1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
 							.GetValue(main)).Items["バージョン情報VToolStripMenuItem"].PerformClick();

@@ -831,7 +831,7 @@ namespace kyuyo
             App.SetStatusLabel(Application.ProductName + "を終了します。");
         }
 
-        private void btnImportEmploee_Click(object sender, EventArgs e)
+        private void btnImportEmployee_Click(object sender, EventArgs e)
         {
             using (ImportEmployeeForm frm = new ImportEmployeeForm())
             {
@@ -1227,7 +1227,7 @@ namespace kyuyo
        private Button btnKyuyoMonth12;
        private Button btnCalcForm;
        private Panel panel2;
-       private Button btnImportEmploee;
+       private Button btnImportEmployee;
        private Button btnExportEmployee;
        private LabelGradient.LabelGradient labelGradient1;
        private Button btnRouhoShinkokusho;
@@ -1273,7 +1273,7 @@ namespace kyuyo
             this.btnCompanyInfo = new System.Windows.Forms.Button();
             this.btnEmployeeInfo = new System.Windows.Forms.Button();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.btnImportEmploee = new System.Windows.Forms.Button();
+            this.btnImportEmployee = new System.Windows.Forms.Button();
             this.btnExportEmployee = new System.Windows.Forms.Button();
             this.btnVersion = new System.Windows.Forms.Button();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
@@ -1490,24 +1490,24 @@ namespace kyuyo
             // 
             // panel2
             // 
-            this.panel2.Controls.Add(this.btnImportEmploee);
+            this.panel2.Controls.Add(this.btnImportEmployee);
             this.panel2.Controls.Add(this.btnExportEmployee);
             this.panel2.Location = new System.Drawing.Point(10, 276);
             this.panel2.Name = "panel2";
             this.panel2.Size = new System.Drawing.Size(976, 26);
             this.panel2.TabIndex = 21;
             // 
-            // btnImportEmploee
+            // btnImportEmployee
             // 
-            this.btnImportEmploee.Location = new System.Drawing.Point(81, 0);
-            this.btnImportEmploee.Name = "btnImportEmploee";
-            this.btnImportEmploee.Size = new System.Drawing.Size(75, 25);
-            this.btnImportEmploee.TabIndex = 1;
-            this.btnImportEmploee.TabStop = false;
-            this.btnImportEmploee.Tag = "社員情報をCSVファイルから取り込みます。";
-            this.btnImportEmploee.Text = "インポート";
-            this.btnImportEmploee.UseVisualStyleBackColor = true;
-            this.btnImportEmploee.Click += new System.EventHandler(this.btnImportEmploee_Click);
+            this.btnImportEmployee.Location = new System.Drawing.Point(81, 0);
+            this.btnImportEmployee.Name = "btnImportEmployee";
+            this.btnImportEmployee.Size = new System.Drawing.Size(75, 25);
+            this.btnImportEmployee.TabIndex = 1;
+            this.btnImportEmployee.TabStop = false;
+            this.btnImportEmployee.Tag = "社員情報をCSVファイルから取り込みます。";
+            this.btnImportEmployee.Text = "インポート";
+            this.btnImportEmployee.UseVisualStyleBackColor = true;
+            this.btnImportEmployee.Click += new System.EventHandler(this.btnImportEmployee_Click);
             // 
             // btnExportEmployee
             // 
@@ -1695,7 +1695,7 @@ namespace kyuyo
             this.btnDummy2.Tag = "社員情報をCSVファイルから取り込みます。";
             this.btnDummy2.Text = "ダミー２";
             this.btnDummy2.UseVisualStyleBackColor = true;
-            this.btnDummy2.Click += new System.EventHandler(this.btnImportEmploee_Click);
+            this.btnDummy2.Click += new System.EventHandler(this.btnImportEmployee_Click);
             this.btnDummy2.MouseEnter += new System.EventHandler(this.ShowDescription);
             // 
             // btnDummy1
