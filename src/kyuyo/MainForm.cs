@@ -242,8 +242,7 @@ namespace kyuyo
             CompanyForm frm = new CompanyForm();
             frm.TopLevel = false;
             frm.Visible = true;
-            bool r = SwitchForm(frm);
-            if (r == false)
+            if (SwitchForm(frm) == false)
                 return;
             HighlightButton((Button)sender);
             HideSubMenusPanels();
@@ -291,8 +290,7 @@ namespace kyuyo
             }
             f.SetInitialFocus();
 
-            bool r = SwitchForm(f);
-            if (r == false)
+            if (SwitchForm(f) == false)
                 return;
             HideSubMenusPanels();
             panel2.Show();
@@ -337,8 +335,7 @@ namespace kyuyo
             k.TopLevel = false;
             k.MainForm = this;
             k.Visible = true;
-            EmployeeData emp;
-            if ((emp = App.GetEmployee(App.GlobalEmployeeSno))!=null)
+            if (App.GetEmployee(App.GlobalEmployeeSno) != null)
             {
                 //グローバル変数に何かが入っていれば、それを見せる
                 k.ShowDataBySno(App.GlobalEmployeeSno);
@@ -348,8 +345,7 @@ namespace kyuyo
                 k.Init();
             }
 
-            bool r = SwitchForm(k);
-            if (r == false)
+            if (SwitchForm(k) == false)
                 return;
             HideSubMenusPanels();
             panelSubMenu1.Show();
@@ -396,8 +392,7 @@ namespace kyuyo
             f.TopLevel = false;
             f.MainForm = this;
             f.Visible = true;
-            EmployeeData emp;
-            if ((emp = App.GetEmployee(App.GlobalEmployeeSno)) != null)
+            if (App.GetEmployee(App.GlobalEmployeeSno) != null)
             {
                 //グローバル変数に何かが入っていれば、それを見せる
                 f.Kaisuu = kaisuu;
@@ -408,8 +403,7 @@ namespace kyuyo
                 f.Init();
             }
 
-            bool r = SwitchForm(f);
-            if (r == false)
+            if (SwitchForm(f) == false)
                 return;
 
             HideSubMenusPanels();
@@ -673,8 +667,7 @@ namespace kyuyo
             f.TopLevel = false;
             f.MainForm = this;
             f.Visible = true;
-            EmployeeData emp;
-            if ((emp = App.GetEmployee(App.GlobalEmployeeSno)) != null)
+            if (App.GetEmployee(App.GlobalEmployeeSno) != null)
             {
                 //グローバル変数に何かが入っていれば、それを見せる
                 f.ShowDataBySno(App.GlobalEmployeeSno);
@@ -684,8 +677,7 @@ namespace kyuyo
                 f.Init();
             }
 
-            bool r = SwitchForm(f);
-            if (r == false)
+            if (SwitchForm(f) == false)
                 return;
             HideSubMenusPanels();
             panelSubMenu4.Show();
