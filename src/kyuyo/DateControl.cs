@@ -77,7 +77,7 @@ namespace kyuyo
                     // For example, era "平成", year "26", month "04" and day "01" give "平成26年4月1日"
                     // in the culture's format, which parses to 2014/04/01.
                     string str = cmbGengou.Text + txtYear.Text + "年" + txtMonth.Text + "月" + txtDay.Text + "日";
-                    DateTime dt = new DateTime();
+                    DateTime dt;
                     if (DateTime.TryParseExact(str, "ggyy年M月d日", culture, DateTimeStyles.None, out dt))
                     {
                         return dt.ToString("yyyy/MM/dd"); // "2014/04/01"
@@ -169,18 +169,16 @@ namespace kyuyo
         {
             using (GregorianDateForm frm = new GregorianDateForm())
             {
-                Point p = txtDay.PointToScreen(new Point(0, 0));
                 frm.StartPosition = FormStartPosition.Manual;
-                frm.Location = p;
+                frm.Location = txtDay.PointToScreen(new Point(0, 0));
                 DateTime dt_cur;
                 if (DateTime.TryParse(this.StrDate, out dt_cur))
                 {
                     frm.SetSelectedDate(dt_cur);
                 }
-                DialogResult result = frm.ShowDialog();
-                DateTime dt = frm.GetSelectedDate();
+                frm.ShowDialog();
 
-                SetDateTime(dt);
+                SetDateTime(frm.GetSelectedDate());
             }
         }
 
