@@ -640,9 +640,9 @@ namespace kyuyo
 			return gaku;
 		}
 
-		public bool IsKahu()	{	return empData.kahukubun == 1;	}
-		public bool IsTokubetsuKahu()	{	return empData.kahukubun == 2;	}
-		public bool IsKaotto()	{	return empData.kahukubun == 3;	}
+		public bool IsKahu()	{	return empData.kahukubun == KAHU;	}
+		public bool IsTokubetsuKahu()	{	return empData.kahukubun == TOKUBETSU_KAHU;	}
+		public bool IsKaotto()	{	return empData.kahukubun == KAOTTO;	}
 		public bool IsKinrouGakusei() { return empData.kinrougakuseikubun; }
 		public bool IsHonninShougaisha() { return empData.shougaishakubun == 1; }
 		public bool IsHonninTokubetsuShougaisha() { return empData.shougaishakubun == 2; }
