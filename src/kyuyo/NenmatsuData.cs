@@ -419,7 +419,7 @@ namespace kyuyo
 		{
 			Int64 result = 0;
 			
-			result += 配偶者が控除対象となる配偶者所得の最大つまり380000;
+			result += KISOKOUJYO;
 
 			if ( empData.shougaishakubun == 1 )
 				result += 270000;
@@ -457,7 +457,7 @@ namespace kyuyo
 
 		public Int64 Calc16_KisoKoujyo()
 		{
-			return 配偶者が控除対象となる配偶者所得の最大つまり380000;
+			return KISOKOUJYO;
 		}
 
 		public Int64 Calc16_Haiguusha()
