@@ -769,7 +769,7 @@ namespace kyuyo
 				xlsReportCtrl1.Cell("koujyogoukei"+pos).Value = "";
 				xlsReportCtrl1.Cell("gensentyousyu"+pos).Value = dat.empData.modifyData.年間源泉徴収税額計;
 			}
-			if (dat.empData.HasHaiguusha() && dat.nmt_haiguushashotoku <= 380000)
+			if (dat.empData.HasHaiguusha() && dat.nmt_haiguushashotoku <= NenmatsuData.配偶者が控除対象となる配偶者所得の最大つまり380000)
 			{
 				if (dat.empData.Kouran)
 					xlsReportCtrl1.Cell("ari"+pos).Value = "＊";
