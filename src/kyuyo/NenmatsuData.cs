@@ -47,8 +47,7 @@ namespace kyuyo
 		{
 			get
 			{
-				Int64 result = nmt_result + nmt_yokunenresult;
-				return result;
+				return nmt_result + nmt_yokunenresult;
 			}
 		}
 
@@ -321,8 +320,7 @@ namespace kyuyo
 
 		public Int64 Calc9()
 		{
-			Int64 total = Calc7();
-			return Calc.KyuyoShotokuKoujyogoKyuyo(total);
+			return Calc.KyuyoShotokuKoujyogoKyuyo(Calc7());
 		}
 
 		//--------
@@ -604,14 +602,12 @@ namespace kyuyo
 
 		public Int64 HonnenGaku()	// 還付-徴収
 		{
-			Int64 result = Calc26() - Calc28();
-			return result;
+			return Calc26() - Calc28();
 		}
 
 		public Int64 YokunenGaku()	// 還付-徴収
 		{
-			Int64 result = Calc27() - Calc29();
-			return result;
+			return Calc27() - Calc29();
 		}
 
 		public Int64 GetGakuToShowKyuyoMeisaiForm(int month)
