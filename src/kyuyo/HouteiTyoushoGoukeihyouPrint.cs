@@ -29,8 +29,7 @@ namespace kyuyo
             }
             foreach (EmployeeData empData in App.EmpList)
             {
-                NenmatsuData nenmatsuData = null;
-                nenmatsuData = NenmatsuData.Load(empData.sno);
+                NenmatsuData nenmatsuData = NenmatsuData.Load(empData.sno);
                 nenmatsuData.LoadShouyoData();
                 if (empData.huyouShinzokuData == null)
                     empData.LoadHuyouShinzokuData();
