@@ -489,13 +489,13 @@ namespace kyuyo
 				xlsReportCtrl1.Cell("P8").Value		= Util.FormatMoney2(dat.nmt_zenshotokuzei);
 			}
 
-			string hasu, hasu1;
+			string shiharaiMonth, shiharaiDay;
 			for (int i = 1; i <= 12; ++i)
 			{
 				// 給与支払額および社会保険料等の金額（支給月）
-				dat.GetSikyuubi(i, out hasu, out hasu1);
-				xlsReportCtrl1.Cell("E"+(9+2*i)).Value = hasu;
-				xlsReportCtrl1.Cell("F"+(9+2*i)).Value = hasu1;
+				dat.GetSikyuubi(i, out shiharaiMonth, out shiharaiDay);
+				xlsReportCtrl1.Cell("E"+(9+2*i)).Value = shiharaiMonth;
+				xlsReportCtrl1.Cell("F"+(9+2*i)).Value = shiharaiDay;
 				// 給与支払額および社会保険料等の金額（総支給金額）
 				xlsReportCtrl1.Cell("G"+(9+2*i)).Value = Util.FormatMoney2(dat.Sousikyuugaku(i));
 				// 給与支払額および社会保険料等の金額（控除額合計）
