@@ -908,17 +908,17 @@ namespace kyuyo
 			totalColumn = new long[59];
 
 			int idxColumn = 0;
-			bool flag=false;
+			bool pageOpen=false;
 			for (int i = 0; i < NenmatsuForm.PrintNenmatsuData.Length; ++i)
 			{
 				if (selectEmployeeForm.IsChecked(NenmatsuForm.PrintNenmatsuData[i].empData.sno))
 				{
-					if (!flag)
+					if (!pageOpen)
 					{
 					xlsReportCtrl1.Page.Begin("年末調整一覧表", "1");
 					xlsReportCtrl1.Cell("**CompanyName").Value = App.Company.cmp_name;
 					xlsReportCtrl1.Cell("**Nendo").Value = string.Format("年末調整一覧表 ({0}{1}年分）", App.ProcessYearGengou, App.ProcessYearWareki);
-					flag=true;
+					pageOpen=true;
 					}
 					SetIchiranhyouDataColumn(idxColumn, NenmatsuForm.PrintNenmatsuData[i]);
 					++idxColumn;
@@ -926,7 +926,7 @@ namespace kyuyo
 					{
 						xlsReportCtrl1.Page.End();
 						idxColumn = 0;
-						flag=false;
+						pageOpen=false;
 					}
 				}			
 			}
@@ -934,7 +934,7 @@ namespace kyuyo
 			SetIchiranhyouDataColumnTotal(idxColumn);
 
 			// 総計のために新しいページを開いた場合も閉じる
-			if (flag || idxColumn == 0)
+			if (pageOpen || idxColumn == 0)
 				xlsReportCtrl1.Page.End();
 		}
 
@@ -1216,18 +1216,18 @@ namespace kyuyo
 			al.Sort(new NenmatsuDataComparator(NenmatsuDataComparator.NenmatsuDataComparatorKey.Code));
 			int pageCnt = 0;
 			int arrayPos = 0;
-			bool flag=false;	// ページ伝票が開かれているかのフラグ
+			bool pageOpen=false;	// ページ伝票が開かれているかのフラグ
 			kahusokuKanpuTotal = 0;
 			kahusokuTyoushuuTotal = 0;
 			kahusokuKanpuNinzuu = 0;
 			kahusokuTyoushuuNinsuu = 0;
 			for (int i = 0; i < al.Count; ++i)
 			{
-				if (!flag)		// ページ伝票の開始
+				if (!pageOpen)		// ページ伝票の開始
 				{
 					xlsReportCtrl1.Page.Begin("過不足一覧表", "1");
 					++pageCnt;
-					flag=true;
+					pageOpen=true;
 
 					xlsReportCtrl1.Cell("B7").Value = App.Company.cmp_name;
 					xlsReportCtrl1.Cell("C5").Value = string.Format("年末調整過不足額一覧表（{0}{1}年分）", Util.WarekiGengou((int)App.ProcessYear), Util.WarekiYear((int)App.ProcessYear));
@@ -1250,10 +1250,10 @@ namespace kyuyo
 				{
 					xlsReportCtrl1.Page.End();	// ページ伝票の閉じる
 					arrayPos = 0;
-					flag=false;
+					pageOpen=false;
 				}
 			}
-			if (flag)	// 閉じてなかったら
+			if (pageOpen)	// 閉じてなかったら
 			{
 				xlsReportCtrl1.Page.End();	// ページ伝票の閉じる
 			}
@@ -1331,15 +1331,15 @@ namespace kyuyo
 			xlsReportCtrl1.Start.File();
 
 			int kyuyoShiharaiHoukokushoPos = 1;
-			bool flag=false;
+			bool pageOpen=false;
 			SoukatsuhyouData[] sks = SoukatsuhyouData.LoadAll();
 			isSoukatsuhyouDataEmpty = (sks.Length == 0);
 			for (int i = 0; i < sks.Length; ++i)
 			{
-				if (!flag)
+				if (!pageOpen)
 				{
 					xlsReportCtrl1.Page.Begin("総括表", "1");
-					flag=true;
+					pageOpen=true;
 				}
 				SetSoukatsuhyouDataSub(sks[i], kyuyoShiharaiHoukokushoPos);
 				++kyuyoShiharaiHoukokushoPos;
@@ -1347,10 +1347,10 @@ namespace kyuyo
 				{
 					xlsReportCtrl1.Page.End();
 					kyuyoShiharaiHoukokushoPos=1;
-					flag=false;
+					pageOpen=false;
 				}
 			}
-			if (flag)
+			if (pageOpen)
 				xlsReportCtrl1.Page.End();
 		}
 
