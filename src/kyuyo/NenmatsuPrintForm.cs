@@ -967,7 +967,7 @@ namespace kyuyo
 		private void SetIchiranhyouDataColumn(int col, NenmatsuData dat)
 		{
 			string[] cell = new string[] {"F", "H", "J", "L", "N", "P", "R", "T", "V", "X"};
-			long vv;
+			long amount;
 			string cno = cell[col];
 			string cno1 = char.ConvertFromUtf32(char.ConvertToUtf32(cno,0)+1);
 
@@ -978,121 +978,121 @@ namespace kyuyo
 			xlsReportCtrl1.Cell(cno1+"6").Value = dat.empData.nenmatsutaishou ? "対象" : "非対象";
 			xlsReportCtrl1.Cell(cno+"7").Value = EmployeeData.GetZaishokukubunString(dat.empData.zaishokukubun);
 
-			xlsReportCtrl1.Cell(cno+"8").Value = Util.FormatMoney(vv = dat.Calc1());
-			totalColumn[8] += vv;
-			xlsReportCtrl1.Cell(cno+"9").Value = Util.FormatMoney(vv = dat.Calc2());
-			totalColumn[9] += vv;
-			xlsReportCtrl1.Cell(cno+"10").Value = Util.FormatMoney(vv = dat.Calc3());
-			totalColumn[10] += vv;
-			xlsReportCtrl1.Cell(cno+"11").Value = Util.FormatMoney(vv = dat.Calc4());
-			totalColumn[11] += vv;
-			xlsReportCtrl1.Cell(cno+"12").Value = Util.FormatMoney(vv = dat.Calc5());
-			totalColumn[12] += vv;
-			xlsReportCtrl1.Cell(cno+"13").Value = Util.FormatMoney(vv = dat.Calc6());
-			totalColumn[13] += vv;
+			xlsReportCtrl1.Cell(cno+"8").Value = Util.FormatMoney(amount = dat.Calc1());
+			totalColumn[8] += amount;
+			xlsReportCtrl1.Cell(cno+"9").Value = Util.FormatMoney(amount = dat.Calc2());
+			totalColumn[9] += amount;
+			xlsReportCtrl1.Cell(cno+"10").Value = Util.FormatMoney(amount = dat.Calc3());
+			totalColumn[10] += amount;
+			xlsReportCtrl1.Cell(cno+"11").Value = Util.FormatMoney(amount = dat.Calc4());
+			totalColumn[11] += amount;
+			xlsReportCtrl1.Cell(cno+"12").Value = Util.FormatMoney(amount = dat.Calc5());
+			totalColumn[12] += amount;
+			xlsReportCtrl1.Cell(cno+"13").Value = Util.FormatMoney(amount = dat.Calc6());
+			totalColumn[13] += amount;
 
 			// 前年までの分との差額（支給分）
-			xlsReportCtrl1.Cell(cno+"14").Value = Util.FormatMoney(vv = dat.Calc7() - dat.nmt_zensousikyuu);
-			totalColumn[14] += vv;
+			xlsReportCtrl1.Cell(cno+"14").Value = Util.FormatMoney(amount = dat.Calc7() - dat.nmt_zensousikyuu);
+			totalColumn[14] += amount;
 			// 前年までの分との差額（控除対象保険料分）
-			xlsReportCtrl1.Cell(cno+"15").Value = Util.FormatMoney(vv = dat.Calc10() - dat.nmt_zenshahokoujyo);
-			totalColumn[15] += vv;
+			xlsReportCtrl1.Cell(cno+"15").Value = Util.FormatMoney(amount = dat.Calc10() - dat.nmt_zenshahokoujyo);
+			totalColumn[15] += amount;
 			// 前年までの分との差額（所得税分）
-			xlsReportCtrl1.Cell(cno+"16").Value = Util.FormatMoney(vv = dat.Calc8() - dat.nmt_zenshotokuzei);
-			totalColumn[16] += vv;
+			xlsReportCtrl1.Cell(cno+"16").Value = Util.FormatMoney(amount = dat.Calc8() - dat.nmt_zenshotokuzei);
+			totalColumn[16] += amount;
 			// 前年までの過不足額 差引支給額（支給分）
-			xlsReportCtrl1.Cell(cno+"17").Value = Util.FormatMoney2(vv = dat.nmt_zensousikyuu);
-			totalColumn[17] += vv;
+			xlsReportCtrl1.Cell(cno+"17").Value = Util.FormatMoney2(amount = dat.nmt_zensousikyuu);
+			totalColumn[17] += amount;
 			// 前年までの過不足額 控除金額（控除対象保険料分）
-			xlsReportCtrl1.Cell(cno+"18").Value = Util.FormatMoney2(vv = dat.nmt_zenshahokoujyo);
-			totalColumn[18] += vv;
+			xlsReportCtrl1.Cell(cno+"18").Value = Util.FormatMoney2(amount = dat.nmt_zenshahokoujyo);
+			totalColumn[18] += amount;
 			// 前年までの過不足額 徴収税額（所得税分）
-			xlsReportCtrl1.Cell(cno+"19").Value = Util.FormatMoney2(vv = dat.nmt_zenshotokuzei);
-			totalColumn[19] += vv;
+			xlsReportCtrl1.Cell(cno+"19").Value = Util.FormatMoney2(amount = dat.nmt_zenshotokuzei);
+			totalColumn[19] += amount;
 			// 本年分 差引支給額（支給分）
-			xlsReportCtrl1.Cell(cno+"20").Value = Util.FormatMoney2(vv = dat.Calc7());
-			totalColumn[20] += vv;
+			xlsReportCtrl1.Cell(cno+"20").Value = Util.FormatMoney2(amount = dat.Calc7());
+			totalColumn[20] += amount;
 			// 本年分 控除金（控除対象保険料分）
-			xlsReportCtrl1.Cell(cno+"21").Value = Util.FormatMoney2(vv = dat.Calc10());
-			totalColumn[21] += vv;
+			xlsReportCtrl1.Cell(cno+"21").Value = Util.FormatMoney2(amount = dat.Calc10());
+			totalColumn[21] += amount;
 			// 本年分 差引徴収税額
-			xlsReportCtrl1.Cell(cno+"22").Value = Util.FormatMoney2(vv = dat.Calc8());
-			totalColumn[22] += vv;
+			xlsReportCtrl1.Cell(cno+"22").Value = Util.FormatMoney2(amount = dat.Calc8());
+			totalColumn[22] += amount;
 
-			xlsReportCtrl1.Cell(cno+"23").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.Calc9() : 0);
-			totalColumn[23] += vv;
-			xlsReportCtrl1.Cell(cno+"24").Value = Util.FormatMoney2(vv = dat.Calc10());
-			totalColumn[24] += vv;
-			xlsReportCtrl1.Cell(cno+"25").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.Calc11() : 0);
-			totalColumn[25] += vv;
-			xlsReportCtrl1.Cell(cno+"26").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.Calc12() : 0);
-			totalColumn[26] += vv;
+			xlsReportCtrl1.Cell(cno+"23").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.Calc9() : 0);
+			totalColumn[23] += amount;
+			xlsReportCtrl1.Cell(cno+"24").Value = Util.FormatMoney2(amount = dat.Calc10());
+			totalColumn[24] += amount;
+			xlsReportCtrl1.Cell(cno+"25").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.Calc11() : 0);
+			totalColumn[25] += amount;
+			xlsReportCtrl1.Cell(cno+"26").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.Calc12() : 0);
+			totalColumn[26] += amount;
 			// 旧生命保険料の金額
-			xlsReportCtrl1.Cell(cno+"27").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.nmt_seimei : 0);
-			totalColumn[27] += vv;
+			xlsReportCtrl1.Cell(cno+"27").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.nmt_seimei : 0);
+			totalColumn[27] += amount;
 			// 旧個人年金保険料の金額
-			xlsReportCtrl1.Cell(cno+"28").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.nmt_kojinnenkin : 0);
-			totalColumn[28] += vv;
-			xlsReportCtrl1.Cell(cno+"29").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.Calc13() : 0);
-			totalColumn[29] += vv;
+			xlsReportCtrl1.Cell(cno+"28").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.nmt_kojinnenkin : 0);
+			totalColumn[28] += amount;
+			xlsReportCtrl1.Cell(cno+"29").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.Calc13() : 0);
+			totalColumn[29] += amount;
 			// 地震保険料の金額
-			xlsReportCtrl1.Cell(cno+"30").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.nmt_jisin : 0);
-			totalColumn[30] += vv;
+			xlsReportCtrl1.Cell(cno+"30").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.nmt_jisin : 0);
+			totalColumn[30] += amount;
 			// 旧長期損害保険料の金額
-			xlsReportCtrl1.Cell(cno+"31").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.nmt_tyoukisongai : 0);
-			totalColumn[31] += vv;
-			xlsReportCtrl1.Cell(cno+"32").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.Calc14() : 0);
-			totalColumn[32] += vv;
+			xlsReportCtrl1.Cell(cno+"31").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.nmt_tyoukisongai : 0);
+			totalColumn[31] += amount;
+			xlsReportCtrl1.Cell(cno+"32").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.Calc14() : 0);
+			totalColumn[32] += amount;
 			// 配偶者の合計所得金額
-			xlsReportCtrl1.Cell(cno+"33").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.nmt_haiguushashotoku : 0);
-			totalColumn[33] += vv;
-			xlsReportCtrl1.Cell(cno+"34").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.Calc15() : 0);
-			totalColumn[34] += vv;
+			xlsReportCtrl1.Cell(cno+"33").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.nmt_haiguushashotoku : 0);
+			totalColumn[33] += amount;
+			xlsReportCtrl1.Cell(cno+"34").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.Calc15() : 0);
+			totalColumn[34] += amount;
 			// 障害者控除額等 本人
-			xlsReportCtrl1.Cell(cno+"35").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.Calc16_Honnin() : 0);
-			totalColumn[35] += vv;
+			xlsReportCtrl1.Cell(cno+"35").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.Calc16_Honnin() : 0);
+			totalColumn[35] += amount;
 			// 障害者控除額等 配偶者
-			xlsReportCtrl1.Cell(cno+"36").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.Calc16_Haiguusha() : 0);
-			totalColumn[36] += vv;
+			xlsReportCtrl1.Cell(cno+"36").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.Calc16_Haiguusha() : 0);
+			totalColumn[36] += amount;
 			// 障害者控除額等 扶養親族等
-			xlsReportCtrl1.Cell(cno+"37").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.Calc16_HuyouShinzoku() : 0);
-			totalColumn[37] += vv;
+			xlsReportCtrl1.Cell(cno+"37").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.Calc16_HuyouShinzoku() : 0);
+			totalColumn[37] += amount;
 			// 基礎控除額
-			xlsReportCtrl1.Cell(cno+"38").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.Calc16_KisoKoujyo() : 0);
-			totalColumn[38] += vv;
+			xlsReportCtrl1.Cell(cno+"38").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.Calc16_KisoKoujyo() : 0);
+			totalColumn[38] += amount;
 			// 控除額合計
-			xlsReportCtrl1.Cell(cno+"39").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.Calc16() : 0);
-			totalColumn[39] += vv;
-			xlsReportCtrl1.Cell(cno+"40").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.Calc17() : 0);
-			totalColumn[40] += vv;
-			xlsReportCtrl1.Cell(cno+"41").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.Calc18() : 0);
-			totalColumn[41] += vv;
-			xlsReportCtrl1.Cell(cno+"42").Value = Util.FormatMoney2(vv = dat.Calc19());
-			totalColumn[42] += vv;
-			xlsReportCtrl1.Cell(cno+"43").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.Calc20() : 0);
-			totalColumn[43] += vv;
-			xlsReportCtrl1.Cell(cno+"44").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? Math.Min(dat.Calc20(), dat.Calc19()) : 0);
-			totalColumn[44] += vv;
-			xlsReportCtrl1.Cell(cno+"45").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.Calc20() : 0);
-			totalColumn[45] += vv;
-			xlsReportCtrl1.Cell(cno+"46").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.Calc21() : 0);
-			totalColumn[46] += vv;
-			xlsReportCtrl1.Cell(cno+"47").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.Calc22() : 0);
-			totalColumn[47] += vv;
-			xlsReportCtrl1.Cell(cno+"48").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.Calc23() : 0);
-			totalColumn[48] += vv;
-			xlsReportCtrl1.Cell(cno+"49").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.Calc24() : 0);
-			totalColumn[49] += vv;
-			xlsReportCtrl1.Cell(cno+"50").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.Calc25() : 0);
-			totalColumn[50] += vv;
-			xlsReportCtrl1.Cell(cno+"51").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.Calc26() : 0);
-			totalColumn[51] += vv;
-			xlsReportCtrl1.Cell(cno+"52").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.Calc27() : 0);
-			totalColumn[52] += vv;
-			xlsReportCtrl1.Cell(cno+"55").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.Calc28() : 0);
-			totalColumn[55] += vv;
-			xlsReportCtrl1.Cell(cno+"56").Value = Util.FormatMoney2(vv = dat.empData.nenmatsutaishou ? dat.Calc29() : 0);
-			totalColumn[56] += vv;
+			xlsReportCtrl1.Cell(cno+"39").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.Calc16() : 0);
+			totalColumn[39] += amount;
+			xlsReportCtrl1.Cell(cno+"40").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.Calc17() : 0);
+			totalColumn[40] += amount;
+			xlsReportCtrl1.Cell(cno+"41").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.Calc18() : 0);
+			totalColumn[41] += amount;
+			xlsReportCtrl1.Cell(cno+"42").Value = Util.FormatMoney2(amount = dat.Calc19());
+			totalColumn[42] += amount;
+			xlsReportCtrl1.Cell(cno+"43").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.Calc20() : 0);
+			totalColumn[43] += amount;
+			xlsReportCtrl1.Cell(cno+"44").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? Math.Min(dat.Calc20(), dat.Calc19()) : 0);
+			totalColumn[44] += amount;
+			xlsReportCtrl1.Cell(cno+"45").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.Calc20() : 0);
+			totalColumn[45] += amount;
+			xlsReportCtrl1.Cell(cno+"46").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.Calc21() : 0);
+			totalColumn[46] += amount;
+			xlsReportCtrl1.Cell(cno+"47").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.Calc22() : 0);
+			totalColumn[47] += amount;
+			xlsReportCtrl1.Cell(cno+"48").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.Calc23() : 0);
+			totalColumn[48] += amount;
+			xlsReportCtrl1.Cell(cno+"49").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.Calc24() : 0);
+			totalColumn[49] += amount;
+			xlsReportCtrl1.Cell(cno+"50").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.Calc25() : 0);
+			totalColumn[50] += amount;
+			xlsReportCtrl1.Cell(cno+"51").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.Calc26() : 0);
+			totalColumn[51] += amount;
+			xlsReportCtrl1.Cell(cno+"52").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.Calc27() : 0);
+			totalColumn[52] += amount;
+			xlsReportCtrl1.Cell(cno+"55").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.Calc28() : 0);
+			totalColumn[55] += amount;
+			xlsReportCtrl1.Cell(cno+"56").Value = Util.FormatMoney2(amount = dat.empData.nenmatsutaishou ? dat.Calc29() : 0);
+			totalColumn[56] += amount;
 			#region 過不足額合計
 			if (dat.empData.nenmatsutaishou)
 			{
