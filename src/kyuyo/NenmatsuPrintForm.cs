@@ -942,19 +942,19 @@ namespace kyuyo
 		/// Excel の列名を返す
 		/// 0-25:A-Z,[A]+1-25:AA-AZ,[AA]+1-xx:BA-
 		/// </summary>
-		/// <param name="row">0始まりの列位置</param>
+		/// <param name="column">0始まりの列位置</param>
 		/// <returns>Excelの列名</returns>
-		public static string GetExcelColumnName(int row)
+		public static string GetExcelColumnName(int column)
 		{
 			string s = "";
 			string alpha="ABCDEFGHIJKLMNOPQRSTUVWXYZ";
-			if (row <= 25)
+			if (column <= 25)
 			{
-				s = alpha[row].ToString();
+				s = alpha[column].ToString();
 			}
 			else
 			{
-				s = alpha[(row/26)-1].ToString() + alpha[row%26].ToString();
+				s = alpha[(column/26)-1].ToString() + alpha[column%26].ToString();
 			}
 			return s;
 		}
