@@ -1271,7 +1271,7 @@ namespace kyuyo
 		private void SetKahusokuhyouDataRow(int row, NenmatsuData dat)
 		{
 			long kahu = dat.Calc22();
-			string r = (ICHIRANHYOU_COLUMN_COUNT + row).ToString();
+			string r = (10 + row).ToString();
 
 			xlsReportCtrl1.Cell("B" + r).Value = dat.empData.GetDepartmentName();
 			xlsReportCtrl1.Cell("C" + r).Value = dat.empData.code.ToString();
