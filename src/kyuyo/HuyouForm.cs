@@ -335,7 +335,7 @@ namespace kyuyo
             MyForm.MoveFocusByEnterKey(this, e);
         }
 
-        private void shougashaKubun_SelectionChangeCommitted(object sender, EventArgs e)
+        private void shougaishaKubun_SelectionChangeCommitted(object sender, EventArgs e)
         {
             SetKoujyo();
         }
@@ -1264,7 +1264,7 @@ namespace kyuyo
             this.huyouShougaishakubun8.Name = "huyouShougaishakubun8";
             this.huyouShougaishakubun8.Size = new System.Drawing.Size(105, 24);
             this.huyouShougaishakubun8.TabIndex = 160;
-            this.huyouShougaishakubun8.SelectionChangeCommitted += new System.EventHandler(this.shougashaKubun_SelectionChangeCommitted);
+            this.huyouShougaishakubun8.SelectionChangeCommitted += new System.EventHandler(this.shougaishaKubun_SelectionChangeCommitted);
             // 
             // huyouZokugara8
             // 
@@ -1370,7 +1370,7 @@ namespace kyuyo
             this.huyouShougaishakubun7.Name = "huyouShougaishakubun7";
             this.huyouShougaishakubun7.Size = new System.Drawing.Size(105, 24);
             this.huyouShougaishakubun7.TabIndex = 160;
-            this.huyouShougaishakubun7.SelectionChangeCommitted += new System.EventHandler(this.shougashaKubun_SelectionChangeCommitted);
+            this.huyouShougaishakubun7.SelectionChangeCommitted += new System.EventHandler(this.shougaishaKubun_SelectionChangeCommitted);
             // 
             // huyouZokugara7
             // 
@@ -1476,7 +1476,7 @@ namespace kyuyo
             this.huyouShougaishakubun6.Name = "huyouShougaishakubun6";
             this.huyouShougaishakubun6.Size = new System.Drawing.Size(105, 24);
             this.huyouShougaishakubun6.TabIndex = 160;
-            this.huyouShougaishakubun6.SelectionChangeCommitted += new System.EventHandler(this.shougashaKubun_SelectionChangeCommitted);
+            this.huyouShougaishakubun6.SelectionChangeCommitted += new System.EventHandler(this.shougaishaKubun_SelectionChangeCommitted);
             // 
             // huyouZokugara6
             // 
@@ -1582,7 +1582,7 @@ namespace kyuyo
             this.huyouShougaishakubun5.Name = "huyouShougaishakubun5";
             this.huyouShougaishakubun5.Size = new System.Drawing.Size(105, 24);
             this.huyouShougaishakubun5.TabIndex = 160;
-            this.huyouShougaishakubun5.SelectionChangeCommitted += new System.EventHandler(this.shougashaKubun_SelectionChangeCommitted);
+            this.huyouShougaishakubun5.SelectionChangeCommitted += new System.EventHandler(this.shougaishaKubun_SelectionChangeCommitted);
             // 
             // huyouZokugara5
             // 
@@ -1688,7 +1688,7 @@ namespace kyuyo
             this.huyouShougaishakubun4.Name = "huyouShougaishakubun4";
             this.huyouShougaishakubun4.Size = new System.Drawing.Size(105, 24);
             this.huyouShougaishakubun4.TabIndex = 160;
-            this.huyouShougaishakubun4.SelectionChangeCommitted += new System.EventHandler(this.shougashaKubun_SelectionChangeCommitted);
+            this.huyouShougaishakubun4.SelectionChangeCommitted += new System.EventHandler(this.shougaishaKubun_SelectionChangeCommitted);
             // 
             // huyouZokugara4
             // 
@@ -1794,7 +1794,7 @@ namespace kyuyo
             this.huyouShougaishakubun3.Name = "huyouShougaishakubun3";
             this.huyouShougaishakubun3.Size = new System.Drawing.Size(105, 24);
             this.huyouShougaishakubun3.TabIndex = 160;
-            this.huyouShougaishakubun3.SelectionChangeCommitted += new System.EventHandler(this.shougashaKubun_SelectionChangeCommitted);
+            this.huyouShougaishakubun3.SelectionChangeCommitted += new System.EventHandler(this.shougaishaKubun_SelectionChangeCommitted);
             // 
             // huyouZokugara3
             // 
@@ -1900,7 +1900,7 @@ namespace kyuyo
             this.huyouShougaishakubun2.Name = "huyouShougaishakubun2";
             this.huyouShougaishakubun2.Size = new System.Drawing.Size(105, 24);
             this.huyouShougaishakubun2.TabIndex = 160;
-            this.huyouShougaishakubun2.SelectionChangeCommitted += new System.EventHandler(this.shougashaKubun_SelectionChangeCommitted);
+            this.huyouShougaishakubun2.SelectionChangeCommitted += new System.EventHandler(this.shougaishaKubun_SelectionChangeCommitted);
             // 
             // huyouZokugara2
             // 
@@ -2006,7 +2006,7 @@ namespace kyuyo
             this.huyouShougaishakubun1.Name = "huyouShougaishakubun1";
             this.huyouShougaishakubun1.Size = new System.Drawing.Size(105, 24);
             this.huyouShougaishakubun1.TabIndex = 4;
-            this.huyouShougaishakubun1.SelectionChangeCommitted += new System.EventHandler(this.shougashaKubun_SelectionChangeCommitted);
+            this.huyouShougaishakubun1.SelectionChangeCommitted += new System.EventHandler(this.shougaishaKubun_SelectionChangeCommitted);
             // 
             // huyouZokugara1
             // 
@@ -2112,7 +2112,7 @@ namespace kyuyo
             this.huyouShougaishakubun0.Name = "huyouShougaishakubun0";
             this.huyouShougaishakubun0.Size = new System.Drawing.Size(105, 24);
             this.huyouShougaishakubun0.TabIndex = 5;
-            this.huyouShougaishakubun0.SelectionChangeCommitted += new System.EventHandler(this.shougashaKubun_SelectionChangeCommitted);
+            this.huyouShougaishakubun0.SelectionChangeCommitted += new System.EventHandler(this.shougaishaKubun_SelectionChangeCommitted);
             // 
             // huyouName0
             // 
