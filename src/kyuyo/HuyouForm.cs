@@ -16,21 +16,21 @@ namespace kyuyo
         bool bInited = false;
         HuyouShinzokuData[] dat;
         long empsno;
-        TextBox[] nameControls = new TextBox[9];
-        ComboBox[] zokugaraControls = new ComboBox[9];
-        DateControl[] birthDateControls = new DateControl[9];
-        CheckBox[] doukyoControls = new CheckBox[9];
-        ComboBox[] shougaishaKubunControls = new ComboBox[9];
-        TextBox[] shokugyouControls = new TextBox[9];
-        Label[] huyoukubunControls = new Label[9];
-        KyuyoTextbox[] koujyoControls = new KyuyoTextbox[9];
+        TextBox[] nameControls = new TextBox[HuyouShinzokuData.HUYOU_COUNT];
+        ComboBox[] zokugaraControls = new ComboBox[HuyouShinzokuData.HUYOU_COUNT];
+        DateControl[] birthDateControls = new DateControl[HuyouShinzokuData.HUYOU_COUNT];
+        CheckBox[] doukyoControls = new CheckBox[HuyouShinzokuData.HUYOU_COUNT];
+        ComboBox[] shougaishaKubunControls = new ComboBox[HuyouShinzokuData.HUYOU_COUNT];
+        TextBox[] shokugyouControls = new TextBox[HuyouShinzokuData.HUYOU_COUNT];
+        Label[] huyoukubunControls = new Label[HuyouShinzokuData.HUYOU_COUNT];
+        KyuyoTextbox[] koujyoControls = new KyuyoTextbox[HuyouShinzokuData.HUYOU_COUNT];
 
         public HuyouForm(long empsno_)
         {
             empsno = empsno_;
             InitializeComponent();
 
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < HuyouShinzokuData.HUYOU_COUNT; i++)
             {
                 nameControls[i] = (TextBox)Controls.Find("huyouName" + i, true)[0];
                 zokugaraControls[i] = (ComboBox)Controls.Find("huyouZokugara" + i, true)[0];
@@ -46,7 +46,7 @@ namespace kyuyo
 
         private void HaiguuForm_Load(object sender, EventArgs e)
         {
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < HuyouShinzokuData.HUYOU_COUNT; i++)
             {
                 this.EnableHuyou(i);
             }
@@ -135,7 +135,7 @@ namespace kyuyo
 
             this.empData.ReCalcHuyouShinzokuCount();
             this.empData.Save();
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < HuyouShinzokuData.HUYOU_COUNT; i++)
             { this.dat[i].Save(); }
         }
 
@@ -279,7 +279,7 @@ namespace kyuyo
             nenmatsuData.empData.gaikokujinkubun = chkGaikokujin.Checked;
 
             // 扶養親族
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < HuyouShinzokuData.HUYOU_COUNT; i++)
             {
                 HuyouShinzokuData d = this.dat[(int)this.nameControls[i].Tag];
                 d.hsz_name = this.nameControls[i].Text;
@@ -299,7 +299,7 @@ namespace kyuyo
 
             nenmatsuData.empData.huyouShinzokuData = this.dat;
 
-            for (int i = 0; i < 9; i++)
+            for (int i = 0; i < HuyouShinzokuData.HUYOU_COUNT; i++)
             {
                 HuyouShinzokuData d = this.dat[(int)this.nameControls[i].Tag];
                 this.huyoukubunControls[i].Text = d.GetHuyoukubunString();
