@@ -260,9 +260,9 @@ namespace kyuyo
         // 年度更新　今期労働保険料　＝　当該生産期の概算労働保険料 ― 充当額 ＋ 当該生産期の不足額
         public long GetKonkiRoudouHokenryou()
         {
-            long houkenryou_sa = GetSashihiki();
+            long hokenryou_sa = GetSashihiki();
             long kouhuzaiyuu;
-            if (0 <= houkenryou_sa)
+            if (0 <= hokenryou_sa)
             {
                 kouhuzaiyuu = GetKibetsuGaisanHokenryou(1) + GetKibetsuHusoku(1);
             }
