@@ -261,16 +261,16 @@ namespace kyuyo
         public long GetKonkiRoudouHokenryou()
         {
             long hokenryou_sa = GetSashihiki();
-            long kouhuzaiyuu;
+            long konkiRoudouHokenryou;
             if (0 <= hokenryou_sa)
             {
-                kouhuzaiyuu = GetKibetsuGaisanHokenryou(1) + GetKibetsuHusoku(1);
+                konkiRoudouHokenryou = GetKibetsuGaisanHokenryou(1) + GetKibetsuHusoku(1);
             }
             else
             {
-                kouhuzaiyuu = GetKibetsuGaisanHokenryou(1) - GetKibetsuJyuutou(1);
+                konkiRoudouHokenryou = GetKibetsuGaisanHokenryou(1) - GetKibetsuJyuutou(1);
             }
-            return kouhuzaiyuu;
+            return konkiRoudouHokenryou;
         }
         public long GetIppanKyoshutukin()
         {
