@@ -386,7 +386,7 @@ namespace kyuyo
 			if ( nmt_haiguushashotoku <= 配偶者が控除対象となる配偶者所得の最大つまり380000 )
 				result = 0;
 			else if ( nmt_haiguushashotoku < 400000 )
-				result = 配偶者が控除対象となる配偶者所得の最大つまり380000;
+				result = 380000;
 			else if ( nmt_haiguushashotoku < 450000 )
 				result = 360000;
 			else if ( nmt_haiguushashotoku < 500000 )
