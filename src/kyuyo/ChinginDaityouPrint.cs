@@ -5,11 +5,6 @@ namespace kyuyo {
 	/// 賃金台帳印刷
 	/// </summary>
 	class ChinginDaityouPrint : PrintBase {
-		/// <summary>
-		/// １ページの最大行数
-		/// </summary>
-		const int PER_PAGE = 10;
-
 		private KyuyoMeisaiData[] allMeisaiData;
 		private ShouyoMeisaiData[] allShouyoMeisaiData;
 		private ShouyoData[] shouyoData;
